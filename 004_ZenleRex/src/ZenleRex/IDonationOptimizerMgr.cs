@@ -1,0 +1,7 @@
+namespace ZenleRex {
+    public interface IDonationOptimizerMgr {
+        void InitBefore();
+        void InitAfter();
+        void UpdateProgress(int x);
+    }
+}
