@@ -32,6 +32,7 @@ namespace A
         /// </summary>
         internal static string D(int offset)
         {
+            if (V == null) return "#" + offset;
             int length = 0;
             if ((V[offset] & 0x80) == 0)
             {

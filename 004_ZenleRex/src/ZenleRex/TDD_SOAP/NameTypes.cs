@@ -234,4 +234,13 @@ namespace ZenleRex.TDD_SOAP
     public class Character30TextType : TextType
     {
     }
+
+    [Serializable]
+    [GeneratedCode("xsd", "4.8.3928.0")]
+    [DebuggerStepThrough]
+    [DesignerCategory("code")]
+    [XmlType(Namespace = "http://www.cra-arc.gc.ca/xmlns/ccms/1-0-0")]
+    public class Character60TextType : TextType
+    {
+    }
 }

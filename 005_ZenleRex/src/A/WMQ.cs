@@ -1,0 +1,12 @@
+// Stand-in: WMQ.K reads the part's encrypted string table, which is not part of the source. It
+// decodes nothing and returns a placeholder built from the number alone ("#" + number).
+namespace A
+{
+    internal static class WMQ
+    {
+        internal static string K(int number)
+        {
+            return "#" + number;
+        }
+    }
+}
