@@ -2,7 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Specialized;
 using System.Data;
-using ZenleRex.TaxEngine2020;
+using ZenleRex.TaxEngine;
 using Utils.Types;
 
 namespace A

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Specialized;
 using System.Data;
-using ZenleRex.TaxEngine2020.TaxDataRep;
+using static ZenleRex.TaxEngine.TaxDataRep;
 
 namespace A
 {

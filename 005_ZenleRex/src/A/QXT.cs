@@ -4,7 +4,7 @@ using System.Xml.Serialization;
 
 using Microsoft.Win32;
 using System.ComponentModel.Design;
-using ZenleRex.TaxEngine2020.TaxDataRep;
+using static ZenleRex.TaxEngine.TaxDataRep;
 namespace A
 {
     public abstract partial class QXT : A.ELQ

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Specialized;
 
-using ZenleRex.TaxEngine2020;
+using ZenleRex.TaxEngine;
 
 namespace A
 {

@@ -1,4 +1,4 @@
-using ZenleRex.TaxEngine2020;
+using ZenleRex.TaxEngine;
 using System;
 using System.Collections.Specialized;
 using System.Data;

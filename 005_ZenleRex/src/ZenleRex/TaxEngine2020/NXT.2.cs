@@ -7,11 +7,11 @@ using System.Runtime.InteropServices;
 using System.Reflection;
 using ZenleRex.TaxEngine2020.CRAXML;
 using System.Xml.Serialization;
-using ZenleRex.TaxEngine2020.TaxDataRep;
+using static ZenleRex.TaxEngine.TaxDataRep;
 using System.Text.RegularExpressions;
 using SeriousBit.Licensing;
 
-namespace ZenleRex.TaxEngine2020
+namespace ZenleRex.TaxEngine
 {
    public abstract partial class NXT : YLQ
    {

@@ -5,11 +5,11 @@ using System.Xml;
 using System.Xml.Schema;
 using System.Reflection;
 using System.IO;
-using ZenleRex.TaxEngine2020;
-using ZenleRex.TaxEngine2020.TaxDataRep;
+using ZenleRex.TaxEngine;
+using static ZenleRex.TaxEngine.TaxDataRep;
 using ZenleRex.TaxEngine2020.CRAXML;
 
-namespace ZenleRex.TaxEngine2020
+namespace ZenleRex.TaxEngine
 {
     #region Pluggable Calculation Class
     public abstract partial class NXT : YLQ

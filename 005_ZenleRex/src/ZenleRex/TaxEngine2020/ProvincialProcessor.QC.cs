@@ -6,7 +6,7 @@ using System.Xml;
 using ZenleRex.TaxEngine2020.MRQXML;
 
 
-namespace ZenleRex.TaxEngine2020
+namespace ZenleRex.TaxEngine
 {
 	public partial class QuebecTaxProcessor : ProvincialTaxProcessor
 	{

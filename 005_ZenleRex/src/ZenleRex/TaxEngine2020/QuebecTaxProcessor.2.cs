@@ -6,7 +6,7 @@ using A;
 using ZenleRex;
 using ZenleRex.Data;
 
-namespace ZenleRex.TaxEngine2020
+namespace ZenleRex.TaxEngine
 {
 	public partial class QuebecTaxProcessor : ProvincialTaxProcessor
 	{

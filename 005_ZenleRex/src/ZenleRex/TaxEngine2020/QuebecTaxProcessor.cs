@@ -14,7 +14,7 @@ using NativeDatabase;
 using schemas.zenlerex.ca.q_90_1001;
 
 #endregion
-namespace ZenleRex.TaxEngine2020 {
+namespace ZenleRex.TaxEngine {
     #region class QuebecTaxProcessor
     /// <summary>
     /// Processor for Quebec Tax form 

@@ -1,4 +1,4 @@
-namespace ZenleRex.TaxEngine2020
+namespace ZenleRex.TaxEngine
 {
     using NativeDatabase;
     using System;

@@ -7,7 +7,7 @@ using ZenleRex.TaxEngine2020.CRAXML;
 using System.Collections;
 using ZenleRex.Platforms.Mac;
 using TaxDataRep = CanadaDataDataContext;
-namespace ZenleRex.TaxEngine2020
+namespace ZenleRex.TaxEngine
 {
     public abstract partial class TaxFormProcessor : NetfileEfileHandlerInterface
     {

@@ -4,10 +4,10 @@ using System.Xml.Schema;
 using System.Text;
 using System.IO;
 using System.Data;
-using TaxDataRep;
+using static ZenleRex.TaxEngine.TaxDataRep;
 using System.Xml.Serialization;
 
-namespace ZenleRex.TaxEngine2020
+namespace ZenleRex.TaxEngine
 {
     public abstract partial class TaxFormProcessor : NetfileEfileHandlerInterface
     {

@@ -6,7 +6,7 @@ using System.Xml.XPath;
 using NetfileEfileHandler;
 using EfilingXMLLibrary;
 
-namespace ZenleRex.TaxEngine2020
+namespace ZenleRex.TaxEngine
 {
     public abstract partial class TaxFormProcessor : NetfileEfileHandlerInterface
     {

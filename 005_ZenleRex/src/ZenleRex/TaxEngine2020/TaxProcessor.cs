@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using A;
 
-namespace ZenleRex.TaxEngine2020
+namespace ZenleRex.TaxEngine
 {
     public abstract partial class TaxProcessor : T5013ProcessorBase
     {

@@ -1,0 +1,28 @@
+using System.Collections.Generic;
+using System.Data;
+
+namespace ZenleRex.TaxEngine
+{
+    /// <summary>
+    /// A store of returns (004's SQLiteDbDriver, a return file): the returns it holds, and the data
+    /// of one of them.
+    /// </summary>
+    public interface DbDriverInterface
+    {
+        List<UserId> ListUsers(object filter);
+        /// <summary>Fills the data set with the user's return.</summary>
+        void Load(UserId user, DataSet data);
+        void Close();
+    }
+
+    /// <summary>One return in a store, known by the filer's SIN.</summary>
+    public class UserId
+    {
+        public UserId(int sin)
+        {
+            SIN = sin;
+        }
+
+        public int SIN { get; private set; }
+    }
+}
