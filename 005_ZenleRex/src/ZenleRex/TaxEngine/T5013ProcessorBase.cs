@@ -22,17 +22,12 @@ namespace ZenleRex.TaxEngine
         protected TaxEngineManager spouseEngMgr { get { return engMgr.SpouseEngineMgr; } }
         protected TaxDatabase Data { get { return engMgr.Data; } }
         protected TaxDatabase SpData { get { return spouseEngMgr.Data; } }
-        protected TaxDataRep.UserInfoRow userInfo { get { return Data.UserInfo[rowId]; } }
-        protected TaxDataRep.UserIncomeRow userIncome { get { return Data.UserIncome[rowId]; } }
         protected TaxDataRep.UserNetIncomeRow userNetIncome { get { return Data.UserNetIncome[rowId]; } }
         protected TaxDataRep.UserTaxableIncomeRow userTaxableIncome { get { return Data.UserTaxableIncome[rowId]; } }
-        protected TaxDataRep.UserFederalTaxRow userFederalTax { get { return Data.UserFederalTax[rowId]; } }
         protected TaxDataRep.UserFedWorkSheetRow userFedWorkSheet { get { return Data.UserFedWorkSheet[rowId]; } }
-        protected TaxDataRep.UserTaxResultRow userTaxResult { get { return Data.UserTaxResult[rowId]; } }
-        protected TaxDataRep.NetfileRow Netfile { get { return Data.Netfile[rowId]; } }
         protected TaxDataRep.P428Row P428 { get { return Data.P428[rowId]; } }
+        // userInfo, userIncome, userFederalTax, userTaxResult, Netfile and IsMaried: TaxFormProcessor.Netfile.cs.
 
-        public bool IsMaried { get { return IsChecked(userInfo.Married); } }
 
         protected double SpouseNetIncome
         {

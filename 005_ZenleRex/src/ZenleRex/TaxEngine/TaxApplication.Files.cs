@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Specialized;
 
 namespace ZenleRex.TaxEngine
@@ -39,14 +40,36 @@ namespace ZenleRex.TaxEngine
             return engine.ReturnId;
         }
 
+        /// <summary>
+        /// Rebuilds the return's child-care list (T778List, GRY.MV in namespace A): each dependant
+        /// with a date of birth who is 16 or under at the end of 2020, or infirm.
+        /// </summary>
+        public static void InitListOfdependants(TaxEngineManager engine)
+        {
+            TaxDataRep.T778ListDataTable list = engine.Data.T778List;
+            list.Rows.Clear();
+            foreach (TaxDataRep.DependantRow d in engine.Data.Dependant.Rows)
+            {
+                if (d.dob.Length < 4)
+                {
+                    continue;
+                }
+                int age = 2020 - Convert.ToInt32(d.dob.Substring(0, 4));
+                if (age >= 0 && (age <= 16 || TaxFormProcessor.IsCheckedValue(d.infirm)))
+                {
+                    TaxDataRep.T778ListRow row = (TaxDataRep.T778ListRow)list.NewRow();
+                    row.fname = d.fname;
+                    row.lname = d.lname;
+                    row.dob = d.dob;
+                    list.Rows.Add(row);
+                }
+            }
+        }
+
         internal static void Close(TaxEngineManager engine)
         {
             // The slot is emptied, not removed, so the ids of the other returns stay valid.
             engines[engine.ReturnId] = null;
-            if (CurrentEngineManager == engine)
-            {
-                CurrentEngineManager = null;
-            }
         }
     }
 }

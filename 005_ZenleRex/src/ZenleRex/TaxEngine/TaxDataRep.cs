@@ -131,19 +131,19 @@ namespace ZenleRex.TaxEngine
             public DataColumn DateOfBankruptColumn { get { return Col(); } }
         }
 
-        public class UserInfoRow : TaxRow
+        public partial class UserInfoRow : TaxRow
         {
             internal UserInfoRow(DataRowBuilder b) : base(b) { }
             public string FirstName { get => S(); set => Set(value); }
             public string LastName { get => S(); set => Set(value); }
-            public string SIN { get => S(); set => Set(value); }
+            public int SIN { get => IsNull("SIN") ? 0 : (int)this["SIN"]; set => Set(value); }
             /// <summary>Date of birth, YYYYMMDD.</summary>
             public string DOB { get => S(); set => Set(value); }
             /// <summary>Province of residence on December 31 (two-letter symbol, e.g. "ON").</summary>
             public string Prov { get => S(); set => Set(value); }
             public string Married { get => S(); set => Set(value); }
             public string LinkedReturn { get => S(); set => Set(value); }
-            public string SpouseSIN { get => S(); set => Set(value); }
+            public int SpouseSIN { get => IsNull("SpouseSIN") ? 0 : (int)this["SpouseSIN"]; set => Set(value); }
             /// <summary>Entry, departure and bankruptcy dates, MMDD in 2020.</summary>
             public string EntryDate { get => S(); set => Set(value); }
             public string DepartureDate { get => S(); set => Set(value); }
@@ -156,7 +156,7 @@ namespace ZenleRex.TaxEngine
 
         public class UserIncomeDataTable : TaxTable<UserIncomeRow> { }
 
-        public class UserIncomeRow : TaxRow
+        public partial class UserIncomeRow : TaxRow
         {
             internal UserIncomeRow(DataRowBuilder b) : base(b) { }
             public double Line101 { get => D(); set => Set(value); }
@@ -341,7 +341,7 @@ namespace ZenleRex.TaxEngine
 
         public class NetfileDataTable : TaxTable<NetfileRow> { }
 
-        public class NetfileRow : TaxRow
+        public partial class NetfileRow : TaxRow
         {
             internal NetfileRow(DataRowBuilder b) : base(b) { }
             public string RL90P { get => S(); set => Set(value); }
@@ -421,7 +421,7 @@ namespace ZenleRex.TaxEngine
             public DependantDataTable() : base(true) { }
         }
 
-        public class DependantRow : TaxRow
+        public partial class DependantRow : TaxRow
         {
             internal DependantRow(DataRowBuilder b) : base(b) { }
             public string fname { get => S(); set => Set(value); }
@@ -454,10 +454,10 @@ namespace ZenleRex.TaxEngine
             public DataColumn Line85Column { get { return Col(); } }
         }
 
-        public class T4Row : TaxRow
+        public partial class T4Row : TaxRow
         {
             internal T4Row(DataRowBuilder b) : base(b) { }
-            public string Seq { get => S(); set => Set(value); }
+            public int Seq { get => IsNull("Seq") ? 0 : (int)this["Seq"]; set => Set(value); }
             public double Line14 { get => D(); set => Set(value); }
             public double Line16 { get => D(); set => Set(value); }
             public double Line17 { get => D(); set => Set(value); }

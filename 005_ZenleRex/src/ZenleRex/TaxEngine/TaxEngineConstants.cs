@@ -32,6 +32,22 @@ namespace ZenleRex.TaxEngine
     public enum MSGID
     {
         RETURN_ALREADY_OPEN,
+        // 003_A IG, GJ, KB (UKQ there).
+        PARTNER_PIN_CONFIRM, MSG_INVALID_PIN_EXISTS, MSG_INVALID_PIN, MSG_INVALID_YEAR_OF_PRODUCTION, J, FaqNotice,
+        InvalidEmployerId, InvalidEmployerIdCannotBeActingUser, TheEmployerIdenficationNumberIdAlreadyBeingUsedByAnotherActiveTaxer,
+        OfficerSsnIsWrong, TaxFileNotFound, OpenReturnsFileForAmendmentNotReturnFilterFile, FileOpenErrorMessage,
+        ABO019, ABO065, ABO069, ABO070, ABO071, ABO072, ABO718, PaymentsWithoutTaxWarning,
+        // 005 QuebecTaxProcessor (checks before Quebec filing).
+        T4PROV, T4RL1PROV, RL16DataMismatch, ADDR_STRNUM, ADDR_MISS, ADDR_CP_ONLY, ADDR_CITY, ADDR_CP, SIN_ZERO,
+        NOT_QC_RES, PHONE_REQ, Email_No551or550, MART_ST_CHG_ERR, NETFILE_BANKRUP2, EMIGRATED, DOB_SP_REQ,
+        NAME_SP_REQ, INC_SP_NIL, SP_SIN_SUP_SIN, SIN_SUP_SIN, QC_SEX, RL3_ERR1, L94_L31, L97_L101, Line1071,
+        Line1481, L1541, Line2071, L2501, L2761, L2871, Line127_253, EntriesMismatch, L2971, C0296T, QCLine436,
+        QCLine437, QLine449, L4611, AnnexeALine7Error, QCAlimony, QCAlimony2, QCT778List, QCDepsCNT,
+        SIN_NOT_VALID2, QCLM_3_M, QCLM_L515, TP_D476_GT_TPD474, TP_D477_GT_TPD475, TP_D476_GT_SPD475,
+        QC_AN_C_L96_1, QC_AN_C_L96_2, QC_AN_B_L33_1, QC_AN_P_L86_89, QC_AQ_DUPLICATE, TP_P_L57_58, QC_SpouseDD,
+        TP59S_TP64_3, TP59_TP64_3, TP64_3Date, TP64_NotNeeded, TP64_GSTError, VD358Error, T1029SA_er,
+        T1029BFError, TP391Error, TP391_4_Error, TP391_11_Error, TPL_PIN, TP_D_Line390, TP_D_Line390_362_395,
+        CPT30DatesAgeError, QCLine476_Line474,
     }
 
     /// <summary>
@@ -62,7 +78,7 @@ namespace ZenleRex.TaxEngine
     }
 
     /// <summary>2020 amounts and column names shared by the engine and its callers.</summary>
-    public static class TaxGlobalContants
+    public static partial class TaxGlobalContants
     {
         // Line 330 caps: attendant care, van adaptation, moving for medical reasons.
         public static double MedicalExpAtt = 10000;

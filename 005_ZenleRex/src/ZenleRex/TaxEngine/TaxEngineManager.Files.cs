@@ -1,3 +1,5 @@
+using System.Data;
+
 namespace ZenleRex.TaxEngine
 {
     /// <summary>
@@ -10,6 +12,21 @@ namespace ZenleRex.TaxEngine
         public DbDriverInterface Driver { get; internal set; }
 
         string historyFile;
+
+        /// <summary>The password of the encrypted file the return was opened from ("" for none).</summary>
+        public string Password { get; set; }
+
+        /// <summary>The product type written in the file the return was opened from.</summary>
+        public string ProductType { get; set; }
+
+        /// <summary>The province's NetFile mapping table of the return (from its processor).</summary>
+        public DataTable PrintMappingTable { get; set; }
+
+        /// <summary>The return's name: the filer's first and last name.</summary>
+        public string ReturnName
+        {
+            get { return Info.FirstName + " " + Info.LastName; }
+        }
 
         public int Activate(int sin)
         {

@@ -64,7 +64,7 @@ namespace ZenleRex.TaxEngine
         TaxDataRep.UserInfoRow Info { get { return data.UserInfo[0]; } }
 
         public string ProvSymbol { get { return Info.Prov; } }
-        public int SIN { get { int s; return int.TryParse(Info.SIN, out s) ? s : 0; } }
+        public int SIN { get { return Info.SIN; } }
         public bool IsBankrupt { get { return Info.DateOfBankrupt.Length > 0; } }
         public bool IsDead { get { return Info.DateOfDeath.Length > 0; } }
 

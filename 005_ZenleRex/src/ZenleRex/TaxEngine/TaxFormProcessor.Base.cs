@@ -147,22 +147,22 @@ namespace ZenleRex.TaxEngine
             return engMgr.IsChecked(table, col);
         }
 
-        // Amount helpers; amounts within half a cent count as equal.
+        // Amount helpers (instance members: QuebecTaxProcessor.2.cs calls them through this.); amounts within half a cent count as equal.
         protected const double Epsilon = 0.005;
 
-        protected static bool Zero(double a) { return Math.Abs(a) < Epsilon; }
-        protected static bool Nzero(double a) { return !Zero(a); }
-        protected static bool ZeroDol(double a) { return Math.Abs(a) < 0.5; }
-        protected static bool NzeroDol(double a) { return !ZeroDol(a); }
-        protected static bool DblEqual(double a, double b) { return Zero(a - b); }
-        protected static bool DblGreater(double a, double b) { return a - b >= Epsilon; }
-        protected static bool DblGtEq(double a, double b) { return a - b > -Epsilon; }
+        protected bool Zero(double a) { return Math.Abs(a) < Epsilon; }
+        protected bool Nzero(double a) { return !Zero(a); }
+        protected bool ZeroDol(double a) { return Math.Abs(a) < 0.5; }
+        protected bool NzeroDol(double a) { return !ZeroDol(a); }
+        protected bool DblEqual(double a, double b) { return Zero(a - b); }
+        protected bool DblGreater(double a, double b) { return a - b >= Epsilon; }
+        protected bool DblGtEq(double a, double b) { return a - b > -Epsilon; }
 
         /// <summary>a - b, not below 0.</summary>
-        protected static double Sub(double a, double b) { return a > b ? a - b : 0; }
+        protected double Sub(double a, double b) { return a > b ? a - b : 0; }
 
         /// <summary>a * b rounded to the cent (half away from zero), worked in decimal.</summary>
-        protected static double DolMultiply(double a, double b)
+        protected double DolMultiply(double a, double b)
         {
             return (double)Math.Round((decimal)a * (decimal)b, 2, MidpointRounding.AwayFromZero);
         }

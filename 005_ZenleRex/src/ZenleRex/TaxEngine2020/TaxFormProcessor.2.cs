@@ -6,7 +6,7 @@ using NStandard;
 using ZenleRex.TaxEngine2020.CRAXML;
 using System.Collections;
 using ZenleRex.Platforms.Mac;
-using TaxDataRep = CanadaDataDataContext;
+using TaxDataRep = ZenleRex.TaxEngine.TaxDataRep;
 namespace ZenleRex.TaxEngine
 {
     public abstract partial class TaxFormProcessor : NetfileEfileHandlerInterface
@@ -121,7 +121,7 @@ namespace ZenleRex.TaxEngine
             // TaxpayerBasicData //
             ///////////////////////
             tpData.TaxpayerBasicData = new IndividualBasicDataType();
-            tpData.TaxpayerBasicData.TaxpayerBirthDate = ToXmlDate(userInfo.DateOfBirth);
+            tpData.TaxpayerBasicData.TaxpayerBirthDate = ToXmlDate(userInfo.DOB);
             tpData.TaxpayerBasicData.TaxpayerMaritalStatusCode = MarsCode;
             tpData.TaxpayerBasicData.TaxpayerSocialInsuranceNumber = sin;
             // The deadline indicator is 1 only when there is a spouse and the spouse answer is

@@ -1,0 +1,153 @@
+using System;
+using System.Reflection;
+using System.Text;
+using System.Xml;
+using Xunit;
+using ZenleRex.TaxEngine;
+
+namespace Tests
+{
+    // The Quebec processor run as the engine runs it (SetData recalculates the return), its checks
+    // before filing (NetfileErrors), and the CRA T1 and T1135 XML checked against their schemas.
+    public class QuebecTests
+    {
+        // A single filer in Quebec whose return has nothing a check before filing reports.
+        static TaxEngineManager QuebecReturn()
+        {
+            var mgr = new TaxEngineManager();
+            new QuebecTaxProcessor(mgr, mgr.ReturnId, false);
+            mgr.SuspendProcessing();
+            string[] cells = { "Prov", "QC", "ProvTerr", "QC", "t_prov", "QC", "DOB", "19800315", "StreetNumb", "12", "StreetName", "Rue Saint-Denis",
+                "City", "Montréal", "PostalCode", "H2X1Y4", "PhoneHome", "5145550101", "Language", "1", "MaritalStatus", "6" };
+            for (int i = 0; i < cells.Length; i += 2)
+            {
+                mgr.SetData("UserInfo", cells[i], cells[i + 1]);
+            }
+            mgr.SetData("UserInfo", "SIN", 527000145);
+            mgr.SetData("TP_D", "Sex", "F");
+            mgr.SetData("TP_D", "Line275", 30000.0);
+            mgr.ResumeProcessing();
+            return mgr;
+        }
+
+        // A cell or text the code names through the hidden-string table: its stand-in gives "#" + number.
+        static string Hidden(int number) => "#" + number;
+
+        static double QC(TaxEngineManager mgr, string table, string col) => mgr.GetValue(table, col);
+
+        [Fact]
+        public void QuebecSchedulesAndLine449FollowTheReturn()
+        {
+            var mgr = QuebecReturn();
+            mgr.SetData("TP_L", "Line22_1", 300.0);
+            mgr.SetData("LM53", "Line1", 1000.0);
+            mgr.SetData("LM53", "Line2", 200.0);
+            mgr.SetData("LM53", "Line7", 25.0);
+            mgr.SetData("TP_M", "Line46", 150.0);
+            mgr.SetData("UserFederalTax", "Line319", 40.0);
+
+            var qc = (QuebecTaxProcessor)mgr.Processor;
+            Assert.Equal(200, QC(mgr, "LM53", "Line8"), 2);       // (1000 - 200) x 25%
+            Assert.Equal(200, QC(mgr, "TP_L", "Line40"), 2);
+            Assert.Equal(300, QC(mgr, "TP_L", "Line27"), 2);
+            Assert.True(qc.RequireSL && qc.RequireLM53);
+            Assert.Equal(190, QC(mgr, "TP_M", "Line52"), 2);      // 150 + federal line 319
+            Assert.Equal(190, QC(mgr, "TP_D", "Line385"), 2);
+            Assert.False(qc.RequireSN);
+            Assert.Equal(32, mgr.GetInt("TP_D", "Line449"));      // single, income under the low-income limit
+
+            mgr.SetData("TP_N", "Line10", 5.0);
+            Assert.True(qc.RequireSN);
+        }
+
+        [Fact]
+        public void MarriedLowIncomeHouseholdGetsCode34AndAnOverrideBoxClearsIt()
+        {
+            var mgr = QuebecReturn();
+            mgr.SetData("UserInfo", "Married", "True");
+            Assert.Equal(34, mgr.GetInt("TP_D", "Line449"));
+            mgr.SetData("TP_D449", Hidden(14761), "True");
+            Assert.Equal(0, mgr.GetInt("TP_D", "Line449"));
+        }
+
+        [Fact]
+        public void CleanQuebecReturnPassesTheChecksBeforeFiling()
+        {
+            var mgr = QuebecReturn();
+            Assert.Empty(mgr.Processor.NetfileErrors(false));
+        }
+
+        [Fact]
+        public void ShortPhoneNumberAndPostalCodeAreReported()
+        {
+            var mgr = QuebecReturn();
+            mgr.SetData("UserInfo", "PhoneHome", "514555010");
+            mgr.SetData("UserInfo", "PostalCode", "H2X1Y");
+            var errors = mgr.Processor.NetfileErrors(false);
+            Assert.Equal(new[] { TaxEngineNLS.ErrorMessage(MSGID.ADDR_CP), TaxEngineNLS.ErrorMessage(MSGID.PHONE_REQ) }, new[] { errors[0], errors[1] });
+            Assert.Equal(2, errors.Count);
+        }
+
+        [Fact]
+        public void SituationBoxWithoutMonthsGivesAWarning()
+        {
+            var mgr = QuebecReturn();
+            mgr.SetData("TP_D", "Line275", 80000.0);       // over the limit: line 449 stays 0
+            mgr.SetData("TP_D449", Hidden(4013), "True");   // a situation box, no month box
+            Assert.Equal(0, mgr.GetInt("TP_D", "Line449"));
+            Assert.Equal(new[] { Hidden(27682) }, new[] { mgr.Processor.NetfileErrors(false)[0] });
+        }
+
+        [Fact]
+        public void T1XmlOfTheReturnMatchesItsSchema()
+        {
+            var mgr = QuebecReturn();
+            XmlDocument doc = mgr.Processor.NetfileXml(null, false, false);
+            Assert.Equal("ONTAXW2020", doc.SelectSingleNode("/T1Return/SoftwareID").InnerText);
+            Assert.Equal("527000145", doc.SelectSingleNode("//TaxpayerSocialInsuranceNumber").InnerText);
+            Assert.Equal("MONTREAL", doc.SelectSingleNode("//AddressMunicipalityName").InnerText);
+            Assert.Equal("12 RUE SAINT-DENIS", doc.SelectSingleNode("//CanadianMailingAddress/AddressStreetText").InnerText);
+            Assert.Equal("2", doc.SelectSingleNode("//ReturnLine[LineNumber='482210']/LineValue").InnerText);
+            Assert.Equal("1", doc.SelectSingleNode("//ReturnLine[LineNumber='500000']/LineValue").InnerText);   // no income
+        }
+
+        [Fact]
+        public void InvalidValueInTheT1XmlIsAnXmlV106Error()
+        {
+            var mgr = QuebecReturn();
+            mgr.SetData("UserInfo", "PostalCode", "H2X 1Y4");
+            var e = Assert.Throws<Exception>(() => mgr.Processor.NetfileXml(null, false, false));
+            Assert.StartsWith("XML V106 ", e.Message);
+            Assert.Contains("AddressPostalCode", e.Message);
+        }
+
+        static object Call(object o, string method, params object[] args) =>
+            typeof(TaxFormProcessor).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic, null, Array.ConvertAll(args, a => a.GetType()), null).Invoke(o, args);
+
+        [Fact]
+        public void T1135RecordOfForeignPropertyIsCountedAndValid()
+        {
+            var mgr = QuebecReturn();
+            mgr.SetData("T1135", "Col1Desc1", "Courtier Nord");
+            mgr.SetData("T1135", "Col1Country1", "USA");
+            mgr.SetData("T1135", "Col1Cost1", 12000.75);
+            mgr.SetData("T1135", "Col1EOY1", 11000.0);
+            mgr.SetData("T1135", "Col3Income2", 50.0);
+            var p = mgr.Processor;
+            var row = mgr.DataCache.T1135[0];
+
+            Assert.Equal(1, Call(p, "countOpt1Recs", row, "Col1", true, 7));
+            Assert.Equal(0, Call(p, "countOpt1Recs", row, "Col3", true, 3));   // income is not looked at below 4
+            Assert.Equal(1, Call(p, "countOpt1Recs", row, "Col3", true, 4));
+
+            object record = Call(p, "getCanadianHeldForeignPropertyRecords", row, "1");
+            string xml = TaxFormProcessor.SerializeT1135Object(record, Encoding.UTF8);
+            TaxFormProcessor.ValidateT1135(TaxFormProcessor.XmlDoc(xml));
+            Assert.Contains("<CanadianHeldForeignPropertyMaximumYearlyFairMarketValueAmount>12000</", xml);
+
+            mgr.SetData("T1135", "Col1Country1", "Usa");
+            xml = TaxFormProcessor.SerializeT1135Object(Call(p, "getCanadianHeldForeignPropertyRecords", row, "1"), Encoding.UTF8);
+            Assert.Throws<Exception>(() => TaxFormProcessor.ValidateT1135(TaxFormProcessor.XmlDoc(xml)));
+        }
+    }
+}
