@@ -3,7 +3,9 @@ using System.Collections.Specialized;
 using System.Data;
 using System.IO;
 using System.Windows.Forms;
-using TaxFormGraphics;
+using ZenleRex.Forms;
+using ZenleRex.Graphics;
+using ZenleRex.TaxEngine;
 
 namespace A
 {
@@ -20,60 +22,60 @@ namespace A
 		/// constructor, which runs before any instance field initializer, so this array always sees
 		/// them filled in.
 		/// </summary>
-		private GS[] forms = new GS[9]
+		private ZenleRexForm[] forms = new ZenleRexForm[9]
 		{
-			new GS(20, IK.K(4665), -1, mainSheets, IK.K(93771), IK.K(93856), _ZK: false),
-			new GS(20, IK.K(5192), basePath + IK.K(93969), IK.K(93992), IK.K(94045)),
-			new GS(22, IK.K(93684), basePath + IK.K(94110), basePath + IK.K(94135), IK.K(94160), IK.K(94253), _ZK: false),
-			new GS(23, IK.K(4676), basePath + IK.K(94387), KK.GX, KK.LX),
-			new GS(24, IK.K(4696), basePath + IK.K(94410), KK.JX, KK.MX),
-			new GS(25, IK.K(5223), basePath + IK.K(94435), IK.K(94460), IK.K(94563)),
+			new ZenleRexForm(20, IK.K(4665), -1, mainSheets, IK.K(93771), IK.K(93856), optional: false),
+			new ZenleRexForm(20, IK.K(5192), basePath + IK.K(93969), IK.K(93992), IK.K(94045)),
+			new ZenleRexForm(22, IK.K(93684), basePath + IK.K(94110), basePath + IK.K(94135), IK.K(94160), IK.K(94253), optional: false),
+			new ZenleRexForm(23, IK.K(4676), basePath + IK.K(94387), KK.GX, KK.LX),
+			new ZenleRexForm(24, IK.K(4696), basePath + IK.K(94410), KK.JX, KK.MX),
+			new ZenleRexForm(25, IK.K(5223), basePath + IK.K(94435), IK.K(94460), IK.K(94563)),
 			new QK(26, basePath + IK.K(94715)),
-			new GS(27, IK.K(93719), basePath + IK.K(94746), basePath + IK.K(94771), IK.K(94796), IK.K(94934)),
-			new GS(28, IK.K(4970), -1, continuationSheets, KK.AX, KK.ZX)
+			new ZenleRexForm(27, IK.K(93719), basePath + IK.K(94746), basePath + IK.K(94771), IK.K(94796), IK.K(94934)),
+			new ZenleRexForm(28, IK.K(4970), -1, continuationSheets, KK.AX, KK.ZX)
 		};
 
-		public override GS[] OF => forms;
+		public override ZenleRexForm[] AllForms => forms;
 
 		protected override bool AN => false;
 
-		public override StringCollection YF
+		public override StringCollection PrintForms
 		{
 			get
 			{
 				StringCollection stringCollection = new StringCollection();
 				stringCollection.Add(IK.K(4665));
-				if (IQ(ZQ(IK.K(10527), IK.K(93645))))
+				if (Nzero(GetValue(IK.K(10527), IK.K(93645))))
 				{
 					stringCollection.Add(IK.K(93660));
 				}
-				if (IQ(ZQ(IK.K(93671), IK.K(12141))) || IQ(ZQ(IK.K(93671), IK.K(9659))))
+				if (Nzero(GetValue(IK.K(93671), IK.K(12141))) || Nzero(GetValue(IK.K(93671), IK.K(9659))))
 				{
 					stringCollection.Add(IK.K(93684));
 				}
-				if (IQ(ZQ(IK.K(4676), IK.K(4683))))
+				if (Nzero(GetValue(IK.K(4676), IK.K(4683))))
 				{
 					stringCollection.Add(IK.K(4676));
 				}
-				if (IQ(ZQ(IK.K(4696), IK.K(4705))) || IQ(ZQ(IK.K(4696), IK.K(4718))))
+				if (Nzero(GetValue(IK.K(4696), IK.K(4705))) || Nzero(GetValue(IK.K(4696), IK.K(4718))))
 				{
 					stringCollection.Add(IK.K(4696));
 				}
-				if (IQ(ZQ(IK.K(5203), IK.K(5212))))
+				if (Nzero(GetValue(IK.K(5203), IK.K(5212))))
 				{
 					stringCollection.Add(IK.K(5223));
 					// The second form is added only when the first one is, so it never appears on
 					// its own.
-					if (IQ(RQ.FN(IK.K(5203), IK.K(5230))))
+					if (Nzero(taxEngine.GetValue(IK.K(5203), IK.K(5230))))
 					{
 						stringCollection.Add(IK.K(5241));
 					}
 				}
-				if (IQ(ZQ(IK.K(93695), IK.K(93706))))
+				if (Nzero(GetValue(IK.K(93695), IK.K(93706))))
 				{
 					stringCollection.Add(IK.K(93719));
 				}
-				if (IQ(ZQ(IK.K(93734), IK.K(4718))) || IQ(ZQ(IK.K(93734), IK.K(4729))))
+				if (Nzero(GetValue(IK.K(93734), IK.K(4718))) || Nzero(GetValue(IK.K(93734), IK.K(4729))))
 				{
 					stringCollection.Add(IK.K(93745));
 				}
@@ -86,11 +88,11 @@ namespace A
 		get	{
 				// This is true when any of the listed amounts passes IQ. Failing that, the one
 				// remaining amount counts only when it passes IQ and is not exactly 1.0.
-				if (!IQ(ZQ(IK.K(4676), IK.K(4718))) && !IQ(ZQ(IK.K(4676), IK.K(4729))) && !IQ(ZQ(IK.K(4676), IK.K(4740))) && !IQ(ZQ(IK.K(4676), IK.K(93760))) && !IQ(ZQ(IK.K(4676), IK.K(5212))) && !IQ(ZQ(IK.K(4676), IK.K(4683))))
+				if (!Nzero(GetValue(IK.K(4676), IK.K(4718))) && !Nzero(GetValue(IK.K(4676), IK.K(4729))) && !Nzero(GetValue(IK.K(4676), IK.K(4740))) && !Nzero(GetValue(IK.K(4676), IK.K(93760))) && !Nzero(GetValue(IK.K(4676), IK.K(5212))) && !Nzero(GetValue(IK.K(4676), IK.K(4683))))
 				{
-					if (IQ(ZQ(IK.K(4676), IK.K(9659))))
+					if (Nzero(GetValue(IK.K(4676), IK.K(9659))))
 					{
-						return ZQ(IK.K(4676), IK.K(9659)) != 1.0;
+						return GetValue(IK.K(4676), IK.K(9659)) != 1.0;
 					}
 					return false;
 				}
@@ -98,7 +100,7 @@ namespace A
 			}
 		}
 
-		public FK(PST R, AK S, int K, int T)
+		public FK(TaxEngineManager R, TabPageColInterface S, int K, int T)
 			: base(R, S, K, T)
 		{
 		}
@@ -126,25 +128,25 @@ namespace A
 		}
 
 		/// <summary>
-		/// This is a narrower list than YF. Its names are picked by the same kinds of amount
-		/// checks, but it leaves out the form that YF always adds first.
+		/// This is a narrower list than PrintForms. Its names are picked by the same kinds of amount
+		/// checks, but it leaves out the form that PrintForms always adds first.
 		/// </summary>
-		public override StringCollection UF(HU R)
+		public override StringCollection GetPrintForms(TaxProcessor R)
 		{
 			StringCollection stringCollection = new StringCollection();
-			if (IQ(ZQ(IK.K(10527), IK.K(93645))))
+			if (Nzero(GetValue(IK.K(10527), IK.K(93645))))
 			{
 				stringCollection.Add(IK.K(5192));
 			}
-			if (IQ(ZQ(IK.K(93671), IK.K(12141))) || IQ(ZQ(IK.K(93671), IK.K(9659))))
+			if (Nzero(GetValue(IK.K(93671), IK.K(12141))) || Nzero(GetValue(IK.K(93671), IK.K(9659))))
 			{
 				stringCollection.Add(IK.K(93684));
 			}
-			if (IQ(ZQ(IK.K(93695), IK.K(93706))))
+			if (Nzero(GetValue(IK.K(93695), IK.K(93706))))
 			{
 				stringCollection.Add(IK.K(93719));
 			}
-			if (IQ(ZQ(IK.K(93734), IK.K(4718))) || IQ(ZQ(IK.K(93734), IK.K(4729))))
+			if (Nzero(GetValue(IK.K(93734), IK.K(4718))) || Nzero(GetValue(IK.K(93734), IK.K(4729))))
 			{
 				stringCollection.Add(IK.K(93745));
 			}
@@ -157,20 +159,20 @@ namespace A
 
 		private static string[] mainSheets;
 
-		private GS[] forms = new GS[7]
+		private ZenleRexForm[] forms = new ZenleRexForm[7]
 		{
-			new GS(20, IK.K(4665), -1, mainSheets, IK.K(95529), IK.K(95562), _ZK: false),
-			new GS(21, IK.K(95438), basePath + IK.K(95605), IK.K(95628), IK.K(95689), _ZK: false),
-			new GS(22, IK.K(5192), basePath + IK.K(95776), IK.K(95799), IK.K(95840), _ZK: false),
-			new GS(23, IK.K(4676), basePath + IK.K(95887), KK.GX, KK.LX),
-			new GS(24, IK.K(4696), basePath + IK.K(95910), basePath + IK.K(95941), KK.JX, KK.MX),
-			new GS(25, IK.K(95495), basePath + IK.K(95972), basePath + IK.K(96003), IK.K(96034), IK.K(96133), _ZK: false),
-			new GS(26, IK.K(4970), basePath + IK.K(96246), KK.AX, KK.ZX)
+			new ZenleRexForm(20, IK.K(4665), -1, mainSheets, IK.K(95529), IK.K(95562), optional: false),
+			new ZenleRexForm(21, IK.K(95438), basePath + IK.K(95605), IK.K(95628), IK.K(95689), optional: false),
+			new ZenleRexForm(22, IK.K(5192), basePath + IK.K(95776), IK.K(95799), IK.K(95840), optional: false),
+			new ZenleRexForm(23, IK.K(4676), basePath + IK.K(95887), KK.GX, KK.LX),
+			new ZenleRexForm(24, IK.K(4696), basePath + IK.K(95910), basePath + IK.K(95941), KK.JX, KK.MX),
+			new ZenleRexForm(25, IK.K(95495), basePath + IK.K(95972), basePath + IK.K(96003), IK.K(96034), IK.K(96133), optional: false),
+			new ZenleRexForm(26, IK.K(4970), basePath + IK.K(96246), KK.AX, KK.ZX)
 		};
 
-		public override GS[] OF => forms;
+		public override ZenleRexForm[] AllForms => forms;
 
-		public NK(PST R, AK S, int K, int T)
+		public NK(TaxEngineManager R, TabPageColInterface S, int K, int T)
 			: base(R, S, K, T)
 		{
 			NAQ.TK = IK.K(96267);
@@ -191,17 +193,17 @@ namespace A
 		/// Runs after the base setup, so the three paths set here replace whatever the base put at
 		/// those AS positions. If the named form is not found, nothing changes.
 		/// </summary>
-		public override void HF(IS R)
+		public override void HF(ZenleRexForms R)
 		{
 			base.HF(R);
-			GS gS = R.NQ(IK.K(5154));
+			ZenleRexForm gS = R.FindForm(IK.K(5154));
 			if (gS != null)
 			{
 				// Only positions 1, 6 and 7 are replaced. The other entries keep the values the
 				// base gave them.
-				gS.AS[1] = IK.K(4527) + Path.DirectorySeparatorChar.ToString() + IK.K(95357);
-				gS.AS[6] = IK.K(4527) + Path.DirectorySeparatorChar.ToString() + IK.K(95384);
-				gS.AS[7] = IK.K(4527) + Path.DirectorySeparatorChar.ToString() + IK.K(95411);
+				gS.FormFiles[1] = IK.K(4527) + Path.DirectorySeparatorChar.ToString() + IK.K(95357);
+				gS.FormFiles[6] = IK.K(4527) + Path.DirectorySeparatorChar.ToString() + IK.K(95384);
+				gS.FormFiles[7] = IK.K(4527) + Path.DirectorySeparatorChar.ToString() + IK.K(95411);
 			}
 		}
 
@@ -211,24 +213,24 @@ namespace A
 			{
 				RK[] obj = new RK[4]
 				{
-					null,
-					null,
-					null,
-					null
+					default(RK),
+					default(RK),
+					default(RK),
+					default(RK)
 				};
 				// Each entry is a region built from two points. Entry 0 spans from (50, 970) to
 				// (1260, 1530).
-				BZQ cZ = new BZQ(50.0, 970.0);
-				BZQ cZ2 = new BZQ(1260.0, 1530.0);
+				STPoint cZ = new STPoint(50.0, 970.0);
+				STPoint cZ2 = new STPoint(1260.0, 1530.0);
 				obj[0] = new RK(cZ, cZ2);
-				obj[1] = new RK(new BZQ(56.0, 35.0), new BZQ(1223.0, 137.0));
-				obj[2] = new RK(new BZQ(51.0, 592.0), new BZQ(675.0, 967.0));
-				obj[3] = new RK(new BZQ(51.0, 498.0), new BZQ(675.0, 914.0));
+				obj[1] = new RK(new STPoint(56.0, 35.0), new STPoint(1223.0, 137.0));
+				obj[2] = new RK(new STPoint(51.0, 592.0), new STPoint(675.0, 967.0));
+				obj[3] = new RK(new STPoint(51.0, 498.0), new STPoint(675.0, 914.0));
 				return obj;
 			}
 		}
 
-		public override StringCollection YF
+		public override StringCollection PrintForms
 		{
 			get
 			{
@@ -238,13 +240,13 @@ namespace A
 				stringCollection.Add(IK.K(5192));
 				// When EX is set, the form is always listed, whatever its amounts. Otherwise a
 				// single nonzero amount is enough, and a negative one counts too.
-				if (EX || ZQ(IK.K(4676), IK.K(4683)) != 0.0)
+				if (EX || GetValue(IK.K(4676), IK.K(4683)) != 0.0)
 				{
 					stringCollection.Add(IK.K(4676));
 				}
 				// Two of these amounts go through IQ, while the other two count whenever they are
 				// nonzero.
-				if (EX || (IQ(ZQ(IK.K(4696), IK.K(4705))) || IQ(ZQ(IK.K(4696), IK.K(4718))) || ZQ(IK.K(4696), IK.K(4729)) != 0.0 || ZQ(IK.K(4696), IK.K(4775)) != 0.0))
+				if (EX || (Nzero(GetValue(IK.K(4696), IK.K(4705))) || Nzero(GetValue(IK.K(4696), IK.K(4718))) || GetValue(IK.K(4696), IK.K(4729)) != 0.0 || GetValue(IK.K(4696), IK.K(4775)) != 0.0))
 				{
 					stringCollection.Add(IK.K(4696));
 				}
@@ -252,10 +254,10 @@ namespace A
 			}
 		}
 
-		public override StringCollection UF(HU R)
+		public override StringCollection GetPrintForms(TaxProcessor R)
 		{
 			StringCollection stringCollection = new StringCollection();
-			if (IQ(ZQ(IK.K(10527), IK.K(95449))))
+			if (Nzero(GetValue(IK.K(10527), IK.K(95449))))
 			{
 				stringCollection.Add(IK.K(95438));
 			}
@@ -266,7 +268,7 @@ namespace A
 		/// Returns false, and adds no table, when the filter finds no rows or the value built from
 		/// the first row does not start with either prefix.
 		/// </summary>
-		protected override bool ZN(RS R, DataTable S, string K)
+		protected override bool ZN(ZenleRexDynamicFormMgr R, DataTable S, string K)
 		{
 			// Only the first row of the sorted result decides whether the supplementary schedule
 			// is built, but all matching rows are then copied into it.
@@ -277,14 +279,14 @@ namespace A
 			}
 			string text = (string)array[0][IK.K(58919)];
 			string text2 = (string)array[0][IK.K(714)];
-			string text3 = RQ.MN(text, text2);
+			string text3 = taxEngine.GetString(text, text2);
 			if (text3.StartsWith(IK.K(9725)) || text3.StartsWith(IK.K(776)))
 			{
 				DataTable dataTable = R.OS(IK.K(95495));
 				// The rows are copied before the table is handed to VS, so VS always receives a
 				// filled table.
 				YQ(dataTable, array, R);
-				R.VS(dataTable, K, IK.K(95506));
+				R.AddFormFromDS(dataTable, K, IK.K(95506));
 				return true;
 			}
 			return false;
@@ -292,18 +294,18 @@ namespace A
 
 		public override string PF => basePath + IK.K(95357);
 	}
-	public class QK : GS
+	public class QK : ZenleRexForm
 	{
 		private string formName = IK.K(5241);
 
 		public QK(int R)
-			: base(R, IK.K(5241), IK.K(96386), IK.K(96433), IK.K(96556), _ZK: true)
+			: base(R, IK.K(5241), IK.K(96386), IK.K(96433), IK.K(96556), optional: true)
 		{
 			formName = IK.K(5241);
 		}
 
 		public QK(int R, bool S)
-			: base(R, IK.K(5241), IK.K(96722), IK.K(96759), IK.K(96909), _ZK: true)
+			: base(R, IK.K(5241), IK.K(96722), IK.K(96759), IK.K(96909), optional: true)
 		{
 			formName = IK.K(5241);
 		}
@@ -313,7 +315,7 @@ namespace A
 		/// themselves are never read, and each overload picks a different set of template strings.
 		/// </summary>
 		public QK(int R, bool S, bool K)
-			: base(R, IK.K(5241), IK.K(97141), IK.K(97198), IK.K(97342), _ZK: true)
+			: base(R, IK.K(5241), IK.K(97141), IK.K(97198), IK.K(97342), optional: true)
 		{
 			formName = IK.K(5241);
 		}
@@ -323,27 +325,27 @@ namespace A
 		/// name it passes to the base.
 		/// </summary>
 		public QK(int R, bool S, bool K, bool T)
-			: base(R, IK.K(9230), IK.K(97562), IK.K(97609), IK.K(97686), _ZK: true)
+			: base(R, IK.K(9230), IK.K(97562), IK.K(97609), IK.K(97686), optional: true)
 		{
 			formName = IK.K(9230);
 		}
 
 		public QK(int R, string S)
-			: base(R, IK.K(5241), S, IK.K(97795), IK.K(97918), _ZK: true)
+			: base(R, IK.K(5241), S, IK.K(97795), IK.K(97918), optional: true)
 		{
 			formName = IK.K(5241);
 		}
 	}
-	public class GK : GS
+	public class GK : ZenleRexForm
 	{
 		public GK(int R)
-			: base(R, IK.K(8669), IS.XK + IK.K(98101), IK.K(98126), IK.K(98217), _ZK: true)
+			: base(R, IK.K(8669), ZenleRexForms.fedFrmPath + IK.K(98101), IK.K(98126), IK.K(98217), optional: true)
 		{
 		}
 
-		public override int[] JS(StringCollection R)
+		public override int[] AddPrintForms(StringCollection R)
 		{
-			int num = NST.HK.OF(IK.K(98084));
+			int num = TaxApplication.CurrentEngineManager.RowCount(IK.K(98084));
 			// Rounds up to whole pages of 50 entries: 120 entries give 2 full pages plus 1 partial
 			// page, so 3 pages. Zero entries give no pages and an empty array.
 			int num2 = num / 50;
@@ -352,7 +354,7 @@ namespace A
 				num2++;
 			}
 			int[] array = new int[num2];
-			string text = RS[0];
+			string text = FormFiles[0];
 			for (int i = 0; i < num2; i++)
 			{
 				// The same page template is appended once per page. Each element of the result is
@@ -363,50 +365,50 @@ namespace A
 			return array;
 		}
 	}
-	public interface AK
+	public interface TabPageColInterface
 	{
-		MK S(string R, JZQ S);
+		TabPageInterface CreatePage(string R, TaxFormPage S);
 
-		MK S(string R, JZQ[] S);
+		TabPageInterface CreatePage(string R, TaxFormPage[] S);
 
-		MK K(MK R);
+		TabPageInterface Add(TabPageInterface R);
 
-		MK T(string R);
+		TabPageInterface Get(string R);
 
-		MK T(int R);
+		TabPageInterface Get(int R);
 
-		void N(bool R);
+		void UpdateLanguage(bool R);
 
-		void Q(MK R);
+		void Remove(TabPageInterface R);
 
-		bool Q(string R);
+		bool Remove(string R);
 
-		int L { get; }
+		int Count { get; }
 	}
-	public interface JK
+	public interface TabPageCallbackInterface
 	{
-		void FN(object R);
+		void OnGotFocus(object R);
 
-		void QN(object R);
+		void OnEnter(object R);
 
 		void GN(object R);
 	}
-	public interface MK
+	public interface TabPageInterface
 	{
-		object Q { get; set; }
+		object Tag { get; set; }
 
-		object L { get; }
+		object Control { get; }
 
-		string M { get; set; }
+		string Name { get; set; }
 
-		string A { get; }
+		string Title { get; }
 
-		bool Z { set; }
+		bool Selected { set; }
 
-		void N(JK R);
+		void InitCallBack(TabPageCallbackInterface R);
 
-		void E();
+		void PreReset();
 
-		void O();
+		void Reset();
 	}
 }

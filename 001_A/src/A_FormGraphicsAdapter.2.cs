@@ -2,20 +2,23 @@ namespace A
 {
     using System;
     using System.Data;
+    using ZenleRex.Forms;
+    using ZenleRex.Graphics;
+    using ZenleRex.TaxEngine;
 
     /// <summary>
     /// Screen region from corner R to corner S. The two-argument constructor sets T true, meaning a
     /// plain region. The three-argument one sets T false and stores the int offset in K, for HN to
-    /// pass to YS.
+    /// pass to ShiftY.
     /// </summary>
     public struct RK
     {
-        public BZQ R;
-        public BZQ S;
+        public STPoint R;
+        public STPoint S;
         public float K;
         public Boolean T;
 
-        public RK(BZQ o, BZQ s, int sh)
+        public RK(STPoint o, STPoint s, int sh)
         {
             this.R = o;
             this.S = s;
@@ -23,7 +26,7 @@ namespace A
             this.T = false;
         }
 
-        public RK(BZQ o, BZQ s)
+        public RK(STPoint o, STPoint s)
         {
             this.R = o;
             this.S = s;
@@ -36,9 +39,9 @@ namespace A
     /// Base for the schedule forms. EX starts false, so pages are shown by their amounts unless a
     /// derived class or caller sets it.
     /// </summary>
-    public abstract class KK : IS
+    public abstract class KK : ZenleRexForms
     {
-        public KK(PST a, AK b, int c, int d) : base(a, b, c, d)
+        public KK(TaxEngineManager a, TabPageColInterface b, int c, int d) : base(a, b, c, d)
         {
             NAQ.TK = IK.K(59855);
             NAQ.FK = IK.K(59882);
@@ -52,55 +55,55 @@ namespace A
         protected static string MX = IK.K(60266);
         protected static string AX = IK.K(60385);
         protected static string ZX = IK.K(60426);
-        private static String[] firstAlternateFiles = { IS.XK + IK.K(15731),
-        IS.XK + IK.K(15760),
-        IS.XK + IK.K(60487) };
-        private static String[] secondAlternateFiles = { IS.XK + IK.K(60524) };
+        private static String[] firstAlternateFiles = { ZenleRexForms.fedFrmPath + IK.K(15731),
+        ZenleRexForms.fedFrmPath + IK.K(15760),
+        ZenleRexForms.fedFrmPath + IK.K(60487) };
+        private static String[] secondAlternateFiles = { ZenleRexForms.fedFrmPath + IK.K(60524) };
 
-        public override void VF(String name)
+        public override void SetFormAsLoaded(String name)
         {
-            RQ.DF(name);
+            taxEngine.AddFedForm(name);
         }
 
         /// <summary>
         /// Requires the looked-up graphic's AS to hold at least eight entries, because slots 0 to 7
         /// are all written in place.
         /// </summary>
-        public virtual void HF(IS T)
+        public virtual void HF(ZenleRexForms T)
         {
-            GS ot = T.NQ(IK.K(5154));
+            ZenleRexForm ot = T.FindForm(IK.K(5154));
             if (ot != null)
             {
-                ot.AS[0] = IS.XK + IK.K(12773);
-                ot.AS[1] = IS.XK + IK.K(12800);
-                ot.AS[2] = IS.XK + IK.K(12827);
-                ot.AS[3] = IS.XK + IK.K(12854);
-                ot.AS[4] = IS.XK + IK.K(12881);
-                ot.AS[5] = IS.XK + IK.K(12908);
-                ot.AS[6] = IS.XK + IK.K(12935);
-                ot.AS[7] = IS.XK + IK.K(12962);
+                ot.FormFiles[0] = ZenleRexForms.fedFrmPath + IK.K(12773);
+                ot.FormFiles[1] = ZenleRexForms.fedFrmPath + IK.K(12800);
+                ot.FormFiles[2] = ZenleRexForms.fedFrmPath + IK.K(12827);
+                ot.FormFiles[3] = ZenleRexForms.fedFrmPath + IK.K(12854);
+                ot.FormFiles[4] = ZenleRexForms.fedFrmPath + IK.K(12881);
+                ot.FormFiles[5] = ZenleRexForms.fedFrmPath + IK.K(12908);
+                ot.FormFiles[6] = ZenleRexForms.fedFrmPath + IK.K(12935);
+                ot.FormFiles[7] = ZenleRexForms.fedFrmPath + IK.K(12962);
             }
-            string formKind = RQ.MX;
+            string formKind = taxEngine.ProvSymbol;
             // The alternate arrays are only swapped in for these three form kinds. For any other
             // kind, the graphics keep their existing files.
             if (formKind.Equals(IK.K(7849)) || formKind.Equals(IK.K(7854)) || formKind.Equals(IK.K(7859)))
             {
-                ot = T.NQ(IK.K(17406));
+                ot = T.FindForm(IK.K(17406));
                 if (ot != null)
                 {
-                    ot.AS = firstAlternateFiles;
+                    ot.FormFiles = firstAlternateFiles;
                 }
-                ot = T.NQ(IK.K(17475));
+                ot = T.FindForm(IK.K(17475));
                 if (ot != null)
                 {
-                    ot.AS = secondAlternateFiles;
+                    ot.FormFiles = secondAlternateFiles;
                 }
             }
         }
 
         public override string PF
         {
-            get { return IS.XK + IK.K(12800); }
+            get { return ZenleRexForms.fedFrmPath + IK.K(12800); }
         }
 
         public virtual RK[] DF
@@ -108,8 +111,8 @@ namespace A
             get
             {
                 return new RK[] {
-            new RK(new BZQ(46, 965), new BZQ(1260, 1400)), new RK(new BZQ(56, 35), new BZQ(1223, 137)), 
-            new RK( new BZQ(51, 592), new BZQ(675, 967)), new RK(new BZQ(51, 498), new BZQ(675, 914)) };
+            new RK(new STPoint(46, 965), new STPoint(1260, 1400)), new RK(new STPoint(56, 35), new STPoint(1223, 137)), 
+            new RK( new STPoint(51, 592), new STPoint(675, 967)), new RK(new STPoint(51, 498), new STPoint(675, 914)) };
             }
         }
 
@@ -118,7 +121,7 @@ namespace A
             get
             {
                 return new RK[] {
-            new RK(new BZQ(46, 965), new BZQ(1260, 1400))
+            new RK(new STPoint(46, 965), new STPoint(1260, 1400))
             };
             }
         }
@@ -128,19 +131,19 @@ namespace A
             get
             {
                 return new RK[] {
-                new RK(new BZQ(42, 28), new BZQ(796, 162)),
-                new RK(new BZQ(32, 1070), new BZQ(1279, 1465), 25),
-                new RK(new BZQ(32, 1021), new BZQ(440, 1095), 25),
-                new RK(new BZQ(42, 150), new BZQ(1279, 1053), -100),
-                new RK(new BZQ(32, 1007), new BZQ(1232, 1590), -75) };
+                new RK(new STPoint(42, 28), new STPoint(796, 162)),
+                new RK(new STPoint(32, 1070), new STPoint(1279, 1465), 25),
+                new RK(new STPoint(32, 1021), new STPoint(440, 1095), 25),
+                new RK(new STPoint(42, 150), new STPoint(1279, 1053), -100),
+                new RK(new STPoint(32, 1007), new STPoint(1232, 1590), -75) };
             }
         }
 
         /// <summary>
-        /// Regions are only applied when apply is true. Each one goes to PS or YS depending on T,
-        /// and B is called only after every region has been placed.
+        /// Regions are only applied when apply is true. Each one goes to DeleteWhithin or ShiftY depending on T,
+        /// and AppendList is called only after every region has been placed.
         /// </summary>
-        public virtual void HN(String name, JZQ layout, bool apply)
+        public virtual void HN(String name, TaxFormPage layout, bool apply)
         {
             if (name.IndexOf(IK.K(58825)) != -1)
             {
@@ -151,66 +154,66 @@ namespace A
                     {
                         if (regions[i].T)
                         {
-                            layout.PS(regions[i].R, regions[i].S);
+                            layout.DeleteWhithin(regions[i].R, regions[i].S);
                         }
                         else
                         {
-                            layout.YS(regions[i].R, regions[i].S, regions[i].K);
+                            layout.ShiftY(regions[i].R, regions[i].S, regions[i].K);
                         }
                     }
-                    layout.B(ZenleRex.TaxEngine.ApplicationStorage.InstallDir + IK.K(58840));
+                    layout.AppendList(ZenleRex.TaxEngine.ApplicationStorage.InstallDir + IK.K(58840));
                 }
             }
             else if (name.IndexOf(IK.K(58901)) != -1)
             {
                 if (apply)
                 {
-                    layout.WS(new System.Drawing.Point(1190, 47), IK.K(58916), IK.K(11808));
+                    layout.SubstLabel(new System.Drawing.Point(1190, 47), IK.K(58916), IK.K(11808));
                 }
             }
         }
 
-        public override void WF(String name)
+        public override void SetFormAsUnloaded(String name)
         {
-            RQ.WF(name);
+            taxEngine.RemoveFedForm(name);
         }
 
-        public override void BF()
+        public override void AddForms()
         {
-            // NST.HK.U is saved before base.BF and the TQ calls, and put back afterwards. Whatever
+            // The current form is saved before base.AddForms and the AddForm calls, and put back afterwards. Whatever
             // those steps do to it is therefore not left behind.
-            String PaddedCurYear = NST.HK.U;
-            base.BF();
-            foreach (string _NameOfVariableForm in RQ.KN())
+            String PaddedCurYear = TaxApplication.CurrentEngineManager.CurrentForm;
+            base.AddForms();
+            foreach (string _NameOfVariableForm in taxEngine.GetFedForms())
             {
-                if (NQ(_NameOfVariableForm) != null)
+                if (FindForm(_NameOfVariableForm) != null)
                 {
-                    TQ(_NameOfVariableForm);
+                    AddForm(_NameOfVariableForm);
                 }
             }
             // The count check keeps T(0) from being called on an empty collection.
-            if (this.FK.L != 0) { this.FK.T(0).Z = true; }
-            NST.HK.U = PaddedCurYear;
+            if (this.pageCol.Count != 0) { this.pageCol.Get(0).Selected = true; }
+            TaxApplication.CurrentEngineManager.CurrentForm = PaddedCurYear;
         }
 
         /// <summary>
         /// Always returns true. CR is true only when the name was not found and TQ was called to
         /// add it.
         /// </summary>
-        public override Boolean KN(String name, out Boolean CR)
+        public override Boolean SelectForm(String name, out Boolean CR)
         {
             Boolean t = false;
             CR = false;
-            MK f = this.FK.T(name);
+            TabPageInterface f = this.pageCol.Get(name);
             if (f != null)
             {
-                f.Z = true;
+                f.Selected = true;
                 t = true;
             }
             if (!t)
             {
                 CR = true;
-                TQ(name);
+                AddForm(name);
             }
             return true;
         }
@@ -234,15 +237,15 @@ namespace A
                         // XX flag. Any other operator value never matches.
                         if (v == IK.K(2796) || v == IK.K(769))
                         {
-                            if (IQ(ZQ(f, n))) { return true; }
+                            if (Nzero(GetValue(f, n))) { return true; }
                         }
                         else if (v == IK.K(776))
                         {
-                            if (RQ.TN(f, n) != 0) { return true; }
+                            if (taxEngine.GetInt(f, n) != 0) { return true; }
                         }
                         else if (v == IK.K(779))
                         {
-                            if (RQ.XX(f, n)) { return true; }
+                            if (taxEngine.IsChecked(f, n)) { return true; }
                         }
                     }
                 }
@@ -254,7 +257,7 @@ namespace A
         /// Null rows are skipped and a null operator is passed as "". KindOfTile, NameOfForm and
         /// NameOfField are cast directly, so DBNull in those columns throws InvalidCastException.
         /// </summary>
-        protected void YQ(System.Data.DataTable R, System.Data.DataRow[] S, RS K)
+        protected void YQ(System.Data.DataTable R, System.Data.DataRow[] S, ZenleRexDynamicFormMgr K)
         {
             foreach (DataRow r in S)
             {
@@ -276,12 +279,12 @@ namespace A
         {
             get
             {
-                return IQ(ZQ(IK.K(4676), IK.K(4718)))
-                || IQ(ZQ(IK.K(4676), IK.K(4729)))
-                || IQ(ZQ(IK.K(4676), IK.K(4740)))
-                || IQ(ZQ(IK.K(4676), IK.K(4751)))
-                || (IQ(ZQ(IK.K(4676), IK.K(9659))) && ZQ(IK.K(4676), IK.K(9659)) != 1)
-                || IQ(ZQ(IK.K(4676), IK.K(4683)));
+                return Nzero(GetValue(IK.K(4676), IK.K(4718)))
+                || Nzero(GetValue(IK.K(4676), IK.K(4729)))
+                || Nzero(GetValue(IK.K(4676), IK.K(4740)))
+                || Nzero(GetValue(IK.K(4676), IK.K(4751)))
+                || (Nzero(GetValue(IK.K(4676), IK.K(9659))) && GetValue(IK.K(4676), IK.K(9659)) != 1)
+                || Nzero(GetValue(IK.K(4676), IK.K(4683)));
             }
         }
 
@@ -294,7 +297,7 @@ namespace A
         /// dcn is passed only to the first table actually emitted in each group, then cleared, so
         /// later tables get "". The first group starts from UQ and the second from DQ.
         /// </summary>
-        public override void RN(HU T, RS A)
+        public override void BuildCondensedPrintForms(TaxProcessor T, ZenleRexDynamicFormMgr A)
         {
             DataTable oldTab = ((OU)T).ULS();
             String fStr = IK.K(11589);
@@ -312,20 +315,20 @@ namespace A
                 dr = oldTab.Select(IK.K(58939), "Level ASC");
                 tb = A.OS(fStr + IK.K(58966));
                 YQ(tb, dr, A);
-                A.VS(tb, dcn, fStr + IK.K(58966));
+                A.AddFormFromDS(tb, dcn, fStr + IK.K(58966));
                 dcn = "";
             }
             if (AN)
             {
-                if (IQ(ZQ(IK.K(4696), IK.K(4729)))
-                    || IQ(ZQ(IK.K(4696), IK.K(4740)))
-                    || IQ(ZQ(IK.K(4696), IK.K(4751)))
-                    || IQ(ZQ(IK.K(4696), IK.K(4775))))
+                if (Nzero(GetValue(IK.K(4696), IK.K(4729)))
+                    || Nzero(GetValue(IK.K(4696), IK.K(4740)))
+                    || Nzero(GetValue(IK.K(4696), IK.K(4751)))
+                    || Nzero(GetValue(IK.K(4696), IK.K(4775))))
                 {
                     dr = oldTab.Select(IK.K(58975), "Level ASC");
                     tb = A.OS(fStr + IK.K(59004));
                     YQ(tb, dr, A);
-                    A.VS(tb, dcn, fStr + IK.K(59004));
+                    A.AddFormFromDS(tb, dcn, fStr + IK.K(59004));
                     dcn = "";
                 }
             }
@@ -361,7 +364,7 @@ namespace A
             {
                 tb = A.OS(fStr + IK.K(59385));
                 YQ(tb, dr, A);
-                A.VS(tb, dcn, fStr + IK.K(59385));
+                A.AddFormFromDS(tb, dcn, fStr + IK.K(59385));
                 dcn = "";
             }
 
@@ -377,7 +380,7 @@ namespace A
             {
                 tb = A.OS(fStr + IK.K(59556));
                 YQ(tb, dr, A);
-                A.VS(tb, dcn, fStr + IK.K(59556));
+                A.AddFormFromDS(tb, dcn, fStr + IK.K(59556));
             }
         }
 
@@ -390,11 +393,11 @@ namespace A
         /// Hook for extra tables between the two groups. It receives the first group's remaining
         /// dcn.
         /// </summary>
-        protected virtual void JN(RS A, DataTable oldTab, string dcn)
+        protected virtual void JN(ZenleRexDynamicFormMgr A, DataTable oldTab, string dcn)
         {
         }
 
-        protected virtual bool ZN(RS A, DataTable oldTab, string dcn)
+        protected virtual bool ZN(ZenleRexDynamicFormMgr A, DataTable oldTab, string dcn)
         {
             return false;
         }

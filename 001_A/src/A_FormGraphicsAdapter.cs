@@ -2,10 +2,13 @@ namespace A
 {
     using System.Collections.Specialized;
     using System.Data;
+    using ZenleRex.Forms;
+    using ZenleRex.Graphics;
+    using ZenleRex.TaxEngine;
 
     /// <summary>
     /// Graphic set for this schedule. The instance initializer below runs after the static
-    /// constructor, so folder and the page-file arrays are already set when the GS entries are
+    /// constructor, so folder and the page-file arrays are already set when the ZenleRexForm entries are
     /// built.
     /// </summary>
     public class PS : KK
@@ -17,14 +20,14 @@ namespace A
         /// Ids run 20 to 22 and then 24 to 27, with no entry for 23. Any id lookup must not assume
         /// the ids are contiguous.
         /// </summary>
-        private readonly GS[] graphics = new GS[] {
-                              new GS(20, IK.K(4665), -1, mainPageFiles, IK.K(53430), IK.K(53475), false),
-                              new GS(21, IK.K(4676), folder + IK.K(53544), KK.GX, KK.LX, true),
-                              new GS(22, IK.K(4696), folder + IK.K(53567), folder + IK.K(53598), KK.JX, KK.MX, true),
-                              new GS(24, IK.K(53378), folder + IK.K(53629), IK.K(53646), IK.K(53735), true),
-                              new GS(25, IK.K(53404), folder + IK.K(53873), IK.K(53890), IK.K(53983), true),
-                              new GS(26, IK.K(53363), folder + IK.K(54153), IK.K(54172), IK.K(54245), true),
-                              new GS(27, IK.K(4970), -1, lastPageFiles, KK.AX, KK.ZX, true)};
+        private readonly ZenleRexForm[] graphics = new ZenleRexForm[] {
+                              new ZenleRexForm(20, IK.K(4665), -1, mainPageFiles, IK.K(53430), IK.K(53475), false),
+                              new ZenleRexForm(21, IK.K(4676), folder + IK.K(53544), KK.GX, KK.LX, true),
+                              new ZenleRexForm(22, IK.K(4696), folder + IK.K(53567), folder + IK.K(53598), KK.JX, KK.MX, true),
+                              new ZenleRexForm(24, IK.K(53378), folder + IK.K(53629), IK.K(53646), IK.K(53735), true),
+                              new ZenleRexForm(25, IK.K(53404), folder + IK.K(53873), IK.K(53890), IK.K(53983), true),
+                              new ZenleRexForm(26, IK.K(53363), folder + IK.K(54153), IK.K(54172), IK.K(54245), true),
+                              new ZenleRexForm(27, IK.K(4970), -1, lastPageFiles, KK.AX, KK.ZX, true)};
 
         static PS()
         {
@@ -40,9 +43,9 @@ namespace A
                           folder + IK.K(54589)};
         }
 
-        public PS(PST g, AK h, int H, int a) : base(g, h, H, a) { }
+        public PS(TaxEngineManager g, TabPageColInterface h, int H, int a) : base(g, h, H, a) { }
 
-        public override GS[] OF
+        public override ZenleRexForm[] AllForms
         {
             get { return graphics; }
         }
@@ -51,21 +54,21 @@ namespace A
         /// The base pass runs first, so the page chosen here replaces whatever base.HF put in slot
         /// 0. This requires the graphic's AS array to have at least one element.
         /// </summary>
-        public override void HF(IS g)
+        public override void HF(ZenleRexForms g)
         {
             base.HF(g);
-            GS graphic = g.NQ(IK.K(7948));
+            ZenleRexForm graphic = g.FindForm(IK.K(7948));
             if (graphic != null)
             {
                 // NST.IS selects which of two files fills slot 0. Slot 0 is always overwritten, so
-                // the value set in GS is never the one used.
+                // the value set in ZenleRexForm is never the one used.
                 if (NST.IS)
                 {
-                    graphic.AS[0] = IS.XK + IK.K(53309);
+                    graphic.FormFiles[0] = ZenleRexForms.fedFrmPath + IK.K(53309);
                 }
                 else
                 {
-                    graphic.AS[0] = IS.XK + IK.K(53338);
+                    graphic.FormFiles[0] = ZenleRexForms.fedFrmPath + IK.K(53338);
                 }
             }
         }
@@ -74,34 +77,34 @@ namespace A
         /// Lists the pages to show, in the order they are added. The first page is always included.
         /// When EX is true, the two KK pages are included regardless of amounts.
         /// </summary>
-        public override StringCollection YF
+        public override StringCollection PrintForms
         {
             get
             {
                 StringCollection stringCollection = new StringCollection();
                 stringCollection.Add(IK.K(4665));
-                if (EX || (ZQ(IK.K(4676), IK.K(4683)) != 0))
+                if (EX || (GetValue(IK.K(4676), IK.K(4683)) != 0))
                 {
                     stringCollection.Add(IK.K(4676));
                 }
                 // The KK.JX page is included if either of the first two fields passes IQ, or if
                 // any of the other three fields is nonzero.
-                if (EX || IQ(ZQ(IK.K(4696), IK.K(4705))) || IQ(ZQ(IK.K(4696), IK.K(4718))) || (ZQ(IK.K(4696), IK.K(4729)) != 0) || (ZQ(IK.K(4696), IK.K(4740)) != 0) || (ZQ(IK.K(4696), IK.K(4751)) != 0))
+                if (EX || Nzero(GetValue(IK.K(4696), IK.K(4705))) || Nzero(GetValue(IK.K(4696), IK.K(4718))) || (GetValue(IK.K(4696), IK.K(4729)) != 0) || (GetValue(IK.K(4696), IK.K(4740)) != 0) || (GetValue(IK.K(4696), IK.K(4751)) != 0))
                 {
                     stringCollection.Add(IK.K(4696));
                 }
-                // This page needs a strictly positive amount in one of six fields. UF below lists
-                // the same page for any nonzero amount, so a negative amount puts it in UF but not
+                // This page needs a strictly positive amount in one of six fields. GetPrintForms below lists
+                // the same page for any nonzero amount, so a negative amount puts it in GetPrintForms but not
                 // here.
-                if ((ZQ(IK.K(53363), IK.K(5338)) > 0) || (ZQ(IK.K(53363), IK.K(8828)) > 0) || (ZQ(IK.K(53363), IK.K(4718)) > 0) || (ZQ(IK.K(53363), IK.K(12141)) > 0) || (ZQ(IK.K(53363), IK.K(9659)) > 0) || (ZQ(IK.K(53363), IK.K(4683)) > 0))
+                if ((GetValue(IK.K(53363), IK.K(5338)) > 0) || (GetValue(IK.K(53363), IK.K(8828)) > 0) || (GetValue(IK.K(53363), IK.K(4718)) > 0) || (GetValue(IK.K(53363), IK.K(12141)) > 0) || (GetValue(IK.K(53363), IK.K(9659)) > 0) || (GetValue(IK.K(53363), IK.K(4683)) > 0))
                 {
                     stringCollection.Add(IK.K(53363));
                 }
-                if (ZQ(IK.K(53378), IK.K(53391)) > 0)
+                if (GetValue(IK.K(53378), IK.K(53391)) > 0)
                 {
                     stringCollection.Add(IK.K(53378));
                 }
-                if (ZQ(IK.K(53404), IK.K(53417)) > 0)
+                if (GetValue(IK.K(53404), IK.K(53417)) > 0)
                 {
                     stringCollection.Add(IK.K(53404));
                 }
@@ -109,7 +112,7 @@ namespace A
             }
         }
         /// <summary>
-        /// Returning true makes KK.RN use its first pair of filters (the MN branch) when building
+        /// Returning true makes KK.BuildCondensedPrintForms use its first pair of filters (the MN branch) when building
         /// report tables.
         /// </summary>
         protected override bool MN
@@ -117,18 +120,18 @@ namespace A
             get { return true; }
         }
         /// <summary>
-        /// Returns the same page as YF, but the test is != 0 rather than &gt; 0. Fields that are
+        /// Returns the same page as PrintForms, but the test is != 0 rather than &gt; 0. Fields that are
         /// all zero give an empty collection.
         /// </summary>
-        public override StringCollection UF(HU T)
+        public override StringCollection GetPrintForms(TaxProcessor T)
         {
             StringCollection stringCollection = new StringCollection();
-            if ((ZQ(IK.K(53363), IK.K(5338)) != 0)
-                || (ZQ(IK.K(53363), IK.K(8828)) != 0)
-                || (ZQ(IK.K(53363), IK.K(4718)) != 0)
-                || (ZQ(IK.K(53363), IK.K(12141)) != 0)
-                || (ZQ(IK.K(53363), IK.K(9659)) != 0)
-                || (ZQ(IK.K(53363), IK.K(4683)) != 0))
+            if ((GetValue(IK.K(53363), IK.K(5338)) != 0)
+                || (GetValue(IK.K(53363), IK.K(8828)) != 0)
+                || (GetValue(IK.K(53363), IK.K(4718)) != 0)
+                || (GetValue(IK.K(53363), IK.K(12141)) != 0)
+                || (GetValue(IK.K(53363), IK.K(9659)) != 0)
+                || (GetValue(IK.K(53363), IK.K(4683)) != 0))
             {
                 stringCollection.Add(IK.K(53363));
             }
@@ -137,7 +140,7 @@ namespace A
     }
 
     /// <summary>
-    /// The graphic set includes a second fixed page (IK.K(5192)). That page is not conditional: YF
+    /// The graphic set includes a second fixed page (IK.K(5192)). That page is not conditional: PrintForms
     /// always lists it.
     /// </summary>
     public class VS : KK
@@ -148,12 +151,12 @@ namespace A
         /// <summary>
         /// Ids run 20, 21, 23, 24, 25. There is no id 22.
         /// </summary>
-        private readonly GS[] graphics = new GS[] {
-                              new GS(20, IK.K(4665), -1, mainPageFiles, IK.K(54747), IK.K(54784), false),
-                              new GS(21, IK.K(5192), folder + IK.K(54831), folder + IK.K(54860), IK.K(54889), IK.K(54934), false),
-                              new GS(23, IK.K(4676), folder + IK.K(54985), KK.GX, KK.LX, true),
-                              new GS(24, IK.K(4696), folder + IK.K(55008), folder + IK.K(55039), KK.JX, KK.MX, true),
-                              new GS(25, IK.K(4970), -1, lastPageFiles, KK.AX, KK.ZX, true)};
+        private readonly ZenleRexForm[] graphics = new ZenleRexForm[] {
+                              new ZenleRexForm(20, IK.K(4665), -1, mainPageFiles, IK.K(54747), IK.K(54784), false),
+                              new ZenleRexForm(21, IK.K(5192), folder + IK.K(54831), folder + IK.K(54860), IK.K(54889), IK.K(54934), false),
+                              new ZenleRexForm(23, IK.K(4676), folder + IK.K(54985), KK.GX, KK.LX, true),
+                              new ZenleRexForm(24, IK.K(4696), folder + IK.K(55008), folder + IK.K(55039), KK.JX, KK.MX, true),
+                              new ZenleRexForm(25, IK.K(4970), -1, lastPageFiles, KK.AX, KK.ZX, true)};
 
         static VS()
         {
@@ -170,35 +173,35 @@ namespace A
         /// These assignments run after the KK constructor, so they replace the base defaults for
         /// TK, FK and QK.
         /// </summary>
-        public VS(PST g, AK h, int H, int a) : base(g, h, H, a)
+        public VS(TaxEngineManager g, TabPageColInterface h, int H, int a) : base(g, h, H, a)
         {
             NAQ.TK = IK.K(55070);
             NAQ.FK = IK.K(55097);
             NAQ.QK = IK.K(55124);
         }
 
-        public override GS[] OF
+        public override ZenleRexForm[] AllForms
         {
             get { return graphics; }
         }
 
-        public override StringCollection YF
+        public override StringCollection PrintForms
         {
             get
             {
                 StringCollection stringCollection = new StringCollection();
                 stringCollection.Add(IK.K(4665));
                 stringCollection.Add(IK.K(5192));
-                if (EX || (ZQ(IK.K(4676), IK.K(4683)) != 0))
+                if (EX || (GetValue(IK.K(4676), IK.K(4683)) != 0))
                 {
                     stringCollection.Add(IK.K(4676));
                 }
-                if (EX || IQ(ZQ(IK.K(4696), IK.K(4705))) || IQ(ZQ(IK.K(4696), IK.K(4718))) || (ZQ(IK.K(4696), IK.K(4729)) != 0) || (ZQ(IK.K(4696), IK.K(4740)) != 0) || (ZQ(IK.K(4696), IK.K(4751)) != 0))
+                if (EX || Nzero(GetValue(IK.K(4696), IK.K(4705))) || Nzero(GetValue(IK.K(4696), IK.K(4718))) || (GetValue(IK.K(4696), IK.K(4729)) != 0) || (GetValue(IK.K(4696), IK.K(4740)) != 0) || (GetValue(IK.K(4696), IK.K(4751)) != 0))
                 {
                     stringCollection.Add(IK.K(4696));
                 }
                 // This page is never added to the list unless EX is true or its field is nonzero.
-                if (EX || (ZQ(IK.K(54616), IK.K(9195)) != 0))
+                if (EX || (GetValue(IK.K(54616), IK.K(9195)) != 0))
                 {
                     stringCollection.Add(IK.K(54616));
                 }
@@ -206,9 +209,9 @@ namespace A
             }
         }
         /// <summary>
-        /// No pages are contributed through UF for this form.
+        /// No pages are contributed through GetPrintForms for this form.
         /// </summary>
-        public override StringCollection UF(HU T)
+        public override StringCollection GetPrintForms(TaxProcessor T)
         {
             return new StringCollection();
         }
@@ -217,14 +220,14 @@ namespace A
         /// The whole AS array of the looked-up graphic is replaced with a new four-entry array.
         /// Element writes made earlier by base.HF to the old array no longer apply to this graphic.
         /// </summary>
-        public override void HF(IS g)
+        public override void HF(ZenleRexForms g)
         {
             base.HF(g);
             string dt = IK.K(4527) + System.IO.Path.DirectorySeparatorChar;
-            GS graphic = g.NQ(IK.K(4542));
+            ZenleRexForm graphic = g.FindForm(IK.K(4542));
             if (graphic != null)
             {
-                graphic.AS = new string[] { dt + IK.K(54631), dt + IK.K(54660), dt + IK.K(54689), dt + IK.K(54718) };
+                graphic.FormFiles = new string[] { dt + IK.K(54631), dt + IK.K(54660), dt + IK.K(54689), dt + IK.K(54718) };
             }
         }
     }
@@ -241,11 +244,11 @@ namespace A
         /// The instance initializer reads RX, ZK and folder, which the static constructor fills
         /// first.
         /// </summary>
-        private readonly GS[] SX = new GS[]  { new GS(20, IK.K(4665), -1, RX, IK.K(55306), IK.K(55371), false),
-                              new GS(21, IK.K(5192), folder + IK.K(55456), IK.K(55479), IK.K(55552), false),
-                              new GS(22, IK.K(4676), folder + IK.K(55641), KK.GX, KK.LX, true),
-                              new GS(23, IK.K(4696), folder + IK.K(55664), folder + IK.K(55695), KK.JX, KK.MX, true),
-                              new GS(24, IK.K(4970), -1, ZK, KK.AX, KK.ZX, true) };
+        private readonly ZenleRexForm[] SX = new ZenleRexForm[]  { new ZenleRexForm(20, IK.K(4665), -1, RX, IK.K(55306), IK.K(55371), false),
+                              new ZenleRexForm(21, IK.K(5192), folder + IK.K(55456), IK.K(55479), IK.K(55552), false),
+                              new ZenleRexForm(22, IK.K(4676), folder + IK.K(55641), KK.GX, KK.LX, true),
+                              new ZenleRexForm(23, IK.K(4696), folder + IK.K(55664), folder + IK.K(55695), KK.JX, KK.MX, true),
+                              new ZenleRexForm(24, IK.K(4970), -1, ZK, KK.AX, KK.ZX, true) };
 
         static WS()
         {
@@ -259,13 +262,13 @@ namespace A
                           folder + IK.K(55922)};
         }
 
-        public WS(PST g, AK h, int H, int a) : base(g, h, H, a)
+        public WS(TaxEngineManager g, TabPageColInterface h, int H, int a) : base(g, h, H, a)
         {
             NAQ.TK = IK.K(55726);
             NAQ.FK = IK.K(55753);
         }
 
-        public override GS[] OF
+        public override ZenleRexForm[] AllForms
         {
             get { return SX; }
         }
@@ -274,13 +277,13 @@ namespace A
         /// After base.HF has filled slots 0 to 7, slot 1 is rewritten. This is a write into the
         /// array AS refers to, so anything else holding that array sees the change.
         /// </summary>
-        public override void HF(IS g)
+        public override void HF(ZenleRexForms g)
         {
             base.HF(g);
-            GS graphic = g.NQ(IK.K(5154));
+            ZenleRexForm graphic = g.FindForm(IK.K(5154));
             if (graphic != null)
             {
-                string[] files = graphic.AS;
+                string[] files = graphic.FormFiles;
                 files[1] = IK.K(4527) + System.IO.Path.DirectorySeparatorChar + IK.K(55279);
             }
         }
@@ -295,39 +298,39 @@ namespace A
             get
             {
                 RK[] rkArray = new RK[4];
-                rkArray[0] = new RK(new BZQ(50, 970), new BZQ(1260, 1530));
-                rkArray[1] = new RK(new BZQ(56, 35), new BZQ(1223, 137));
-                rkArray[2] = new RK(new BZQ(51, 592), new BZQ(675, 967));
-                rkArray[3] = new RK(new BZQ(51, 498), new BZQ(675, 914));
+                rkArray[0] = new RK(new STPoint(50, 970), new STPoint(1260, 1530));
+                rkArray[1] = new RK(new STPoint(56, 35), new STPoint(1223, 137));
+                rkArray[2] = new RK(new STPoint(51, 592), new STPoint(675, 967));
+                rkArray[3] = new RK(new STPoint(51, 498), new STPoint(675, 914));
                 return rkArray;
             }
         }
 
-        public override StringCollection YF
+        public override StringCollection PrintForms
         {
             get
             {
                 StringCollection stringCollection = new StringCollection();
                 stringCollection.Add(IK.K(4665));
                 stringCollection.Add(IK.K(5192));
-                if (EX || (ZQ(IK.K(4676), IK.K(4683)) != 0))
+                if (EX || (GetValue(IK.K(4676), IK.K(4683)) != 0))
                 {
                     stringCollection.Add(IK.K(4676));
                 }
-                if (EX || IQ(ZQ(IK.K(4696), IK.K(4705))) || IQ(ZQ(IK.K(4696), IK.K(4718))) || (ZQ(IK.K(4696), IK.K(4729)) != 0) || (ZQ(IK.K(4696), IK.K(4740)) != 0) || (ZQ(IK.K(4696), IK.K(4751)) != 0))
+                if (EX || Nzero(GetValue(IK.K(4696), IK.K(4705))) || Nzero(GetValue(IK.K(4696), IK.K(4718))) || (GetValue(IK.K(4696), IK.K(4729)) != 0) || (GetValue(IK.K(4696), IK.K(4740)) != 0) || (GetValue(IK.K(4696), IK.K(4751)) != 0))
                 {
                     stringCollection.Add(IK.K(4696));
                 }
                 return stringCollection;
             }
         }
-        public override StringCollection UF(HU t)
+        public override StringCollection GetPrintForms(TaxProcessor t)
         {
             return new StringCollection();
         }
 
         /// <summary>
-        /// Points to a file in this form's own folder instead of the shared IS.XK path used by
+        /// Points to a file in this form's own folder instead of the shared ZenleRexForms.fedFrmPath path used by
         /// KK.PF.
         /// </summary>
         public override string PF
@@ -352,9 +355,9 @@ namespace A
         private static string[] lastPageFiles;
         private static string[] secondPageFiles;
         private static int nextGraphicId;
-        private static GS[] graphics;
+        private static ZenleRexForm[] graphics;
 
-        public BS(PST g, AK h, int H, int a) : base(g, h, H, a)
+        public BS(TaxEngineManager g, TabPageColInterface h, int H, int a) : base(g, h, H, a)
         {
             NAQ.TK = IK.K(56186);
             NAQ.FK = IK.K(56213);
@@ -362,7 +365,7 @@ namespace A
         }
 
         /// <summary>
-        /// Every file array must be assigned before graphics is built, because the GS constructors
+        /// Every file array must be assigned before graphics is built, because the ZenleRexForm constructors
         /// below read them. Moving the graphics assignment above them would pass null arrays.
         /// </summary>
         static BS()
@@ -389,22 +392,22 @@ namespace A
             // the twelve entries get 20 to 31. Inserting an entry shifts the id of every entry
             // after it.
             nextGraphicId = 20;
-            graphics = new GS[] {
-                              new GS(nextGraphicId++, IK.K(4665), -1, mainPageFiles, IK.K(56487), IK.K(56524), false),
-                              new GS(nextGraphicId++, IK.K(55976), -1, secondPageFiles, IK.K(56575), IK.K(56668), false),
-                              new GS(nextGraphicId++, IK.K(5192), folder + IK.K(56777), folder + IK.K(56806), IK.K(56835), IK.K(56880), false),
-                              new GS(nextGraphicId++, IK.K(56110), folder + IK.K(56935), folder + IK.K(56966), IK.K(56997), IK.K(57120), false),
-                              new GS(nextGraphicId++, IK.K(56088), folder + IK.K(57318), folder + IK.K(57345), IK.K(57372), IK.K(57485), true),
-                              new GS(nextGraphicId++, IK.K(4676), folder + IK.K(57635), KK.GX, KK.LX, true),
-                              new GS(nextGraphicId++, IK.K(4696), folder + IK.K(57658), KK.JX, KK.MX, true),
-                              new GS(nextGraphicId++, IK.K(5223), folder + IK.K(57683), IK.K(57708), IK.K(57811), true),
+            graphics = new ZenleRexForm[] {
+                              new ZenleRexForm(nextGraphicId++, IK.K(4665), -1, mainPageFiles, IK.K(56487), IK.K(56524), false),
+                              new ZenleRexForm(nextGraphicId++, IK.K(55976), -1, secondPageFiles, IK.K(56575), IK.K(56668), false),
+                              new ZenleRexForm(nextGraphicId++, IK.K(5192), folder + IK.K(56777), folder + IK.K(56806), IK.K(56835), IK.K(56880), false),
+                              new ZenleRexForm(nextGraphicId++, IK.K(56110), folder + IK.K(56935), folder + IK.K(56966), IK.K(56997), IK.K(57120), false),
+                              new ZenleRexForm(nextGraphicId++, IK.K(56088), folder + IK.K(57318), folder + IK.K(57345), IK.K(57372), IK.K(57485), true),
+                              new ZenleRexForm(nextGraphicId++, IK.K(4676), folder + IK.K(57635), KK.GX, KK.LX, true),
+                              new ZenleRexForm(nextGraphicId++, IK.K(4696), folder + IK.K(57658), KK.JX, KK.MX, true),
+                              new ZenleRexForm(nextGraphicId++, IK.K(5223), folder + IK.K(57683), IK.K(57708), IK.K(57811), true),
                               new QK(nextGraphicId++),
-                              new GS(nextGraphicId++, IK.K(57963), folder + IK.K(57970), folder + IK.K(57991), IK.K(58012), IK.K(58089), true),
-                              new GS(nextGraphicId++, IK.K(4970), -1, lastPageFiles, KK.AX, KK.ZX, true),
-                              new GS(nextGraphicId++, IK.K(58206), folder + IK.K(58219), IK.K(58242), IK.K(58291), false)};
+                              new ZenleRexForm(nextGraphicId++, IK.K(57963), folder + IK.K(57970), folder + IK.K(57991), IK.K(58012), IK.K(58089), true),
+                              new ZenleRexForm(nextGraphicId++, IK.K(4970), -1, lastPageFiles, KK.AX, KK.ZX, true),
+                              new ZenleRexForm(nextGraphicId++, IK.K(58206), folder + IK.K(58219), IK.K(58242), IK.K(58291), false)};
         }
 
-        public override GS[] OF
+        public override ZenleRexForm[] AllForms
         {
             get { return graphics; }
         }
@@ -414,23 +417,23 @@ namespace A
         /// KK.HF may assign for the same names. These are assigned by reference, so every graphic
         /// given them shares the same static arrays.
         /// </summary>
-        public override void HF(IS g)
+        public override void HF(ZenleRexForms g)
         {
             base.HF(g);
-            GS graphic = g.NQ(IK.K(17406));
+            ZenleRexForm graphic = g.FindForm(IK.K(17406));
             if (graphic != null)
             {
-                graphic.AS = firstAlternateFiles;
+                graphic.FormFiles = firstAlternateFiles;
             }
-            graphic = g.NQ(IK.K(17475));
+            graphic = g.FindForm(IK.K(17475));
             if (graphic != null)
             {
-                graphic.AS = secondAlternateFiles;
+                graphic.FormFiles = secondAlternateFiles;
             }
-            graphic = g.NQ(IK.K(5154));
+            graphic = g.FindForm(IK.K(5154));
             if (graphic != null)
             {
-                string[] files = graphic.AS;
+                string[] files = graphic.FormFiles;
                 // Requires AS to have at least eight elements. Slot 7 is overwritten after base.HF
                 // has set it.
                 files[7] = IK.K(4527) + System.IO.Path.DirectorySeparatorChar + IK.K(55949);
@@ -438,56 +441,56 @@ namespace A
         }
 
         /// <summary>
-        /// Returning false makes KK.RN skip its second conditional table for this form.
+        /// Returning false makes KK.BuildCondensedPrintForms skip its second conditional table for this form.
         /// </summary>
         protected override bool AN
         {
             get { return false; }
         }
 
-        public override StringCollection YF
+        public override StringCollection PrintForms
         {
             get
             {
                 StringCollection stringCollection = new StringCollection();
                 stringCollection.Add(IK.K(4665));
-                // The second page is listed if any of its flag fields is set (RQ.XX) or any of its
+                // The second page is listed if any of its flag fields is set (taxEngine.IsChecked) or any of its
                 // amount fields passes IQ.
-                if (RQ.XX(IK.K(55976), IK.K(55987))
-                    || RQ.XX(IK.K(55976), IK.K(55998))
-                    || RQ.XX(IK.K(55976), IK.K(56009))
-                    || IQ(ZQ(IK.K(55976), IK.K(56020)))
-                    || IQ(ZQ(IK.K(55976), IK.K(56031)))
-                    || IQ(ZQ(IK.K(55976), IK.K(56042)))
-                    || RQ.XX(IK.K(55976), IK.K(56053))
-                    || IQ(ZQ(IK.K(55976), IK.K(56064))))
+                if (taxEngine.IsChecked(IK.K(55976), IK.K(55987))
+                    || taxEngine.IsChecked(IK.K(55976), IK.K(55998))
+                    || taxEngine.IsChecked(IK.K(55976), IK.K(56009))
+                    || Nzero(GetValue(IK.K(55976), IK.K(56020)))
+                    || Nzero(GetValue(IK.K(55976), IK.K(56031)))
+                    || Nzero(GetValue(IK.K(55976), IK.K(56042)))
+                    || taxEngine.IsChecked(IK.K(55976), IK.K(56053))
+                    || Nzero(GetValue(IK.K(55976), IK.K(56064))))
                 {
                     stringCollection.Add(IK.K(55976));
                 }
                 stringCollection.Add(IK.K(5192));
-                if (IQ(ZQ(IK.K(4676), IK.K(4683))))
+                if (Nzero(GetValue(IK.K(4676), IK.K(4683))))
                 {
                     stringCollection.Add(IK.K(4676));
                 }
-                if (IQ(ZQ(IK.K(4696), IK.K(4705))) || IQ(ZQ(IK.K(4696), IK.K(4718))))
+                if (Nzero(GetValue(IK.K(4696), IK.K(4705))) || Nzero(GetValue(IK.K(4696), IK.K(4718))))
                 {
                     stringCollection.Add(IK.K(4696));
                 }
                 // The page IK.K(5241) can only follow IK.K(5223). Its own test is never evaluated
                 // when the outer field fails.
-                if (IQ(ZQ(IK.K(5203), IK.K(5212))))
+                if (Nzero(GetValue(IK.K(5203), IK.K(5212))))
                 {
                     stringCollection.Add(IK.K(5223));
-                    if (IQ(RQ.FN(IK.K(5203), IK.K(5230))))
+                    if (Nzero(taxEngine.GetValue(IK.K(5203), IK.K(5230))))
                     {
                         stringCollection.Add(IK.K(5241));
                     }
                 }
-                if (IQ(ZQ(IK.K(48001), IK.K(56075))))
+                if (Nzero(GetValue(IK.K(48001), IK.K(56075))))
                 {
                     stringCollection.Add(IK.K(56088));
                 }
-                if (IQ(ZQ(IK.K(56101), IK.K(4718))))
+                if (Nzero(GetValue(IK.K(56101), IK.K(4718))))
                 {
                     stringCollection.Add(IK.K(56110));
                 }
@@ -496,15 +499,15 @@ namespace A
         }
 
         /// <summary>
-        /// This repeats the nested test from YF, so both lists agree on these two pages.
+        /// This repeats the nested test from PrintForms, so both lists agree on these two pages.
         /// </summary>
-        public override StringCollection UF(HU T)
+        public override StringCollection GetPrintForms(TaxProcessor T)
         {
             StringCollection stringCollection = new StringCollection();
-            if (IQ(ZQ(IK.K(5203), IK.K(5212))))
+            if (Nzero(GetValue(IK.K(5203), IK.K(5212))))
             {
                 stringCollection.Add(IK.K(5223));
-                if (IQ(RQ.FN(IK.K(5203), IK.K(5230))))
+                if (Nzero(taxEngine.GetValue(IK.K(5203), IK.K(5230))))
                 {
                     stringCollection.Add(IK.K(5241));
                 }
@@ -514,16 +517,16 @@ namespace A
 
         /// <summary>
         /// Builds the extra table only when at least one selected rule row is satisfied by HQ. The
-        /// return value tells RN whether dcn was used up.
+        /// return value tells BuildCondensedPrintForms whether dcn was used up.
         /// </summary>
-        protected override bool ZN(RS A, DataTable oldTab, string dcn)
+        protected override bool ZN(ZenleRexDynamicFormMgr A, DataTable oldTab, string dcn)
         {
             DataRow[] columnRows = oldTab.Select(IK.K(56117), "Level ASC");
             if (HQ(columnRows))
             {
                 DataTable addInfoTab = A.OS(IK.K(55976));
                 YQ(addInfoTab, columnRows, A);
-                A.VS(addInfoTab, dcn, IK.K(55976));
+                A.AddFormFromDS(addInfoTab, dcn, IK.K(55976));
                 return true;
             }
             return false;
@@ -535,11 +538,11 @@ namespace A
         private static string folder;
         private static string[] ZK;
         private static string[] GK;
-        private readonly GS[] QX = new GS[] {
-                              new GS(20, IK.K(4665), -1, GK, IK.K(58356), IK.K(58443), false),
-                              new GS(21, IK.K(4676), folder + IK.K(58544), KK.GX, KK.LX, true),
-                              new GS(22, IK.K(4696), folder + IK.K(58567), folder + IK.K(58598), KK.JX, KK.MX, true),
-                              new GS(23, IK.K(4970), -1, ZK, KK.AX, KK.ZX, true)};
+        private readonly ZenleRexForm[] QX = new ZenleRexForm[] {
+                              new ZenleRexForm(20, IK.K(4665), -1, GK, IK.K(58356), IK.K(58443), false),
+                              new ZenleRexForm(21, IK.K(4676), folder + IK.K(58544), KK.GX, KK.LX, true),
+                              new ZenleRexForm(22, IK.K(4696), folder + IK.K(58567), folder + IK.K(58598), KK.JX, KK.MX, true),
+                              new ZenleRexForm(23, IK.K(4970), -1, ZK, KK.AX, KK.ZX, true)};
 
         static CS()
         {
@@ -554,31 +557,31 @@ namespace A
                           folder + IK.K(58798)};
         }
 
-        public CS(PST g, AK h, int H, int a) : base(g, h, H, a) { }
+        public CS(TaxEngineManager g, TabPageColInterface h, int H, int a) : base(g, h, H, a) { }
 
-        public override GS[] OF
+        public override ZenleRexForm[] AllForms
         {
             get { return QX; }
         }
 
-        public override StringCollection YF
+        public override StringCollection PrintForms
         {
             get
             {
                 StringCollection stringCollection = new StringCollection();
                 stringCollection.Add(IK.K(4665));
-                if (EX || (ZQ(IK.K(4676), IK.K(4683)) != 0))
+                if (EX || (GetValue(IK.K(4676), IK.K(4683)) != 0))
                 {
                     stringCollection.Add(IK.K(4676));
                 }
-                if (EX || IQ(ZQ(IK.K(4696), IK.K(4705))) || IQ(ZQ(IK.K(4696), IK.K(4718))) || (ZQ(IK.K(4696), IK.K(4729)) != 0) || (ZQ(IK.K(4696), IK.K(4740)) != 0) || (ZQ(IK.K(4696), IK.K(4751)) != 0))
+                if (EX || Nzero(GetValue(IK.K(4696), IK.K(4705))) || Nzero(GetValue(IK.K(4696), IK.K(4718))) || (GetValue(IK.K(4696), IK.K(4729)) != 0) || (GetValue(IK.K(4696), IK.K(4740)) != 0) || (GetValue(IK.K(4696), IK.K(4751)) != 0))
                 {
                     stringCollection.Add(IK.K(4696));
                 }
                 return stringCollection;
             }
         }
-        public override StringCollection UF(HU T)
+        public override StringCollection GetPrintForms(TaxProcessor T)
         {
             return new StringCollection();
         }

@@ -12,6 +12,9 @@ namespace ZenleRex.Forms {
   /// to print for its own row.
   /// </summary>
   public class ZenleRexBusinessForm: ZenleRexForm {
+    public ZenleRexBusinessForm(int id, string name, int row, string enDesc, string frDesc):base(id, name, row, formFiles, enDesc, frDesc, true) {
+    }
+
     private static string[] formFiles = new string[]
     { ZenleRexForms.fedFrmPath+"Federal/FormT2124.JSON",
       ZenleRexForms.fedFrmPath+"Federal/FormT2125.JSON",

@@ -1,4 +1,3 @@
-using Foundation;
 using System;
 using System.Data;
 using System.Collections.Specialized;
@@ -321,8 +320,8 @@ namespace ZenleRex.Forms
                 }
 
                 // The array size assumes each name in skipNames matches exactly one entry of
-                // allFedForms. A skipped name that matches no entry leaves null slots at the end
-                // of the cached array, and one that matches two entries causes an index overrun.
+                // allFedForms. A skipped name that matches no entry causes an index overrun, and
+                // one that matches two entries leaves null slots at the end of the cached array.
                 _FormList = new ZenleRexForm[allFedForms.GetLength(0) - skipNames.Count];
 
                 int i = 0;
@@ -1074,7 +1073,7 @@ namespace ZenleRex.Forms
         {
             // The base path ends with a separator, so names are appended directly.
             string formPath = ApplicationStorage.InstallDir + L.Z(4861) + System.IO.Path.DirectorySeparatorChar.ToString() + L.Z(4876) + System.IO.Path.DirectorySeparatorChar.ToString() + L.Z(4887) + System.IO.Path.DirectorySeparatorChar.ToString();
-            bool isFrench = TaxApplication.taxFormLanguage == TaxFormLanguage.L_FRENCH;
+            bool isFrench = TaxApplication.taxFormLanguage == TaxFormLanguage.FRENCH;
 
             // These two pages are always added first, whatever the data holds.
             frm.AddForm(formPath + L.Z(4902)); frm.AddForm(formPath + L.Z(4921));

@@ -16,7 +16,7 @@ namespace ZenleRex.Graphics
 		{
 
 			// Delegate declaration.
-			public delegate void PrintWaterMarkEventHandler(TaxFormMacDrawContext drwCtxt);
+			public delegate void PrintWaterMarkEventHandler(TaxFormDrawContext drwCtxt);
 
 			// Event declaration.
 			public static event PrintWaterMarkEventHandler PrintWaterMark;
@@ -340,11 +340,10 @@ namespace ZenleRex.Graphics
 
 				
 					// The watermark is drawn after clear areas and before input lines, cells and
-					// text, so it lies beneath them. The handler receives null if the context is
-					// not a Mac context.
+					// text, so it lies beneath them.
 					if (WaterMarkNeeded && PrintWaterMark != null)
 					{
-						PrintWaterMark(drwCtxt as TaxFormMacDrawContext);
+						PrintWaterMark(drwCtxt);
 
 					}
 
@@ -430,7 +429,7 @@ namespace ZenleRex.Graphics
 
 				if (WaterMarkNeeded && PrintWaterMark != null)
 				{
-					PrintWaterMark(drwCtxt as TaxFormMacDrawContext);
+					PrintWaterMark(drwCtxt);
 
 				}
 

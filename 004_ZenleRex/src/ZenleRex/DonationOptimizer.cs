@@ -1,11 +1,10 @@
 using System.Data;
 
-using ZenleRex.TaxFormProps;
 using ZenleRex.TaxEngine;
-using ZenleRex.TaxEngine.TaxDataRep;
+using static ZenleRex.TaxEngine.TaxDataRep;
 
 namespace ZenleRex {
-    internal class DonationOptimizer {
+    public class DonationOptimizer {
 
         public UserSchedule9Row sch8BF = null;
         public UserSchedule9Row sch8CF = null;
@@ -54,8 +53,8 @@ namespace ZenleRex {
             engineCF = TaxApplication.EngineForId( engineBF.SpouseReturnId );
             sch8BF = engineBF.FedTables[SVTagValStrings.ST_sch9].Rows[0] as UserSchedule9Row;
             sch8CF = engineCF.FedTables[SVTagValStrings.ST_sch9].Rows[0] as UserSchedule9Row;
-            resultBF = engineBF.FedTables["result"].Rows[0] as UserTaxResultRow;
-            resultCF = engineCF.FedTables["result"].Rows[0] as UserTaxResultRow;
+            resultBF = engineBF.FedTables[TableNames.UserTaxResult].Rows[0] as UserTaxResultRow;
+            resultCF = engineCF.FedTables[TableNames.UserTaxResult].Rows[0] as UserTaxResultRow;
 
             msgBF = engineBF.GetString( "misc", "gl55" ) + "\n\n" + engineBF.GetString( "misc", "gl1340" );
             msgCF = engineCF.GetString( "misc", "gl55" ) + "\n\n" + engineCF.GetString( "misc", "gl1340" );
@@ -288,14 +287,15 @@ namespace ZenleRex {
                     for (int i = 0; i < 5; i++) {
                         if (i != 0) step /= iterLimit;
                         for (int j = 0; j <= iterLimit; j++) {
+                            double lastNY = sch8BF.ToNextY;
                             if (i == 4 && j == iterLimit)
                                 sch8BF.ToNextY = amount;
                             else
                                 sch8BF.ToNextY += step;
 
                             if (saved_best > this.origGainBF) {
-                                // undo
-                                sch8BF.ToNextY -= step;
+                                // undo (the last try jumps to the whole amount, so the value before it comes back)
+                                sch8BF.ToNextY = lastNY;
                                 break;
                             }
                         }
@@ -318,14 +318,15 @@ namespace ZenleRex {
                     for (int i = 0; i < 5; i++) {
                         if (i != 0) step /= iterLimit;
                         for (int j = 0; j <= iterLimit; j++) {
+                            double lastNY = sch8CF.ToNextY;
                             if (i == 4 && j == iterLimit)
                                 sch8CF.ToNextY = amount;
                             else
                                 sch8CF.ToNextY += step;
 
                             if (saved_best > this.origGainCF) {
-                                // undo
-                                sch8CF.ToNextY -= step;
+                                // undo (the last try jumps to the whole amount, so the value before it comes back)
+                                sch8CF.ToNextY = lastNY;
                                 break;
                             }
                         }

@@ -43,7 +43,7 @@ namespace ZenleRex
         }
 
         public static bool IsEN {
-            get { return ZenleRex.TaxEngine.TaxApplication.taxFormLanguage == TaxEngine.TaxFormLanguage.kEnglish; }
+            get { return ZenleRex.TaxEngine.TaxApplication.taxFormLanguage == TaxEngine.TaxFormLanguage.ENGLISH; }
         }
 
         static string addUID(string s, int type = 1) {

@@ -1,12 +1,12 @@
 using ZenleRex.TaxEngine;
-using ZenleRex.TaxEngine.TaxDataRep;
+using static ZenleRex.TaxEngine.TaxDataRep;
 
 namespace ZenleRex
 {
 	/// <summary>
 	/// Purpose: Contains logic for performing tax optimisations
 	/// </summary>
-	internal class TaxOptimizer
+	public class TaxOptimizer
 	{
 		//Private variables
 		private IMedicalOptimizerMgr iManager;

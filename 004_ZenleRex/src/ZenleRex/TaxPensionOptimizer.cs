@@ -1,10 +1,10 @@
 using System.Text;
 using ZenleRex.TaxEngine;
-using ZenleRex.TaxEngine.TaxDataRep;
+using static ZenleRex.TaxEngine.TaxDataRep;
 
 namespace ZenleRex
 {
-    class TaxPensionOptimizer
+    public class TaxPensionOptimizer
     {
         public enum OptimizeResult
         {

@@ -82,14 +82,15 @@ namespace ZenleRex.TaxEngine
 
         /// <summary>
         /// Federal income lines from what was entered: total income (150), deductions (233), net
-        /// income (234, 236) and taxable income (260).
+        /// income (234, 236) and taxable income (260), with the pension split of T1032.
         /// </summary>
         protected virtual void ProcessIncome(bool processAll)
         {
             TaxDataRep.UserIncomeRow inc = userIncome;
             TaxDataRep.UserNetIncomeRow net = userNetIncome;
-            inc.Line150 = inc.Line101 + inc.Line104 + inc.Line127;
-            net.Line233 = net.Line207 + net.Line208 + net.Line212 + net.Line213 + net.Line232;
+            ProcessT1032();
+            inc.Line150 = inc.Line101 + inc.Line104 + inc.Line115 + inc.Line116 + inc.Line127;
+            net.Line233 = net.Line207 + net.Line208 + net.Line210 + net.Line212 + net.Line213 + net.Line232;
             net.Line234 = inc.Line150 - net.Line233;
             net.Line236 = net.Line234;
             userTaxableIncome.Line260 = Sub(net.Line236, userTaxableIncome.Line257);
@@ -150,8 +151,62 @@ namespace ZenleRex.TaxEngine
             userFederalTax.Line308 = quebec ? Math.Min(DolMultiply(paid, 0.054 / 0.057), 2980.80) : Math.Min(DolMultiply(paid, 0.0495 / 0.0525), 2732.40);
         }
 
-        /// <summary>Pension splitting (T1032); no pension lines are kept here, so it changes nothing.</summary>
-        protected void ProcessT1032() { }
+        /// <summary>
+        /// Pension splitting (T1032, one election both spouses file; ProcessIncome runs it first):
+        /// line D is half the pensioner's eligible pension income (line C), and the elected amount
+        /// (line E, at most D) is deducted from the pensioner's net income (line 210) and added to
+        /// the transferee's income (line 116). A return is the transferee when its
+        /// T1033WhoDesignated_EQUALS_Main box is checked and the pensioner when its
+        /// T1032WhoDesignated_EQUALS_MainReturn box is; with neither, an unlinked return is the
+        /// pensioner and a linked one takes the role its spouse's box leaves (none when the spouse
+        /// has no box either).
+        /// </summary>
+        protected void ProcessT1032()
+        {
+            TaxDataRep.T1032Row t = Data.T1032[rowId];
+            t.L_D = DolMultiply(t.L_C, 0.5);
+            double split = t.L_E < 0 ? 0 : Math.Min(t.L_E, t.L_D);
+            bool transferee = IsChecked(t.T1033WhoDesignated_EQUALS_Main);
+            bool pensioner = !transferee && IsChecked(t.T1032WhoDesignated_EQUALS_MainReturn);
+            if (!transferee && !pensioner)
+            {
+                if (engMgr.IsLinkedReturns && spouseEngMgr != null)
+                {
+                    TaxDataRep.T1032Row sp = SpData.T1032[0];
+                    transferee = IsChecked(sp.T1032WhoDesignated_EQUALS_MainReturn);
+                    pensioner = IsChecked(sp.T1033WhoDesignated_EQUALS_Main);
+                }
+                else
+                {
+                    pensioner = true;
+                }
+            }
+            userIncome.Line116 = transferee ? split : 0;
+            userNetIncome.Line210 = pensioner ? split : 0;
+        }
+
+        /// <summary>
+        /// Schedule 9 (donations): the linked spouse's transfer comes in (FromSp is the spouse's
+        /// ToSp); the claim is the year's gifts (the tables the donation optimiser reads: don,
+        /// glSfr, glpe, unrlSipp), last year's carry-forward and the spouse's transfer, less what
+        /// goes to the spouse or to next year, at most 75% of net income. The credit (line 349) is
+        /// 15% of the first 200 and 29% of the rest, 33% on the part of the rest that taxable
+        /// income above 214,368 covers.
+        /// </summary>
+        protected void ProcessSchedule9()
+        {
+            TaxDataRep.UserSchedule9Row s = Data.UserSchedule9[rowId];
+            if (engMgr.IsLinkedReturns && spouseEngMgr != null)
+            {
+                s.FromSp = SpData.UserSchedule9[0].ToSp;
+            }
+            double gifts = GetMultiValue("don", "don_IA") + GetMultiValue("glSfr", "glIA") + GetMultiValue("glpe", "glAmt") + GetMultiValue("unrlSipp", "dmT3A");
+            double available = Sub(gifts + s.FromLastY + s.FromSp, s.ToSp + s.ToNextY);
+            s.Claim = Math.Min(available, DolMultiply(Math.Max(userNetIncome.Line236, 0), 0.75));
+            double rest = Sub(s.Claim, 200);
+            userFederalTax.Line349 = DolMultiply(Math.Min(s.Claim, 200), 0.15) + DolMultiply(rest, 0.29)
+                + DolMultiply(Math.Min(rest, Sub(userTaxableIncome.Line260, 214368)), 0.04);
+        }
 
         /// <summary>Step after line 318; nothing in the source tells what it fills, so it changes nothing.</summary>
         protected void ZS() { }

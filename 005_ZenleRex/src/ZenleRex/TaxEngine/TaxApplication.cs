@@ -22,7 +22,14 @@ namespace ZenleRex.TaxEngine
             get { return ProductVersion == ProductVersionType.NETFILE; }
         }
 
-        public static TaxEngineManager CurrentEngineManager { get; set; }
+        static TaxEngineManager currentEngineManager;
+
+        /// <summary>The current return; while none is current, an empty return (as GRY.SV gives).</summary>
+        public static TaxEngineManager CurrentEngineManager
+        {
+            get { return currentEngineManager ?? EmptyReturn; }
+            set { currentEngineManager = value; }
+        }
 
         /// <summary>Adds an open return and gives it its id (its place in the list).</summary>
         public static int Register(TaxEngineManager engine)

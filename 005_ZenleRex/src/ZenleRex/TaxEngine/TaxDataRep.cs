@@ -176,7 +176,7 @@ namespace ZenleRex.TaxEngine
 
         public class UserNetIncomeDataTable : TaxTable<UserNetIncomeRow> { }
 
-        public class UserNetIncomeRow : TaxRow
+        public partial class UserNetIncomeRow : TaxRow
         {
             internal UserNetIncomeRow(DataRowBuilder b) : base(b) { }
             public double Line207 { get => D(); set => Set(value); }
@@ -406,7 +406,7 @@ namespace ZenleRex.TaxEngine
 
         public class T1032DataTable : TaxTable<T1032Row> { }
 
-        public class T1032Row : TaxRow
+        public partial class T1032Row : TaxRow
         {
             internal T1032Row(DataRowBuilder b) : base(b) { }
             public double L_C { get => D(); set => Set(value); }

@@ -48,6 +48,10 @@ namespace ZenleRex.TaxEngine
         TP59S_TP64_3, TP59_TP64_3, TP64_3Date, TP64_NotNeeded, TP64_GSTError, VD358Error, T1029SA_er,
         T1029BFError, TP391Error, TP391_4_Error, TP391_11_Error, TPL_PIN, TP_D_Line390, TP_D_Line390_362_395,
         CPT30DatesAgeError, QCLine476_Line474,
+        // 006 TaxFormPage (a form's page file is missing); checks before NetFile (TaxFormProcessor.NetfileBlockingErrors).
+        MSGAS_CANNOT_FIND_FORM_CONFIGURATION, LEFT_CANADA, NETFILE_DEAD, NETFILE_BANKRUP, EFILE_DEAD_BANKRUP, EFILE_BANKRUP_JAN1,
+        // TaxFormProcessor.NetfileText: the text form of a return has no writer in this source.
+        NETFILE_TEXT_UNAVAILABLE,
     }
 
     /// <summary>
@@ -85,8 +89,9 @@ namespace ZenleRex.TaxEngine
         public static double MedicalExpVan = 5000;
         public static double MedicalExpMov = 2000;
 
-        public const string Line330 = "Line330";
-        public const string Line331 = "Line331";
+        /// <summary>The medical expenses a return transfers (TF) and takes (TP); TaxOptimizer commits them through these.</summary>
+        public const string Line330 = "Line330_TF";
+        public const string Line331 = "Line330_TP";
     }
 
     public static class TaxConstant

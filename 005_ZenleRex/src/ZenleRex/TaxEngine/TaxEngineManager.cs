@@ -16,14 +16,21 @@ namespace ZenleRex.TaxEngine
         int suspended;
 
         /// <summary>A new return: one row in each single-row table, registered with TaxApplication.</summary>
-        public TaxEngineManager()
+        public TaxEngineManager() : this(true)
+        {
+        }
+
+        /// <summary>A new return; one that is not registered (the empty return) has ReturnId -1.</summary>
+        internal TaxEngineManager(bool register)
         {
             data.NewReturn();
             foreach (DataTable t in data.Tables)
             {
                 t.ColumnChanged += OnColumnChanged;
             }
-            ReturnId = TaxApplication.Register(this);
+            // Tables added later (a name the UI writes that the data set lacks) are watched too.
+            data.Tables.CollectionChanged += OnTablesChanged;
+            ReturnId = register ? TaxApplication.Register(this) : -1;
             EnableInMemDbNotification = true;
         }
 
@@ -40,6 +47,7 @@ namespace ZenleRex.TaxEngine
 
         void OnColumnChanged(object sender, DataColumnChangeEventArgs e)
         {
+            MirrorToSpouse(e);
             if (EnableInMemDbNotification && ProcessColumnChanged != null)
             {
                 ProcessColumnChanged(this, new ProcessColumnChangedEventArgs { tableName = e.Column.Table.TableName, columnName = e.Column.ColumnName, row = e.Column.Table.Rows.IndexOf(e.Row), newValue = e.ProposedValue });
@@ -64,7 +72,7 @@ namespace ZenleRex.TaxEngine
         TaxDataRep.UserInfoRow Info { get { return data.UserInfo[0]; } }
 
         public string ProvSymbol { get { return Info.Prov; } }
-        public int SIN { get { return Info.SIN; } }
+        public int SIN { get { return Info.SIN; } set { Info.SIN = value; } }
         public bool IsBankrupt { get { return Info.DateOfBankrupt.Length > 0; } }
         public bool IsDead { get { return Info.DateOfDeath.Length > 0; } }
 
@@ -123,10 +131,18 @@ namespace ZenleRex.TaxEngine
             return GetData(table, col, 0);
         }
 
+        /// <summary>
+        /// The value of a cell. An empty cell reads as 0 in a number column and "" in any other; a
+        /// table, column or row the data set lacks reads as "".
+        /// </summary>
         public object GetData(string table, string col, int row)
         {
             DataRow r = Row(table, row);
-            return r == null || r.IsNull(col) ? null : r[col];
+            if (r == null || !r.Table.Columns.Contains(col))
+            {
+                return "";
+            }
+            return r.IsNull(col) ? EmptyValue(r.Table.Columns[col].DataType) : r[col];
         }
 
         public object GetData(int returnId, string table, string col)
@@ -249,7 +265,7 @@ namespace ZenleRex.TaxEngine
 
         void Store(string table, string col, int row, object value)
         {
-            DataTable t = data.FindTable(table);
+            DataTable t = TaxDataRep.FindOrAddColumn(data, table, col).Table;
             if (row < 0)
             {
                 row = 0;
@@ -261,7 +277,7 @@ namespace ZenleRex.TaxEngine
             Type type = t.Columns[col].DataType;
             t.Rows[row][col] = value == null || value is string && ((string)value).Length == 0 && type != typeof(string)
                 ? (type == typeof(double) ? (object)0.0 : DBNull.Value)
-                : Convert.ChangeType(value, type);
+                : type == typeof(object) ? value : Convert.ChangeType(value, type);
         }
 
         /// <summary>Sets a cell and recalculates even while processing is suspended.</summary>
@@ -314,6 +330,7 @@ namespace ZenleRex.TaxEngine
             if (Processor != null)
             {
                 Processor.ProcessReturn();
+                TaxApplication.EndProcessing(this);
             }
         }
 

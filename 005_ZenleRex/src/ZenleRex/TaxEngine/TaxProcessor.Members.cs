@@ -23,6 +23,7 @@ namespace ZenleRex.TaxEngine
         public override void ProcessReturn()
         {
             ProcessIncome(true);
+            ProcessSchedule9();
             ProcessFederalTax();
             ProcessTaxResult();
         }
