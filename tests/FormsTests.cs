@@ -173,6 +173,32 @@ namespace Tests
         }
 
         [Fact]
+        public void MainWindowFormsViewShowsTheFormsAsTabsAndFollowsTheEngine()
+        {
+            EnsureDisplay();
+            TaxEngineManager engine = NewReturn("ON");
+            new OntarioTaxProcessor(engine, engine.ReturnId);
+            engine.SetData("UserInfo", "FirstName", "Ann");
+            RS host = new RS(new Crownwood.Magic.Controls.TabbedGroups().RootSequence[0] as Crownwood.Magic.Controls.TabGroupLeaf);
+            SH view = new SH(engine, host, 850, 1100);
+            view.AddForms();
+            view.SG();
+            Control pages = ((Crownwood.Magic.Controls.TabPage) view.ZD("#1944").Control).Control;
+            TextBox[] boxes = pages.Controls.OfType<TaxFormPage>().First().Controls.OfType<TextBox>().ToArray();
+            Assert.Equal("Ann", boxes[0].Text);
+            engine.SetData("UserIncome", "Line101", 100.0);
+            Assert.Equal("100.00", boxes[3].Text); // total income, as recalculated
+
+            view.ED("#2059");
+            Assert.Contains("#2059", engine.GetFedForms());
+            view.UD("#2059");
+            Assert.Null(view.ZD("#2059"));
+            Assert.DoesNotContain("#2059", engine.GetFedForms());
+            view.WD();
+            Assert.Equal(0, host.Count);
+        }
+
+        [Fact]
         public void PrintListOfAReturnWithBusinessIncomeHasTheBusinessForms()
         {
             TaxEngineManager engine = NewReturn("ON");

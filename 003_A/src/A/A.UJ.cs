@@ -3,10 +3,11 @@ using System.Drawing;
 using System.Drawing.Printing;
 using System.Windows.Forms;
 using Crownwood.Magic.Controls;
+using ZenleRex.TaxEngine;
 
 namespace A
 {
-	public partial class UJ : Form, THX
+	public partial class UJ : Form, NetfileProgress
 	{
 		/// <summary>
 		/// Builds the whole wizard in four phases: create every object, suspend layout and begin
@@ -283,7 +284,7 @@ namespace A
 			this.T.FinishClick += this.QR;
 			this.T.NextClick += this.XR;
 			this.T.BackClick += this.ER;
-			this.T.Load += UJ.ZS;
+			this.T.Load += this.ZS;
 			this.HH.AutoScroll = true;
 			this.HH.BackColor = SystemColors.Control;
 			this.HH.CaptionTitle = IT.D(73501);
@@ -405,7 +406,7 @@ namespace A
 			// wizard shows or hides it. WizardPageEnter and WizardPageLeave on T are the separate
 			// wizard-level events.
 			this.BQ.Enter += this.DJ;
-			this.BQ.Leave += UJ.TS;
+			this.BQ.Leave += this.TS;
 			this.CQ.Controls.Add(this.EQ);
 			this.CQ.Controls.Add(this.UQ);
 			this.CQ.Controls.Add(this.ZQ);

@@ -7,6 +7,7 @@ namespace A
     using System.Linq;
     using System.Text;
     using System.Windows.Forms;
+    using ZenleRex.TaxEngine;
 
     /// <summary>
     /// Captures free text, saves it whole to settings, and saves it again split into lines.
@@ -36,8 +37,8 @@ namespace A
 
         private void buttonBar_Accept(object sender, EventArgs e)
         {
-            XHX.BV.VG(IT.D(0x6E9D), IT.D(0x6EB2), this.textBox.Text);
-            XHX.BV.VG(IT.D(0x6E9D), IT.D(0x6EC1), IT.D(0x6ED0));
+            TaxApplication.CurrentEngineManager.SetData(IT.D(0x6E9D), IT.D(0x6EB2), this.textBox.Text);
+            TaxApplication.CurrentEngineManager.SetData(IT.D(0x6E9D), IT.D(0x6EC1), IT.D(0x6ED0));
             this.SaveLines(this.textBox.Text);
             this.Hide();
         }
@@ -51,8 +52,8 @@ namespace A
 
         private void BG_Load(object sender, EventArgs e)
         {
-            bool flag = XHX.DH == OFX.V;
-            this.textBox.Text = XHX.BV.IG(IT.D(0x6E9D), IT.D(0x6EB2));
+            bool flag = TaxApplication.taxFormLanguage == TaxFormLanguage.ENGLISH;
+            this.textBox.Text = TaxApplication.CurrentEngineManager.GetString(IT.D(0x6E9D), IT.D(0x6EB2));
             this.buttonBar.U = this.textBox.Text.Length > 10;
             if (this.hideHints)
             {
@@ -98,7 +99,7 @@ namespace A
                 // from the stored line.
                 if (((builder.Length + str.Length) > num) || builder.ToString().Contains(IT.D(0x7754)))
                 {
-                    XHX.BV.VG(IT.D(0x775C), IT.D(0x7769), num2++, builder.ToString().Replace(IT.D(0x7754), ""));
+                    TaxApplication.CurrentEngineManager.SetData(IT.D(0x775C), IT.D(0x7769), num2++, builder.ToString().Replace(IT.D(0x7754), ""));
                     builder.Clear();
                     // This stops once index 38 is written, so the loop writes at most 39 lines.
                     if (num2 > 0x26)
@@ -110,7 +111,7 @@ namespace A
             }
             if (builder.Length > 0)
             {
-                XHX.BV.VG(IT.D(0x775C), IT.D(0x7769), num2++, builder.ToString().Replace(IT.D(0x7754), ""));
+                TaxApplication.CurrentEngineManager.SetData(IT.D(0x775C), IT.D(0x7769), num2++, builder.ToString().Replace(IT.D(0x7754), ""));
             }
         }
 

@@ -2,7 +2,9 @@ using System;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
+using ZenleRex.TaxEngine;
 
+using ZenleRex.Forms;
 namespace A {
 /// <summary>
 /// Dialog that moves entries between the taxpayer and spouse lists. Each move writes W straight
@@ -58,19 +60,19 @@ public class CC : System.Windows.Forms.Form
         // The entry whose UH equals IT.D(253238) is left out of the available lists unless the
         // selected set has at least two entries and the first one's UH contains one of these four
         // texts.
-        if (selected.VG.Length > 1) {
-            String firstCode = selected.VG[0].UH;
+        if (selected.AllForms.Length > 1) {
+            String firstCode = selected.AllForms[0].ShortDesc;
             if (firstCode.IndexOf(IT.D(281586)) != -1 ||
                     firstCode.IndexOf(IT.D(476512)) != -1 ||
                     firstCode.IndexOf(IT.D(476523)) != -1 ||
                     firstCode.IndexOf(IT.D(476534)) != -1) showAll = true;
         }
 
-        for (int i = 0; i < available.VG.Length; i++)
-            if (available.VG[i] != null && available.VG[i].M && (showAll || !available.VG[i].UH.Equals(IT.D(253238)))) {
-                row[0] = available.VG[i].UH;
-                row[1] = available.VG[i].EH;
-                if (!available.VG[i].CH) {
+        for (int i = 0; i < available.AllForms.Length; i++)
+            if (available.AllForms[i] != null && available.AllForms[i].optional && (showAll || !available.AllForms[i].ShortDesc.Equals(IT.D(253238)))) {
+                row[0] = available.AllForms[i].ShortDesc;
+                row[1] = available.AllForms[i].Desc;
+                if (!available.AllForms[i].loaded) {
                     ListViewItem item = taxpayerAvailableList.Items.Add(new ListViewItem(row));
                 }
                 else {
@@ -78,17 +80,17 @@ public class CC : System.Windows.Forms.Form
                 }
             }
 
-        YH[] selectedEntries = selected.VG;
+        ZenleRexForm[] selectedEntries = selected.AllForms;
         int count = selectedEntries.Length;
         // HV.BQ then replaces the array length as the loop bound, so it must not exceed
         // selectedEntries.Length.
-        if (XHX.BV.YQ.Equals(IT.D(2520)))
+        if (TaxApplication.CurrentEngineManager.ProductType.Equals(IT.D(2520)))
             count = HV.BQ;
         for (int j = 0; j < count; j++)
-            if (selectedEntries[j].M) {
-                row[0] = selectedEntries[j].UH;
-                row[1] = selectedEntries[j].EH;
-                if (!selectedEntries[j].CH) {
+            if (selectedEntries[j].optional) {
+                row[0] = selectedEntries[j].ShortDesc;
+                row[1] = selectedEntries[j].Desc;
+                if (!selectedEntries[j].loaded) {
                     ListViewItem item = taxpayerSelectedList.Items.Add(new ListViewItem(row));
                 }
                 else {
@@ -388,8 +390,8 @@ public class CC : System.Windows.Forms.Form
     /// from those two fields. If two entries share both, the first one with M set is the one
     /// updated.
     /// </summary>
-    private bool Matches(ListViewItem item, YH entry) {
-        if (item.SubItems[0].Text.Equals(entry.UH)) return item.SubItems[1].Text.Equals(entry.EH);
+    private bool Matches(ListViewItem item, ZenleRexForm entry) {
+        if (item.SubItems[0].Text.Equals(entry.ShortDesc)) return item.SubItems[1].Text.Equals(entry.Desc);
         return false;
     }
 
@@ -402,17 +404,17 @@ public class CC : System.Windows.Forms.Form
         int index = this.taxpayerAvailableList.SelectedIndices[0];
         if (index != -1) {
             String[] row = new String[2] { "", "" };
-            for (int i = 0; i < available.VG.Length; i++)
-                if (available.VG[i].M)
-                    if (this.Matches(this.taxpayerAvailableList.Items[index], available.VG[i])) {
-                        row[0] = available.VG[i].UH;
-                        row[1] = available.VG[i].EH;
+            for (int i = 0; i < available.AllForms.Length; i++)
+                if (available.AllForms[i].optional)
+                    if (this.Matches(this.taxpayerAvailableList.Items[index], available.AllForms[i])) {
+                        row[0] = available.AllForms[i].ShortDesc;
+                        row[1] = available.AllForms[i].Desc;
                         // The index refers to the source list, so adding to the sorted target list
                         // first does not shift it.
                         ListViewItem item = this.spouseAvailableList.Items.Add(new ListViewItem(row));
                         this.taxpayerAvailableList.Items.RemoveAt(index);
-                        if (available.VG[i].CH) available.VG[i].W = false;
-                        else available.VG[i].W = true;
+                        if (available.AllForms[i].loaded) available.AllForms[i].changed = false;
+                        else available.AllForms[i].changed = true;
                         break;
                     }
         }
@@ -423,15 +425,15 @@ public class CC : System.Windows.Forms.Form
         int index = this.taxpayerSelectedList.SelectedIndices[0];
         if (index != -1) {
             String[] row = new String[2] { "", "" };
-            for (int i = 0; i < selected.VG.Length; i++)
-                if (selected.VG[i].M)
-                    if (this.Matches(this.taxpayerSelectedList.Items[index], selected.VG[i])) {
-                        row[0] = selected.VG[i].UH;
-                        row[1] = selected.VG[i].EH;
+            for (int i = 0; i < selected.AllForms.Length; i++)
+                if (selected.AllForms[i].optional)
+                    if (this.Matches(this.taxpayerSelectedList.Items[index], selected.AllForms[i])) {
+                        row[0] = selected.AllForms[i].ShortDesc;
+                        row[1] = selected.AllForms[i].Desc;
                         ListViewItem item = this.spouseSelectedList.Items.Add(new ListViewItem(row));
                         this.taxpayerSelectedList.Items.RemoveAt(index);
-                        if (selected.VG[i].CH) selected.VG[i].W = false;
-                        else selected.VG[i].W = true;
+                        if (selected.AllForms[i].loaded) selected.AllForms[i].changed = false;
+                        else selected.AllForms[i].changed = true;
                         break;
                     }
         }
@@ -445,15 +447,15 @@ public class CC : System.Windows.Forms.Form
         int index = this.spouseAvailableList.SelectedIndices[0];
         if (index != -1) {
             String[] row = new String[2] { "", "" };
-            for (int i = 0; i < available.VG.Length; i++)
-                if (available.VG[i].M)
-                    if (this.Matches(this.spouseAvailableList.Items[index], available.VG[i])) {
-                        row[0] = available.VG[i].UH;
-                        row[1] = available.VG[i].EH;
+            for (int i = 0; i < available.AllForms.Length; i++)
+                if (available.AllForms[i].optional)
+                    if (this.Matches(this.spouseAvailableList.Items[index], available.AllForms[i])) {
+                        row[0] = available.AllForms[i].ShortDesc;
+                        row[1] = available.AllForms[i].Desc;
                         ListViewItem item = this.taxpayerAvailableList.Items.Add(new ListViewItem(row));
                         this.spouseAvailableList.Items.RemoveAt(index);
-                        if (!available.VG[i].CH) available.VG[i].W = false;
-                        else available.VG[i].W = true;
+                        if (!available.AllForms[i].loaded) available.AllForms[i].changed = false;
+                        else available.AllForms[i].changed = true;
                         break;
                     }
         }
@@ -466,15 +468,15 @@ public class CC : System.Windows.Forms.Form
             String[] row = new String[2] { "", "" };
             // The row is filled for every entry before the test. Only the matched entry's texts
             // are added, because the loop breaks right after.
-            for (int i = 0; i < selected.VG.Length; i++) {
-                row[0] = selected.VG[i].UH;
-                row[1] = selected.VG[i].EH;
-                if (selected.VG[i].M)
-                    if (this.Matches(this.spouseSelectedList.Items[index], selected.VG[i])) {
+            for (int i = 0; i < selected.AllForms.Length; i++) {
+                row[0] = selected.AllForms[i].ShortDesc;
+                row[1] = selected.AllForms[i].Desc;
+                if (selected.AllForms[i].optional)
+                    if (this.Matches(this.spouseSelectedList.Items[index], selected.AllForms[i])) {
                         ListViewItem item = this.taxpayerSelectedList.Items.Add(new ListViewItem(row));
                         this.spouseSelectedList.Items.RemoveAt(index);
-                        if (!selected.VG[i].CH) selected.VG[i].W = false;
-                        else selected.VG[i].W = true;
+                        if (!selected.AllForms[i].loaded) selected.AllForms[i].changed = false;
+                        else selected.AllForms[i].changed = true;
                         break;
                     }
             }
@@ -504,9 +506,9 @@ public class CC : System.Windows.Forms.Form
     }
 
     private void CC_Load(Object sender, EventArgs e) {
-        // The captions are replaced only when XHX.DH equals OFX.O. Otherwise the designer texts
+        // The captions are replaced only when the language is French. Otherwise the designer texts
         // stay.
-        if (XHX.DH == OFX.O) {
+        if (TaxApplication.taxFormLanguage == TaxFormLanguage.FRENCH) {
             taxpayerGroupBox.Text = IT.D(476364);
             spouseAvailableValueColumn.Text = spouseSelectedValueColumn.Text = taxpayerAvailableValueColumn.Text = taxpayerSelectedValueColumn.Text = IT.D(476411);
             spouseAvailableDescriptionColumn.Text = spouseSelectedDescriptionColumn.Text = taxpayerAvailableDescriptionColumn.Text = taxpayerSelectedDescriptionColumn.Text = IT.D(132102);

@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
+using ZenleRex.TaxEngine;
 namespace A
 {
 	///<summary>
@@ -125,7 +126,7 @@ namespace A
 
 
 
-		private OHX Data{get{return XHX.BV;}}
+		private TaxEngineManager Data{get{return TaxApplication.CurrentEngineManager;}}
 		/// <summary>
 		/// Clean up any resources being used.
 		/// </summary>
@@ -1072,7 +1073,7 @@ namespace A
 		///</summary>
 		public void NQ()
 		{
-			loadedSetting=Data.HQ;
+			loadedSetting=Data.SpouseReturnId;
 			PrepareLoad();
 			EnableDetails(false);
 			lstClients.Items.Clear();
@@ -1181,7 +1182,7 @@ namespace A
 		}
 		private void AddClick(object sender,System.EventArgs e)
 		{
-			CS dialog=new CS(Data.HD(IT.D(72),IT.D(16236)).ToString());
+			CS dialog=new CS(Data.GetData(IT.D(72),IT.D(16236)).ToString());
 			if(dialog.ShowDialog(this)==System.Windows.Forms.DialogResult.OK)
 			{
 				// Both names are required. A pair already present is ignored without a message.
@@ -1289,7 +1290,7 @@ namespace A
 						if(loadingIdNumber==false)
 							if(MBY.GE(number)==false)
 							{
-								Data.TD(EKQ.Error,UKQ.ABO019);
+								Data.ReportError(TaxEngineSeverity.ERROR,MSGID.ABO019);
 								// Clearing the boxes fires this handler again, which stores "" and
 								// raises Changed. The return below skips that here.
 								txtIdPart1.Text=txtIdPart2.Text=txtIdPart3.Text="";
@@ -1297,11 +1298,11 @@ namespace A
 								txtIdPart1.Focus();
 								return;
 							}
-						string other=System.Convert.ToString(Data.TG(IT.D(72),IT.D(105281)));
-						// Rejects a number equal to Data.MH or to the one read from Data.TG.
-						if(number.Equals(Convert.ToString(Data.MH))==true || number.Equals(other))
+						string other=System.Convert.ToString(Data.GetInt(IT.D(72),IT.D(105281)));
+						// Rejects a number equal to Data.SIN or to the one read from Data.GetInt.
+						if(number.Equals(Convert.ToString(Data.SIN))==true || number.Equals(other))
 						{
-							Data.TD(EKQ.Error,UKQ.ABO718);
+							Data.ReportError(TaxEngineSeverity.ERROR,MSGID.ABO718);
 							txtIdPart1.Text=txtIdPart2.Text=txtIdPart3.Text="";
 							clients[index].Z="";
 							txtIdPart1.Focus();
@@ -1449,9 +1450,9 @@ namespace A
 		}
 		private void SetupTexts()
 		{
-			// The month list depends on XHX.DH. In the alternative case the labels and the tax
+			// The month list depends on TaxApplication.taxFormLanguage. In the alternative case the labels and the tax
 			// office list are replaced as well.
-			if(XHX.DH == OFX.No)
+			if(TaxApplication.taxFormLanguage == TaxFormLanguage.ENGLISH)
 			{
 				cmbMonth.Items.Clear();
 				cmbMonth.Items.AddRange(QQ);
@@ -1480,9 +1481,9 @@ namespace A
 			// Defaults are filled only for values not yet set: R when S is false, U when Z is
 			// false. C and Q take the flat tax K only when D is false and final tax W is set.
 			if(participation.S==false)
-				participation.R=Data.WG(IT.D(32944),IT.D(278913));
+				participation.R=Data.GetValue(IT.D(32944),IT.D(278913));
 			if(participation.Z==false)
-				participation.U=Data.WG(IT.D(33916),IT.D(278928));
+				participation.U=Data.GetValue(IT.D(33916),IT.D(278928));
 			if(participation.D==false)
 			{
 				if(clients[index].W==true)
@@ -1563,7 +1564,7 @@ namespace A
 			int index=CurrentClient;
 			if(index==-1)
 				return;
-			if(Data.YQ.Equals(IT.D(2520))==true)
+			if(Data.ProductType.Equals(IT.D(2520))==true)
 			{
 				UR dialog=new UR(clients[index]);
 				DialogResult result=dialog.ShowDialog(this);
@@ -1652,7 +1653,7 @@ namespace A
 		{
 			// The mode string chooses which flat tax, prepayment and advance controls are shown,
 			// and where the deduction group sits.
-			string mode=Data.YQ;
+			string mode=Data.ProductType;
 			if(mode.Equals(IT.D(2520))==true)
 			{
 				lblFlatTax.Visible=false;
@@ -1690,14 +1691,14 @@ namespace A
 					txtNonTaxAdvances.Visible=lblNonTaxAdvances.Visible=false;
 					txtTaxAdvances.Location=new Point(txtTaxAdvances.Location.X,txtReportedDeductions.Location.Y);
 					lblTaxAdvances.Location=new Point(lblTaxAdvances.Location.X,lblReportedDeductions.Location.Y);
-					lblTaxAdvances.Text=(XHX.DH==OFX.No) ?  IT.D(278976) : IT.D(278939);
+					lblTaxAdvances.Text=(TaxApplication.taxFormLanguage==TaxFormLanguage.ENGLISH) ?  IT.D(278976) : IT.D(278939);
 				}
 				else if(mode.Equals(IT.D(2495))==true)
 				{
 					txtNonTaxAdvances.Visible=lblNonTaxAdvances.Visible=false;
 					txtTaxAdvances.Location=new Point(txtTaxAdvances.Location.X,txtReportedDeductions.Location.Y);
 					lblTaxAdvances.Location=new Point(lblTaxAdvances.Location.X,lblReportedDeductions.Location.Y);
-					lblTaxAdvances.Text=(XHX.DH==OFX.No) ? IT.D(279040) : IT.D(279007);
+					lblTaxAdvances.Text=(TaxApplication.taxFormLanguage==TaxFormLanguage.ENGLISH) ? IT.D(279040) : IT.D(279007);
 				}
 			}
 			if(mode.Equals(IT.D(2470))==true || mode.Equals(IT.D(2525))==true)
@@ -1802,7 +1803,7 @@ namespace A
 				if(clients[index].Z.Length==9)
 				{
 					// Skips the MBY.GE check in IdNumberChanged while the three boxes are filled
-					// one by one. The duplicate check against Data.MH still runs.
+					// one by one. The duplicate check against Data.SIN still runs.
 					loadingIdNumber=true;
 					string idNumber=clients[index].Z;
 					txtIdPart1.Text=idNumber.Substring(0,3);
@@ -1900,12 +1901,12 @@ namespace A
 			if(chkInitialOrder.Checked==true)
 				if(!initialOrderRejected)
 				{
-					string kindCode=Data.IG(IT.D(72),IT.D(89));
-					int taxKind=Data.TG(IT.D(116),IT.D(279071));//kind tax
+					string kindCode=Data.GetString(IT.D(72),IT.D(89));
+					int taxKind=Data.GetInt(IT.D(116),IT.D(279071));//kind tax
 					if(kindCode.Equals(IT.D(17884))==true || kindCode.Equals(IT.D(17887))==true)
-						if(!(taxKind==1 || Data.IG(IT.D(116),IT.D(112354)).Equals(IT.D(28368))))
+						if(!(taxKind==1 || Data.GetString(IT.D(116),IT.D(112354)).Equals(IT.D(28368))))
 						{
-							Data.TD(EKQ.Error,UKQ.ABO070);
+							Data.ReportError(TaxEngineSeverity.ERROR,MSGID.ABO070);
 							chkInitialOrder.Checked=false;
 						}
 						else
@@ -1919,14 +1920,14 @@ namespace A
 							string office="";
 							if(cmbTaxOffice.SelectedIndex!=-1) office=cmbTaxOffice.SelectedItem.ToString();
 							if(!HW.VOH(office) && !HW.HOH(office))						
-							{Data.TD(EKQ.Error,UKQ.ABO072);chkInitialOrder.Checked=false;}
+							{Data.ReportError(TaxEngineSeverity.ERROR,MSGID.ABO072);chkInitialOrder.Checked=false;}
 							else 
 								if(age>18)
 								{
 									if(rbWithoutIncome.Checked)
 									{
 										if(HW.HOH(office))
-										{Data.TD(EKQ.Error,UKQ.ABO071);chkInitialOrder.Checked=false;}
+										{Data.ReportError(TaxEngineSeverity.ERROR,MSGID.ABO071);chkInitialOrder.Checked=false;}
 									}
 								}	
 						}
@@ -1935,7 +1936,7 @@ namespace A
 							if(chkFinalTax.Checked==false)
 							{
 								initialOrderRejected=true;
-								Data.TD(EKQ.Error,UKQ.ABO065);
+								Data.ReportError(TaxEngineSeverity.ERROR,MSGID.ABO065);
 								chkInitialOrder.Checked=false;
 							}
 						// Any other client with L set rejects this one.
@@ -1943,7 +1944,7 @@ namespace A
 							if(CurrentClient!=i)
 								if(clients[i].L==true)
 								{
-									Data.TD(EKQ.Error,UKQ.ABO069);
+									Data.ReportError(TaxEngineSeverity.ERROR,MSGID.ABO069);
 									chkInitialOrder.Checked=false;
 									break;
 								}

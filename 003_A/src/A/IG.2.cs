@@ -6,8 +6,6 @@ using System.Security.Cryptography;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Crownwood.Magic.Controls;
-using PdfSharp;
-using TaxFormGraphics;
 using ZenleRex.TaxEngine;
 using StringTable = A.IT;
 
@@ -29,7 +27,7 @@ namespace A
 			{
                 // An entry equal to the client's stored number skips the partner comparison
                 // entirely.
-                var _client_pin_cod = Convert.ToInt32(TaxServices.HD(StringTable.D(72), StringTable.D(42570)));
+                var _client_pin_cod = Convert.ToInt32(NW.GetData(StringTable.D(72), StringTable.D(42570)));
                 var pincode = 0;
                 // The three boxes form one nine-digit number, e.g. "123","456","789" gives
                 // 123456789, which fits in an int. If parsing fails, pincode stays 0 and is
@@ -39,11 +37,11 @@ namespace A
                 {
                     // The partner comparison and possible rejection happen only when GX returns
                     // true for this number.
-                    if (TaxServices.GX(pincode))
+                    if (TaxApplication.EngineForSin(pincode) != null)
                     {
                         var show = true;
 
-                        var partner_pin_cod = Convert.ToInt32(TaxServices.HD(TaxServices.HQ, StringTable.D(72), StringTable.D(42570)));
+                        var partner_pin_cod = Convert.ToInt32(NW.GetData(NW.SpouseReturnId, StringTable.D(72), StringTable.D(42570)));
                         // With YV set, a match with the partner's number is accepted without a
                         // message.
                         if ((YV) && (partner_pin_cod == pincode))
@@ -56,9 +54,9 @@ namespace A
                             // When FQ is set, the user's answer decides and overrides the YV
                             // outcome above. Yes stores true in VV and accepts the number; No
                             // rejects it.
-                            if (TaxServices.FQ)
+                            if (NW.IsLinkedReturns)
 							{
-								VV = MessageBox.Show(OKQ.C(UKQ.PARTNER_PIN_CONFIRM), StringTable.D(19007), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes;
+								VV = MessageBox.Show(TaxEngineNLS.ErrorMessage(MSGID.PARTNER_PIN_CONFIRM), StringTable.D(19007), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes;
 								show = !VV;
 							}
                         }
@@ -67,7 +65,7 @@ namespace A
 						{
 							// All three boxes are cleared, not just one, so the number has to be
 							// re-entered as a whole.
-							TaxServices.TD(EKQ.Announcement, UKQ.MSG_INVALID_PIN_EXISTS);
+							NW.ReportError(TaxEngineSeverity.INFO, MSGID.MSG_INVALID_PIN_EXISTS);
                             WH.Text = AH.Text = MH.Text = "";
                             WH.Focus();
                             NO.SetError(WH, StringTable.D(42577));
@@ -89,7 +87,7 @@ namespace A
                 // true here.
                 if (pincode == 0 || !MBY.GE(pincode))
                 {
-					TaxServices.TD(EKQ.Announcement, UKQ.MSG_INVALID_PIN);
+					NW.ReportError(TaxEngineSeverity.INFO, MSGID.MSG_INVALID_PIN);
                     WH.Text = AH.Text = MH.Text = "";
                     WH.Focus();
                     NO.SetError(WH, StringTable.D(42577));
@@ -109,7 +107,7 @@ namespace A
                 // characters, so "1899" or "abcd" reach this point and fail here.
                 if (!int.TryParse(CH.Text, out year) || year < 1900 || year > 2021)
                 {
-					TaxServices.TD(EKQ.Announcement, UKQ.MSG_INVALID_YEAR_OF_PRODUCTION);
+					NW.ReportError(TaxEngineSeverity.INFO, MSGID.MSG_INVALID_YEAR_OF_PRODUCTION);
                     CH.Text = "";
                     NO.SetError(CH, StringTable.D(42577));
                     isValid = false;
@@ -540,7 +538,7 @@ namespace A
 		{
 			var text = ApplicationStorage.InstallDir;
 			// English gets its own help file; every other language uses the second one.
-			if (XHX.DH == OFX.English)
+			if (TaxApplication.taxFormLanguage == TaxFormLanguage.ENGLISH)
 			{
 				text += StringTable.D(73242);
 			}
@@ -554,11 +552,11 @@ namespace A
 			Help.ShowHelp(this, StringTable.D(73340) + text, HelpNavigator.TopicId, StringTable.D(73351));
 		}
 
-		private OHX TaxServices
+		private TaxEngineManager NW
 		{
-			// Read from XHX.BV on every access, so a replaced instance is picked up without
+			// Read from TaxApplication.CurrentEngineManager on every access, so a replaced instance is picked up without
 			// caching.
-			get { return XHX.BV; }
+			get { return TaxApplication.CurrentEngineManager; }
 		}
 
 		public bool BW

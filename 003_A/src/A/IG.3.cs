@@ -1,4 +1,5 @@
 using Crownwood.Magic.Controls;
+using ZenleRex.TaxEngine;
 using System;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
@@ -20,7 +21,7 @@ namespace A
         return;
       this.GV.UBH();
       this.GV = (VFX) null;
-      GC.Collect();
+      System.GC.Collect();
     }
 
     private void ZW(object sender, EventArgs e) => this.PN.Visible = this.FN.Checked;
@@ -46,7 +47,7 @@ namespace A
     {
       if (this.WH.Text.Length != 3 || this.AH.Text.Length != 3 || this.MH.Text.Length != 3)
         return;
-      this.DW(this.WH, this.AH, this.MH);
+      this.ValidatePin(this.WH, this.AH, this.MH);
     }
 
     /// <summary>
@@ -77,17 +78,17 @@ namespace A
       // three digits.
       if (this.WH.Text.Length != 3 || this.AH.Text.Length != 3 || this.MH.Text.Length != 3)
         return;
-      this.DW(this.WH, this.AH, this.MH);
+      this.ValidatePin(this.WH, this.AH, this.MH);
     }
 
-    private void MW(object sender, KeyPressEventArgs e) => this.FW(this.DH, (object) this.V);
+    private void MW(object sender, KeyPressEventArgs e) => this.ValidateCharacters(this.DH, this.V);
 
-    private void PW(object sender, KeyPressEventArgs e) => this.FW(this.YH, (object) this.V);
+    private void PW(object sender, KeyPressEventArgs e) => this.ValidateCharacters(this.YH, this.V);
 
     private void IW(object sender, EventArgs e)
     {
       // Setting ZK is the only difference from TW, which hides without it.
-      A.IG.ZK = true;
+      this.ZK = true;
       this.Hide();
     }
 
@@ -95,24 +96,24 @@ namespace A
     {
       try
       {
-        // While FT.HH is set the page cannot be left. The message text depends on XHX.DH.
-        if (A.IG.FT != null && A.IG.FT.HH)
+        // While FT.HH is set the page cannot be left. The message text depends on TaxApplication.taxFormLanguage.
+        if (this.FT != null && this.FT.HH)
         {
-          if (XHX.DH == OFX.E)
-            MessageBox.Show((IWin32Window) this, A.IT.D(104192));
+          if (TaxApplication.taxFormLanguage == TaxFormLanguage.ENGLISH)
+            MessageBox.Show((IWin32Window) this, global::A.IT.D(104192));
           else
-            MessageBox.Show((IWin32Window) this, A.IT.D(104396));
+            MessageBox.Show((IWin32Window) this, global::A.IT.D(104396));
           e.Cancel = true;
         }
         else
         {
           int index = this.W.SelectedIndex;
-          if (A.IG.JT(this.W.WizardPages[index]))
+          if (this.JT(this.W.WizardPages[index]))
           {
             // Skips forward over every page whose Tag equals the skip marker that JA puts on DD.
             // Example: on page 2, with pages 3 and 4 marked and page 5 not, index stops at 5. The
             // default move is then cancelled and the wizard jumps to 5.
-            while (index++ < this.W.WizardPages.Count - 1 && this.W.WizardPages[index].Tag != null && this.W.WizardPages[index].Tag.Equals((object) A.IT.D(104652)))
+            while (index++ < this.W.WizardPages.Count - 1 && this.W.WizardPages[index].Tag != null && this.W.WizardPages[index].Tag.Equals((object) global::A.IT.D(104652)))
             {
             }
             // From page WY the move is cancelled, and the wizard returns to page 1 instead of
@@ -150,7 +151,7 @@ namespace A
         // which equals SelectedIndex - 1, so the default move runs.
         while (index-- > 0 && this.W.WizardPages[index].Tag != null)
         {
-          if (!this.W.WizardPages[index].Tag.Equals((object) A.IT.D(104652)))
+          if (!this.W.WizardPages[index].Tag.Equals((object) global::A.IT.D(104652)))
             break;
         }
         if (index == this.W.SelectedIndex - 1)
@@ -173,10 +174,10 @@ namespace A
 
     private bool VA()
     {
-      string str = A.IT.D(104655);
-      if (XHX.DH == OFX.S)
-        str = A.IT.D(104768);
-      return MessageBox.Show(str, A.IT.D(19007), MessageBoxButtons.YesNo) == DialogResult.Yes;
+      string str = global::A.IT.D(104655);
+      if (TaxApplication.taxFormLanguage == TaxFormLanguage.FRENCH)
+        str = global::A.IT.D(104768);
+      return MessageBox.Show(str, global::A.IT.D(19007), MessageBoxButtons.YesNo) == DialogResult.Yes;
     }
 
     private void QA(object sender, EventArgs e)
@@ -200,19 +201,19 @@ namespace A
         this.W.EnableFinishButton = WizardControl.Status.Yes;
       if (this.YV)
         this.W.EnableBackButton = WizardControl.Status.No;
-      this.DH.Text = this.NW.HD(A.IT.D(72), A.IT.D(16214)).ToString();
-      this.YH.Text = this.NW.HD(A.IT.D(72), A.IT.D(16236)).ToString();
+      this.DH.Text = this.NW.GetData(global::A.IT.D(72), global::A.IT.D(16214)).ToString();
+      this.YH.Text = this.NW.GetData(global::A.IT.D(72), global::A.IT.D(16236)).ToString();
       // The title includes the name only when a first name is stored. Its prefix depends on
-      // XHX.DH.
+      // TaxApplication.taxFormLanguage.
       if (this.DH.Text.Length != 0)
-        this.Text = XHX.DH != OFX.E ? A.IT.D(104961) + this.DH.Text + A.IT.D(16233) + this.YH.Text : A.IT.D(104898) + this.DH.Text + A.IT.D(16233) + this.YH.Text;
-      this.WG.Text = this.NW.HD(A.IT.D(72), A.IT.D(105024)).ToString();
-      string choice = this.NW.HD(A.IT.D(72), A.IT.D(105039)).ToString();
-      if (choice.Equals(A.IT.D(28368)))
+        this.Text = TaxApplication.taxFormLanguage != TaxFormLanguage.ENGLISH ? global::A.IT.D(104961) + this.DH.Text + global::A.IT.D(16233) + this.YH.Text : global::A.IT.D(104898) + this.DH.Text + global::A.IT.D(16233) + this.YH.Text;
+      this.WG.Text = this.NW.GetData(global::A.IT.D(72), global::A.IT.D(105024)).ToString();
+      string choice = this.NW.GetData(global::A.IT.D(72), global::A.IT.D(105039)).ToString();
+      if (choice.Equals(global::A.IT.D(28368)))
         this.OG.Checked = true;
-      else if (choice.Equals(A.IT.D(77525)))
+      else if (choice.Equals(global::A.IT.D(77525)))
         this.KG.Checked = true;
-      else if (choice.Equals(A.IT.D(105062)))
+      else if (choice.Equals(global::A.IT.D(105062)))
       {
         this.KS.Checked = true;
       }
@@ -225,9 +226,9 @@ namespace A
         this.KS.Checked = false;
       }
       // A stored value missing from BG's list gives index -1, and YA then skips writing BG.
-      this.BG.SelectedIndex = this.BG.Items.IndexOf(this.NW.HD(A.IT.D(72), A.IT.D(105067)));
-      int idNumber = Convert.ToInt32(this.NW.HD(A.IT.D(72), A.IT.D(42570)));
-      string birthDate = this.NW.HD(A.IT.D(72), A.IT.D(105078)).ToString();
+      this.BG.SelectedIndex = this.BG.Items.IndexOf(this.NW.GetData(global::A.IT.D(72), global::A.IT.D(105067)));
+      int idNumber = Convert.ToInt32(this.NW.GetData(global::A.IT.D(72), global::A.IT.D(42570)));
+      string birthDate = this.NW.GetData(global::A.IT.D(72), global::A.IT.D(105078)).ToString();
       // Both values count as no ID and leave the three boxes empty.
       if (idNumber == 555555555 || idNumber == 0)
       {
@@ -241,7 +242,7 @@ namespace A
         // An eight-digit number gets the pad prefix. The boxes are filled only when the text
         // reaches nine characters. Example: 123456789 gives 123, 456, 789.
         if (idText.Length == 8)
-          idText = A.IT.D(105101) + idText;
+          idText = global::A.IT.D(105101) + idText;
         if (idText.Length == 9)
         {
           this.WH.Text = idText.Substring(0, 3);
@@ -266,15 +267,15 @@ namespace A
       this.FV = idNumber;
       this.HV = -1;
       this.VV = false;
-      this.QO.Text = this.NW.IG(A.IT.D(116), A.IT.D(105104));
+      this.QO.Text = this.NW.GetString(global::A.IT.D(116), global::A.IT.D(105104));
     }
 
     private void DA(string firstName, string lastName)
     {
-      string s = A.IT.D(105111);
-      if (DC.WH)
-        s = A.IT.D(105132);
-      this.Text = this.W.Title = XHX.DH != OFX.E ? s + A.IT.D(105228) + firstName + A.IT.D(16233) + lastName : s + A.IT.D(105175) + firstName + A.IT.D(16233) + lastName;
+      string s = global::A.IT.D(105111);
+      if (global::A.DC.WH)
+        s = global::A.IT.D(105132);
+      this.Text = this.W.Title = TaxApplication.taxFormLanguage != TaxFormLanguage.ENGLISH ? s + global::A.IT.D(105228) + firstName + global::A.IT.D(16233) + lastName : s + global::A.IT.D(105175) + firstName + global::A.IT.D(16233) + lastName;
     }
 
     private void YA(object sender, EventArgs e)
@@ -292,30 +293,30 @@ namespace A
         int idNumber = Convert.ToInt32(idText);
         // Nine digits always fit in an int. A partly filled ID, zero, or a number MBY.GE rejects
         // is flagged through TD and not saved.
-        if (idText.Length != 9 || idNumber == 0 || !this.MBY.GE(idNumber))
-          this.NW.TD(EKQ.W, UKQ.J);
+        if (idText.Length != 9 || idNumber == 0 || !MBY.GE(idNumber))
+          this.NW.ReportError(TaxEngineSeverity.WARNING, MSGID.J);
         else if (this.FV != idNumber)
         {
           int previousNumber = this.FV;
           this.QV = true;
-          this.NW.MH = idNumber;
-          this.NW.VG(A.IT.D(72), A.IT.D(42570), 0, (object) idNumber);
-          this.NW.MH = idNumber;
+          this.NW.SIN = idNumber;
+          this.NW.SetData(global::A.IT.D(72), global::A.IT.D(42570), 0, (object) idNumber);
+          this.NW.SIN = idNumber;
           this.FV = idNumber;
           // The new ID is copied into the linked return only when FQ is set and HQ is not -1.
-          if (this.NW.FQ && this.NW.HQ != -1)
+          if (this.NW.IsLinkedReturns && this.NW.SpouseReturnId != -1)
           {
-            OHX linked = this.NW.VQ;
-            linked.VG(A.IT.D(72), A.IT.D(105281), 0, (object) idNumber);
+            TaxEngineManager linked = this.NW.SpouseEngineMgr;
+            linked.SetData(global::A.IT.D(72), global::A.IT.D(105281), 0, (object) idNumber);
             // With VV set, the two numbers are reversed: the linked return takes the previous
             // number as its own ID, and this return records it in the linked field. HV keeps that
             // number.
             if (this.VV)
             {
-              this.NW.VG(A.IT.D(72), A.IT.D(105281), 0, (object) previousNumber);
-              linked.MH = previousNumber;
-              linked.VG(A.IT.D(72), A.IT.D(42570), 0, (object) previousNumber);
-              linked.MH = previousNumber;
+              this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105281), 0, (object) previousNumber);
+              linked.SIN = previousNumber;
+              linked.SetData(global::A.IT.D(72), global::A.IT.D(42570), 0, (object) previousNumber);
+              linked.SIN = previousNumber;
               this.HV = previousNumber;
             }
           }
@@ -325,46 +326,46 @@ namespace A
       // return at slot HQ.
       if (!this.PH.Equals(this.DH.Text))
       {
-        this.NW.VG(A.IT.D(72), A.IT.D(16214), 0, (object) this.DH.Text);
-        if (this.NW.FQ && this.NW.HQ != -1)
-          this.NW.VG(this.NW.HQ, A.IT.D(72), A.IT.D(105300), 0, (object) this.DH.Text);
+        this.NW.SetData(global::A.IT.D(72), global::A.IT.D(16214), 0, (object) this.DH.Text);
+        if (this.NW.IsLinkedReturns && this.NW.SpouseReturnId != -1)
+          this.NW.SetData(this.NW.SpouseReturnId, global::A.IT.D(72), global::A.IT.D(105300), 0, (object) this.DH.Text);
       }
       if (!this.IH.Equals(this.YH.Text))
       {
-        this.NW.VG(A.IT.D(72), A.IT.D(16236), 0, (object) this.YH.Text);
-        if (this.NW.FQ && this.NW.HQ != -1)
-          this.NW.VG(this.NW.HQ, A.IT.D(72), A.IT.D(105331), 0, (object) this.YH.Text);
+        this.NW.SetData(global::A.IT.D(72), global::A.IT.D(16236), 0, (object) this.YH.Text);
+        if (this.NW.IsLinkedReturns && this.NW.SpouseReturnId != -1)
+          this.NW.SetData(this.NW.SpouseReturnId, global::A.IT.D(72), global::A.IT.D(105331), 0, (object) this.YH.Text);
       }
-      this.NW.VG(A.IT.D(72), A.IT.D(105024), 0, (object) this.WG.Text);
+      this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105024), 0, (object) this.WG.Text);
       if (this.OG.Checked)
-        this.NW.VG(A.IT.D(72), A.IT.D(105039), 0, (object) A.IT.D(28368));
+        this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105039), 0, (object) global::A.IT.D(28368));
       else if (this.KG.Checked)
-        this.NW.VG(A.IT.D(72), A.IT.D(105039), 0, (object) A.IT.D(77525));
+        this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105039), 0, (object) global::A.IT.D(77525));
       else
-        this.NW.VG(A.IT.D(72), A.IT.D(105039), 0, (object) A.IT.D(105062));
+        this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105039), 0, (object) global::A.IT.D(105062));
       if (this.BG.SelectedIndex != -1)
-        this.NW.VG(A.IT.D(72), A.IT.D(105067), 0, this.BG.SelectedItem);
+        this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105067), 0, this.BG.SelectedItem);
       if (this.CH.Text.Length == 4 && this.VY.SelectedIndex != -1 && this.UH.SelectedIndex != -1)
       {
         // Index 0 to 11 becomes month 1 to 12. Indexes below 9 get the pad prefix, so the text
         // keeps the layout GA reads. Example: 1980 with indexes 2 and 6 becomes 1980, pad, 3, pad,
         // 7.
-        string monthText = (this.VY.SelectedIndex < 9 ? A.IT.D(105101) : "") + Convert.ToString(this.VY.SelectedIndex + 1);
-        string dayText = (this.UH.SelectedIndex < 9 ? A.IT.D(105101) : "") + Convert.ToString(this.UH.SelectedIndex + 1);
-        string storedDate = this.NW.HD(A.IT.D(72), A.IT.D(105078)).ToString();
+        string monthText = (this.VY.SelectedIndex < 9 ? global::A.IT.D(105101) : "") + Convert.ToString(this.VY.SelectedIndex + 1);
+        string dayText = (this.UH.SelectedIndex < 9 ? global::A.IT.D(105101) : "") + Convert.ToString(this.UH.SelectedIndex + 1);
+        string storedDate = this.NW.GetData(global::A.IT.D(72), global::A.IT.D(105078)).ToString();
         string newDate = this.CH.Text + monthText + dayText;
         // Here QV is raised for ID, birth date, TQ and VQ changes, not for names or contact
         // fields.
         if (!newDate.Equals(storedDate))
         {
-          this.NW.VG(A.IT.D(72), A.IT.D(105078), 0, (object) newDate);
+          this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105078), 0, (object) newDate);
           this.QV = true;
-          if (this.NW.FQ && this.NW.HQ != -1)
-            this.NW.VG(this.NW.HQ, A.IT.D(72), A.IT.D(105360), 0, (object) newDate);
+          if (this.NW.IsLinkedReturns && this.NW.SpouseReturnId != -1)
+            this.NW.SetData(this.NW.SpouseReturnId, global::A.IT.D(72), global::A.IT.D(105360), 0, (object) newDate);
         }
       }
-      this.NW.VG(A.IT.D(116), A.IT.D(105379), (object) (this.LU.Checked ? A.IT.D(28368) : A.IT.D(77525)));
-      this.NW.VG(A.IT.D(116), A.IT.D(105104), (object) this.QO.Text);
+      this.NW.SetData(global::A.IT.D(116), global::A.IT.D(105379), (object) (this.LU.Checked ? global::A.IT.D(28368) : global::A.IT.D(77525)));
+      this.NW.SetData(global::A.IT.D(116), global::A.IT.D(105104), (object) this.QO.Text);
       this.Cursor = Cursors.Default;
     }
 
@@ -380,72 +381,72 @@ namespace A
         {
           // Any TQ value outside this list tags DD with the skip marker, so LW and FA pass over
           // that page until TQ changes.
-          if (this.TQ.SelectedItem.Equals((object) A.IT.D(2602)) || this.TQ.SelectedItem.Equals((object) A.IT.D(584)) || (this.TQ.SelectedItem.Equals((object) A.IT.D(442)) || this.TQ.SelectedItem.Equals((object) A.IT.D(409))) || (this.TQ.SelectedItem.Equals((object) A.IT.D(161)) || this.TQ.SelectedItem.Equals((object) A.IT.D(358)) || this.TQ.SelectedItem.Equals((object) A.IT.D(202))))
-            this.DD.Tag = (object) A.IT.D(16468);
+          if (this.TQ.SelectedItem.Equals((object) global::A.IT.D(2602)) || this.TQ.SelectedItem.Equals((object) global::A.IT.D(584)) || (this.TQ.SelectedItem.Equals((object) global::A.IT.D(442)) || this.TQ.SelectedItem.Equals((object) global::A.IT.D(409))) || (this.TQ.SelectedItem.Equals((object) global::A.IT.D(161)) || this.TQ.SelectedItem.Equals((object) global::A.IT.D(358)) || this.TQ.SelectedItem.Equals((object) global::A.IT.D(202))))
+            this.DD.Tag = (object) global::A.IT.D(16468);
           else
-            this.DD.Tag = (object) A.IT.D(104652);
+            this.DD.Tag = (object) global::A.IT.D(104652);
         }
-        this.NW.VG(A.IT.D(72), A.IT.D(20891), 0, (object) this.EV.Text);
-        this.NW.VG(A.IT.D(72), A.IT.D(105390), 0, (object) this.IB.Text);
-        this.NW.VG(A.IT.D(72), A.IT.D(105405), 0, (object) this.FC.Text);
-        this.NW.VG(A.IT.D(72), A.IT.D(105426), 0, (object) this.BV.Text);
-        this.NW.VG(A.IT.D(72), A.IT.D(105447), 0, (object) this.p.Text);
-        this.NW.VG(A.IT.D(72), A.IT.D(105458), 0, (object) this.JS.Text);
-        this.NW.VG(A.IT.D(72), A.IT.D(105463), 0, (object) this.AS.Text);
-        this.NW.VG(A.IT.D(72), A.IT.D(105476), 0, this.ZV.SelectedItem);
+        this.NW.SetData(global::A.IT.D(72), global::A.IT.D(20891), 0, (object) this.EV.Text);
+        this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105390), 0, (object) this.IB.Text);
+        this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105405), 0, (object) this.FC.Text);
+        this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105426), 0, (object) this.BV.Text);
+        this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105447), 0, (object) this.p.Text);
+        this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105458), 0, (object) this.JS.Text);
+        this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105463), 0, (object) this.AS.Text);
+        this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105476), 0, this.ZV.SelectedItem);
         // A partly entered code or phone number is stored as empty, erasing any earlier value.
         if (this.MQ.Text.Length == 3 && this.IQ.Text.Length == 3)
         {
           string str = this.MQ.Text + this.IQ.Text;
-          this.NW.VG(A.IT.D(72), A.IT.D(105493), 0, (object) str);
+          this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105493), 0, (object) str);
         }
         else
-          this.NW.VG(A.IT.D(72), A.IT.D(105493), 0, (object) "");
+          this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105493), 0, (object) "");
         if (this.FX.Text.Length == 3 && this.WQ.Text.Length == 3 && this.HX.Text.Length == 4)
         {
           string str = this.FX.Text + this.WQ.Text + this.HX.Text;
-          this.NW.VG(A.IT.D(72), A.IT.D(105514), 0, (object) str);
+          this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105514), 0, (object) str);
         }
         else
-          this.NW.VG(A.IT.D(72), A.IT.D(105514), 0, (object) "");
+          this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105514), 0, (object) "");
         if (this.LQ.Text.Length == 3 && this.AQ.Text.Length == 3 && this.VX.Text.Length == 4)
         {
           string str = this.LQ.Text + this.AQ.Text + this.VX.Text;
-          this.NW.VG(A.IT.D(72), A.IT.D(105533), 0, (object) str);
+          this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105533), 0, (object) str);
           // XC is saved only alongside a complete second number. Text that is not an int leaves
           // the stored XC untouched.
           if (this.XC.Text.Length != 0)
           {
             int result;
             if (int.TryParse(this.XC.Text, out result))
-              this.NW.VG(A.IT.D(72), A.IT.D(105552), 0, (object) this.XC.Text);
+              this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105552), 0, (object) this.XC.Text);
           }
           else
-            this.NW.VG(A.IT.D(72), A.IT.D(105552), 0, (object) "");
+            this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105552), 0, (object) "");
         }
         else
         {
-          this.NW.VG(A.IT.D(72), A.IT.D(105533), 0, (object) "");
-          this.NW.VG(A.IT.D(72), A.IT.D(105552), 0, (object) "");
+          this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105533), 0, (object) "");
+          this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105552), 0, (object) "");
         }
         // TQ is written only on change. The mirror to the linked return checks FQ alone, not HQ.
-        if (this.TQ.SelectedItem != null && this.TQ.SelectedIndex != -1 && !this.TQ.SelectedItem.Equals((object) this.NW.HD(A.IT.D(72), A.IT.D(105563))))
+        if (this.TQ.SelectedItem != null && this.TQ.SelectedIndex != -1 && !this.TQ.SelectedItem.Equals((object) this.NW.GetData(global::A.IT.D(72), global::A.IT.D(105563))))
         {
-          this.NW.VG(A.IT.D(72), A.IT.D(105563), 0, this.TQ.SelectedItem);
-          if (this.NW.FQ)
-            this.NW.VG(this.NW.HQ, A.IT.D(72), A.IT.D(105563), 0, this.TQ.SelectedItem);
+          this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105563), 0, this.TQ.SelectedItem);
+          if (this.NW.IsLinkedReturns)
+            this.NW.SetData(this.NW.SpouseReturnId, global::A.IT.D(72), global::A.IT.D(105563), 0, this.TQ.SelectedItem);
           this.QV = true;
         }
         // RV runs on every save with this TQ value. Each VFX object is created at most once, until
         // UW releases it.
-        if (this.TQ.SelectedItem != null && this.TQ.SelectedItem.Equals((object) A.IT.D(2602)))
+        if (this.TQ.SelectedItem != null && this.TQ.SelectedItem.Equals((object) global::A.IT.D(2602)))
         {
           this.NW.RV();
           if (this.JV && this.XV == null)
             this.XV = new VFX(this.NW);
-          if (this.NW.FQ)
+          if (this.NW.IsLinkedReturns)
           {
-            OHX linked = this.NW.VQ;
+            TaxEngineManager linked = this.NW.SpouseEngineMgr;
             if (linked != null)
             {
               linked.RV();
@@ -454,21 +455,21 @@ namespace A
             }
           }
         }
-        if (this.AV.SelectedIndex != -1 && !this.AV.SelectedItem.Equals((object) this.NW.HD(A.IT.D(72), A.IT.D(105580))))
-          this.NW.VG(A.IT.D(72), A.IT.D(105580), 0, this.AV.SelectedItem);
-        if (this.PV.SelectedIndex != -1 && !this.PV.SelectedItem.Equals((object) this.NW.HD(A.IT.D(72), A.IT.D(105593))))
-          this.NW.VG(A.IT.D(72), A.IT.D(105593), 0, this.PV.SelectedItem);
+        if (this.AV.SelectedIndex != -1 && !this.AV.SelectedItem.Equals((object) this.NW.GetData(global::A.IT.D(72), global::A.IT.D(105580))))
+          this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105580), 0, this.AV.SelectedItem);
+        if (this.PV.SelectedIndex != -1 && !this.PV.SelectedItem.Equals((object) this.NW.GetData(global::A.IT.D(72), global::A.IT.D(105593))))
+          this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105593), 0, this.PV.SelectedItem);
         if (this.EC.Checked)
-          this.NW.VG(A.IT.D(72), A.IT.D(105608), (object) A.IT.D(28368));
+          this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105608), (object) global::A.IT.D(28368));
         else if (this.CC.Checked)
-          this.NW.VG(A.IT.D(72), A.IT.D(105608), (object) A.IT.D(77525));
+          this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105608), (object) global::A.IT.D(77525));
         if (this.OC.Checked)
         {
-          string str = Convert.ToString(this.ZC.Value.Year) + (this.ZC.Value.Month < 10 ? A.IT.D(105101) : "") + Convert.ToString(this.ZC.Value.Month) + (this.ZC.Value.Day < 10 ? A.IT.D(105101) : "") + Convert.ToString(this.ZC.Value.Day);
-          this.NW.VG(A.IT.D(72), A.IT.D(105619), (object) str);
+          string str = Convert.ToString(this.ZC.Value.Year) + (this.ZC.Value.Month < 10 ? global::A.IT.D(105101) : "") + Convert.ToString(this.ZC.Value.Month) + (this.ZC.Value.Day < 10 ? global::A.IT.D(105101) : "") + Convert.ToString(this.ZC.Value.Day);
+          this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105619), (object) str);
         }
         else
-          this.NW.VG(A.IT.D(72), A.IT.D(105619), (object) "");
+          this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105619), (object) "");
         this.Cursor = Cursors.Default;
       }
       catch (Exception ex)
@@ -493,52 +494,52 @@ namespace A
       if (this.PO)
         return;
       this.PO = true;
-      string alternate = this.NW.HD(A.IT.D(72), A.IT.D(105630)).ToString();
-      string stored = this.NW.HD(A.IT.D(72), A.IT.D(105426)).ToString();
+      string alternate = this.NW.GetData(global::A.IT.D(72), global::A.IT.D(105630)).ToString();
+      string stored = this.NW.GetData(global::A.IT.D(72), global::A.IT.D(105426)).ToString();
       // BV falls back to the alternate value only when AK is set, the stored value is empty and
       // the alternate is not.
       this.BV.Text = !this.AK || stored.Length != 0 || alternate.Length <= 0 ? stored : alternate;
-      this.IB.Text = this.NW.HD(A.IT.D(72), A.IT.D(105390)).ToString();
-      this.FC.Text = this.NW.HD(A.IT.D(72), A.IT.D(105405)).ToString();
-      this.p.Text = this.NW.HD(A.IT.D(72), A.IT.D(105447)).ToString();
-      this.AS.Text = this.NW.HD(A.IT.D(72), A.IT.D(105463)).ToString();
-      this.JS.Text = this.NW.HD(A.IT.D(72), A.IT.D(105458)).ToString();
-      this.EV.Text = this.NW.HD(A.IT.D(72), A.IT.D(20891)).ToString();
-      // The XHX.B defaults fill EV, ZV and TQ only when NW holds nothing usable for them.
-      if (this.EV.Text.Length == 0 && XHX.B != null)
-        this.EV.Text = XHX.B.W;
-      this.ZV.SelectedIndex = this.ZV.Items.IndexOf(this.NW.HD(A.IT.D(72), A.IT.D(105476)));
-      if (this.ZV.SelectedIndex == -1 && XHX.B != null)
-        this.ZV.SelectedIndex = this.ZV.Items.IndexOf(this.NW.RQ(XHX.B.A));
-      string codeText = this.NW.HD(A.IT.D(72), A.IT.D(105493)).ToString();
+      this.IB.Text = this.NW.GetData(global::A.IT.D(72), global::A.IT.D(105390)).ToString();
+      this.FC.Text = this.NW.GetData(global::A.IT.D(72), global::A.IT.D(105405)).ToString();
+      this.p.Text = this.NW.GetData(global::A.IT.D(72), global::A.IT.D(105447)).ToString();
+      this.AS.Text = this.NW.GetData(global::A.IT.D(72), global::A.IT.D(105463)).ToString();
+      this.JS.Text = this.NW.GetData(global::A.IT.D(72), global::A.IT.D(105458)).ToString();
+      this.EV.Text = this.NW.GetData(global::A.IT.D(72), global::A.IT.D(20891)).ToString();
+      // The TaxApplication.B defaults fill EV, ZV and TQ only when NW holds nothing usable for them.
+      if (this.EV.Text.Length == 0 && TaxApplication.B != null)
+        this.EV.Text = TaxApplication.B.W;
+      this.ZV.SelectedIndex = this.ZV.Items.IndexOf(this.NW.GetData(global::A.IT.D(72), global::A.IT.D(105476)));
+      if (this.ZV.SelectedIndex == -1 && TaxApplication.B != null)
+        this.ZV.SelectedIndex = this.ZV.Items.IndexOf(this.NW.RQ(TaxApplication.B.A));
+      string codeText = this.NW.GetData(global::A.IT.D(72), global::A.IT.D(105493)).ToString();
       if (codeText.Length == 6)
       {
         this.MQ.Text = codeText.Substring(0, 3);
         this.IQ.Text = codeText.Substring(3, 3);
       }
-      string phoneText = this.NW.HD(A.IT.D(72), A.IT.D(105514)).ToString();
+      string phoneText = this.NW.GetData(global::A.IT.D(72), global::A.IT.D(105514)).ToString();
       if (phoneText.Length == 10)
       {
         this.FX.Text = phoneText.Substring(0, 3);
         this.WQ.Text = phoneText.Substring(3, 3);
         this.HX.Text = phoneText.Substring(6, 4);
       }
-      string otherPhoneText = this.NW.HD(A.IT.D(72), A.IT.D(105533)).ToString();
+      string otherPhoneText = this.NW.GetData(global::A.IT.D(72), global::A.IT.D(105533)).ToString();
       if (otherPhoneText.Length == 10)
       {
         this.LQ.Text = otherPhoneText.Substring(0, 3);
         this.AQ.Text = otherPhoneText.Substring(3, 3);
         this.VX.Text = otherPhoneText.Substring(6, 4);
       }
-      this.XC.Text = this.NW.HD(A.IT.D(72), A.IT.D(105552)).ToString();
-      this.TQ.SelectedIndex = this.TQ.Items.IndexOf((object) this.FL((object) this.NW.HD(A.IT.D(72), A.IT.D(105563))));
-      if (this.TQ.SelectedIndex == -1 && XHX.B != null)
-        this.TQ.SelectedIndex = this.TQ.Items.IndexOf((object) this.FL((object) XHX.B.A));
-      this.AV.SelectedIndex = this.AV.Items.IndexOf((object) this.FL((object) this.NW.HD(A.IT.D(72), A.IT.D(105580))));
-      this.PV.SelectedIndex = this.PV.Items.IndexOf((object) this.FL((object) this.NW.HD(A.IT.D(72), A.IT.D(105593))));
-      this.EC.Checked = this.NW.IG(A.IT.D(72), A.IT.D(105608)).Equals(A.IT.D(28368));
-      this.CC.Checked = this.NW.IG(A.IT.D(72), A.IT.D(105608)).Equals(A.IT.D(77525));
-      string dateText = this.NW.IG(A.IT.D(72), A.IT.D(105619));
+      this.XC.Text = this.NW.GetData(global::A.IT.D(72), global::A.IT.D(105552)).ToString();
+      this.TQ.SelectedIndex = this.TQ.Items.IndexOf((object) this.FL((object) this.NW.GetData(global::A.IT.D(72), global::A.IT.D(105563))));
+      if (this.TQ.SelectedIndex == -1 && TaxApplication.B != null)
+        this.TQ.SelectedIndex = this.TQ.Items.IndexOf((object) this.FL((object) TaxApplication.B.A));
+      this.AV.SelectedIndex = this.AV.Items.IndexOf((object) this.FL((object) this.NW.GetData(global::A.IT.D(72), global::A.IT.D(105580))));
+      this.PV.SelectedIndex = this.PV.Items.IndexOf((object) this.FL((object) this.NW.GetData(global::A.IT.D(72), global::A.IT.D(105593))));
+      this.EC.Checked = this.NW.GetString(global::A.IT.D(72), global::A.IT.D(105608)).Equals(global::A.IT.D(28368));
+      this.CC.Checked = this.NW.GetString(global::A.IT.D(72), global::A.IT.D(105608)).Equals(global::A.IT.D(77525));
+      string dateText = this.NW.GetString(global::A.IT.D(72), global::A.IT.D(105619));
       // An eight-character date sets OC and ZC. Any other length clears OC and leaves ZC as it
       // was.
       if (dateText.Length == 8)
@@ -551,7 +552,7 @@ namespace A
       }
       else
         this.OC.Checked = false;
-      this.WU.Text = this.NW.IG(A.IT.D(72), A.IT.D(105647));
+      this.WU.Text = this.NW.GetString(global::A.IT.D(72), global::A.IT.D(105647));
     }
 
     private void BA()
@@ -567,7 +568,7 @@ namespace A
       {
         double num = 0.0;
         if (this.VQ.Text.Length != 0)
-          num = AE.C(this.VQ.Text);
+          num = global::A.AE.C(this.VQ.Text);
         if (num < 1.0 && !this.ND.Checked)
           this.W.EnableNextButton = WizardControl.Status.No;
         else
@@ -650,25 +651,25 @@ namespace A
         return;
       // For VN choices past the first two, with neither IV flag set, every amount and linked field
       // this page owns is reset to zero or empty.
-      if (this.VN.SelectedIndex != 0 && this.VN.SelectedIndex != 1 && (!this.NW.IV(A.IT.D(116), A.IT.D(146)) && !this.NW.IV(A.IT.D(116), A.IT.D(131))))
+      if (this.VN.SelectedIndex != 0 && this.VN.SelectedIndex != 1 && (!this.NW.IsChecked(global::A.IT.D(116), global::A.IT.D(146)) && !this.NW.IsChecked(global::A.IT.D(116), global::A.IT.D(131))))
       {
-        this.NW.VG(A.IT.D(72), A.IT.D(105658), 0, (object) A.IT.D(105695));
-        this.NW.VG(A.IT.D(72), A.IT.D(105702), 0, (object) 0.0);
-        this.NW.VG(A.IT.D(72), A.IT.D(105300), 0, (object) "");
-        this.NW.VG(A.IT.D(72), A.IT.D(105281), 0, (object) 0);
-        this.NW.VG(A.IT.D(72), A.IT.D(105360), 0, (object) "");
-        this.NW.VG(A.IT.D(72), A.IT.D(105733), 0, (object) 0.0);
-        this.NW.VG(A.IT.D(72), A.IT.D(105754), 0, (object) 0.0);
-        this.NW.VG(A.IT.D(72), A.IT.D(105775), 0, (object) 0.0);
-        this.NW.VG(A.IT.D(72), A.IT.D(105798), 0, (object) 0.0);
-        this.NW.VG(A.IT.D(72), A.IT.D(105821), 0, (object) "");
-        this.NW.VG(A.IT.D(11020), A.IT.D(105852), 0, (object) 0.0);
-        this.NW.VG(A.IT.D(11020), A.IT.D(105863), 0, (object) 0.0);
+        this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105658), 0, (object) global::A.IT.D(105695));
+        this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105702), 0, (object) 0.0);
+        this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105300), 0, (object) "");
+        this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105281), 0, (object) 0);
+        this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105360), 0, (object) "");
+        this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105733), 0, (object) 0.0);
+        this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105754), 0, (object) 0.0);
+        this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105775), 0, (object) 0.0);
+        this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105798), 0, (object) 0.0);
+        this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105821), 0, (object) "");
+        this.NW.SetData(global::A.IT.D(11020), global::A.IT.D(105852), 0, (object) 0.0);
+        this.NW.SetData(global::A.IT.D(11020), global::A.IT.D(105863), 0, (object) 0.0);
       }
       else
       {
-        this.NW.VG(A.IT.D(72), A.IT.D(105658), 0, this.QQ.Checked ? (object) A.IT.D(105874) : (object) A.IT.D(105695));
-        this.NW.VG(A.IT.D(72), A.IT.D(105903), 0, this.ND.Checked ? (object) A.IT.D(28368) : (object) A.IT.D(77525));
+        this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105658), 0, this.QQ.Checked ? (object) global::A.IT.D(105874) : (object) global::A.IT.D(105695));
+        this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105903), 0, this.ND.Checked ? (object) global::A.IT.D(28368) : (object) global::A.IT.D(77525));
         // An unparsable VQ counts as 0.0 and overwrites the stored amount. The other amounts below
         // skip the write on a parse error and keep their stored value.
         double amount = 0.0;
@@ -676,81 +677,81 @@ namespace A
         {
           try
           {
-            amount = AE.C(this.VQ.Text);
+            amount = global::A.AE.C(this.VQ.Text);
           }
           catch (Exception ex)
           {
           }
         }
-        if (this.NW.WG(A.IT.D(72), A.IT.D(105702)) != amount)
+        if (this.NW.GetValue(global::A.IT.D(72), global::A.IT.D(105702)) != amount)
         {
           this.QV = true;
-          this.NW.VG(A.IT.D(72), A.IT.D(105702), 0, (object) amount);
+          this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105702), 0, (object) amount);
         }
         if (this.IJ.Text.Length != 0)
         {
           try
           {
-            double value = AE.C(this.IJ.Text);
-            this.NW.VG(A.IT.D(72), A.IT.D(105733), 0, (object) value);
+            double value = global::A.AE.C(this.IJ.Text);
+            this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105733), 0, (object) value);
           }
           catch (Exception ex)
           {
           }
         }
         else
-          this.NW.VG(A.IT.D(72), A.IT.D(105733), 0, (object) 0.0);
+          this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105733), 0, (object) 0.0);
         if (this.FR.Text.Length != 0)
         {
           try
           {
-            double value = AE.C(this.FR.Text);
-            this.NW.VG(A.IT.D(72), A.IT.D(105754), 0, (object) value);
+            double value = global::A.AE.C(this.FR.Text);
+            this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105754), 0, (object) value);
           }
           catch (Exception ex)
           {
           }
         }
         else
-          this.NW.VG(A.IT.D(72), A.IT.D(105754), 0, (object) 0.0);
+          this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105754), 0, (object) 0.0);
         if (this.WR.Text.Length != 0)
         {
           try
           {
-            double value = AE.C(this.WR.Text);
-            this.NW.VG(A.IT.D(72), A.IT.D(105775), 0, (object) value);
+            double value = global::A.AE.C(this.WR.Text);
+            this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105775), 0, (object) value);
           }
           catch (Exception ex)
           {
           }
         }
         else
-          this.NW.VG(A.IT.D(72), A.IT.D(105775), 0, (object) 0.0);
+          this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105775), 0, (object) 0.0);
         if (this.MR.Text.Length != 0)
         {
           try
           {
-            double value = AE.C(this.MR.Text);
-            this.NW.VG(A.IT.D(72), A.IT.D(105798), 0, (object) value);
+            double value = global::A.AE.C(this.MR.Text);
+            this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105798), 0, (object) value);
           }
           catch (Exception ex)
           {
           }
         }
         else
-          this.NW.VG(A.IT.D(72), A.IT.D(105798), 0, (object) 0.0);
+          this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105798), 0, (object) 0.0);
         // Only month and day are stored, each padded to two places. Example: 7 March gives pad, 3,
         // pad, 7.
         if (this.RE.Checked)
         {
-          string monthPad = this.SE.Value.Month < 10 ? A.IT.D(105101) : "";
+          string monthPad = this.SE.Value.Month < 10 ? global::A.IT.D(105101) : "";
           string monthText = Convert.ToString(this.SE.Value.Month);
-          string dayPad = this.SE.Value.Day < 10 ? A.IT.D(105101) : "";
+          string dayPad = this.SE.Value.Day < 10 ? global::A.IT.D(105101) : "";
           string dateText = monthPad + monthText + dayPad + Convert.ToString(this.SE.Value.Day);
-          this.NW.VG(A.IT.D(72), A.IT.D(105821), 0, (object) dateText);
+          this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105821), 0, (object) dateText);
         }
         else
-          this.NW.VG(A.IT.D(72), A.IT.D(105821), 0, (object) "");
+          this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105821), 0, (object) "");
       }
     }
 

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Specialized;
 using System.Windows.Forms;
 using Crownwood.Magic.Controls;
+using ZenleRex.TaxEngine;
 
 namespace A
 {
@@ -10,40 +11,40 @@ namespace A
     private void WA()
     {
       string text;
-      double amount = NW.WG(IT.D(72), IT.D(105702));
-      this.VQ.Text = AE.N(amount);
+      double amount = NW.GetValue(IT.D(72), IT.D(105702));
+      this.VQ.Text = global::A.AE.N(amount);
       // Any amount below 0.0001, including negatives, counts as absent. The text is cleared, and
       // ND is derived from the stored string instead.
       if (amount == 0.0 || amount < 0.0001)
       {
         this.VQ.Text = "";
-        text = NW.HD(IT.D(72), IT.D(105903)).ToString();
+        text = NW.GetData(IT.D(72), IT.D(105903)).ToString();
         this.ND.Checked = text.Length != 0 && !text.Equals(IT.D(77525));
       }
       else
         this.ND.Checked = false;
-      this.QQ.Checked = NW.HD(IT.D(72), IT.D(105658)).ToString().Equals(IT.D(105874));
-      double firstAmount = NW.WG(IT.D(72), IT.D(105733));
+      this.QQ.Checked = NW.GetData(IT.D(72), IT.D(105658)).ToString().Equals(IT.D(105874));
+      double firstAmount = NW.GetValue(IT.D(72), IT.D(105733));
       if (firstAmount != 0.0)
         this.IJ.Text = string.Format(IT.D(10858), (object) firstAmount);
       else
         this.IJ.Text = "";
-      double secondAmount = NW.WG(IT.D(72), IT.D(105754));
+      double secondAmount = NW.GetValue(IT.D(72), IT.D(105754));
       if (secondAmount != 0.0)
         this.FR.Text = string.Format(IT.D(10858), (object) secondAmount);
       else
         this.FR.Text = "";
-      double thirdAmount = NW.WG(IT.D(72), IT.D(105775));
+      double thirdAmount = NW.GetValue(IT.D(72), IT.D(105775));
       if (thirdAmount != 0.0)
         this.WR.Text = string.Format(IT.D(10858), (object) thirdAmount);
       else
         this.WR.Text = "";
-      double fourthAmount = NW.WG(IT.D(72), IT.D(105798));
+      double fourthAmount = NW.GetValue(IT.D(72), IT.D(105798));
       if (fourthAmount != 0.0)
         this.MR.Text = string.Format(IT.D(10858), (object) fourthAmount);
       else
         this.MR.Text = "";
-      string date = NW.HD(IT.D(72), IT.D(105821)).ToString();
+      string date = NW.GetData(IT.D(72), IT.D(105821)).ToString();
       // The date is stored as four characters, month then day. For example, "0315" gives month 3,
       // day 15. Non-digits throw FormatException. An impossible date throws
       // ArgumentOutOfRangeException from the DateTime constructor, including "0229" because the
@@ -89,10 +90,10 @@ namespace A
       else
         this.W.EnableFinishButton = WizardControl.Status.Yes;
       this.SV = this.GQ;
-      string first = NW.HD(IT.D(72), IT.D(105926)).ToString();
-      string other = NW.HD(IT.D(72), IT.D(105943)).ToString();
-      string second = NW.HD(IT.D(11020), IT.D(105962)).ToString();
-      string third = NW.HD(IT.D(116), IT.D(105993)).ToString();
+      string first = NW.GetData(IT.D(72), IT.D(105926)).ToString();
+      string other = NW.GetData(IT.D(72), IT.D(105943)).ToString();
+      string second = NW.GetData(IT.D(11020), IT.D(105962)).ToString();
+      string third = NW.GetData(IT.D(116), IT.D(105993)).ToString();
       if (first.Equals(IT.D(91221)))
       {
         this.BQ.Checked = true;
@@ -149,27 +150,27 @@ namespace A
       this.FK = false;
       if (this.DV)
         return;
-      string other = NW.HD(IT.D(72), IT.D(105943)).ToString();
-      string current = NW.HD(IT.D(11020), IT.D(105962)).ToString();
+      string other = NW.GetData(IT.D(72), IT.D(105943)).ToString();
+      string current = NW.GetData(IT.D(11020), IT.D(105962)).ToString();
       // With neither BQ nor CQ checked, the stored value is left unchanged.
       if (this.BQ.Checked)
-        NW.VG(IT.D(72), IT.D(105926), 0, (object) IT.D(91221));
+        NW.SetData(IT.D(72), IT.D(105926), 0, (object) IT.D(91221));
       else if (this.CQ.Checked)
-        NW.VG(IT.D(72), IT.D(105926), 0, (object) IT.D(106006));
+        NW.SetData(IT.D(72), IT.D(105926), 0, (object) IT.D(106006));
       // The stored value is replaced only when it is empty or the user switched to the opposite
       // option. Any other existing value is kept, and nothing is written when neither box is
       // checked.
       if (current.Length == 0 || this.UQ.Checked && current.Equals(IT.D(106023)) || this.ZQ.Checked && current.Equals(IT.D(106052)))
       {
         if (this.ZQ.Checked)
-          NW.VG(IT.D(11020), IT.D(105962), 0, (object) IT.D(106023));
+          NW.SetData(IT.D(11020), IT.D(105962), 0, (object) IT.D(106023));
         else if (this.UQ.Checked)
-          NW.VG(IT.D(11020), IT.D(105962), 0, (object) IT.D(106052));
+          NW.SetData(IT.D(11020), IT.D(105962), 0, (object) IT.D(106052));
       }
       // When UZ is unchecked, the same value EZ reads back is written. So a save with both boxes
       // clear reloads with EZ checked. The load side only tests that the value starts with
       // IT.D(16468).
-      NW.VG(IT.D(116), IT.D(105993), 0, this.UZ.Checked ? (object) IT.D(28368) : (object) IT.D(77525));
+      NW.SetData(IT.D(116), IT.D(105993), 0, this.UZ.Checked ? (object) IT.D(28368) : (object) IT.D(77525));
     }
 
     private void FM(object sender, EventArgs args)
@@ -177,7 +178,7 @@ namespace A
       if (this.HK)
         return;
       this.HK = true;
-      string value = NW.HD(IT.D(72), IT.D(106079)).ToString();
+      string value = NW.GetData(IT.D(72), IT.D(106079)).ToString();
       if (value.Equals(IT.D(106094)))
       {
         this.AJ.Checked = true;
@@ -193,7 +194,7 @@ namespace A
         this.AJ.Checked = false;
         this.WJ.Checked = false;
       }
-      string other = NW.HD(IT.D(72), IT.D(106118)).ToString();
+      string other = NW.GetData(IT.D(72), IT.D(106118)).ToString();
       if (other.Equals(IT.D(106149)))
       {
         this.ZD.Checked = true;
@@ -219,18 +220,18 @@ namespace A
       if (this.DV)
         return;
       if (this.ZD.Checked)
-        NW.VG(IT.D(72), IT.D(106118), 0, (object) IT.D(106149));
+        NW.SetData(IT.D(72), IT.D(106118), 0, (object) IT.D(106149));
       else if (this.UD.Checked)
-        NW.VG(IT.D(72), IT.D(106118), 0, (object) IT.D(106166));
+        NW.SetData(IT.D(72), IT.D(106118), 0, (object) IT.D(106166));
       else
-        NW.VG(IT.D(72), IT.D(106118), 0, (object) IT.D(106181));
+        NW.SetData(IT.D(72), IT.D(106118), 0, (object) IT.D(106181));
       // The neither-checked case writes IT.D(106181) rather than leaving the old value.
       if (this.AJ.Checked)
-        NW.VG(IT.D(72), IT.D(106079), (object) IT.D(106094));
+        NW.SetData(IT.D(72), IT.D(106079), (object) IT.D(106094));
       else if (this.WJ.Checked)
-        NW.VG(IT.D(72), IT.D(106079), (object) IT.D(106107));
+        NW.SetData(IT.D(72), IT.D(106079), (object) IT.D(106107));
       else
-        NW.VG(IT.D(72), IT.D(106079), (object) IT.D(106181));
+        NW.SetData(IT.D(72), IT.D(106079), (object) IT.D(106181));
     }
 
     private void VM(object sender, EventArgs args)
@@ -245,7 +246,7 @@ namespace A
       this.W.EnableFinishButton = WizardControl.Status.Yes;
       // The flag word is stored as a double and cast back to uint. Every 32-bit value fits exactly
       // in a double's 53-bit mantissa, so the save in XM and this load round-trip without loss.
-      uint flags = (uint) NW.WG(IT.D(72), IT.D(106190));
+      uint flags = (uint) NW.GetValue(IT.D(72), IT.D(106190));
       // An exception stops the remaining assignments, and items already set keep their new state.
       // The inner try lets a failure among KN..RN stay separate from the list loading above.
       try
@@ -276,7 +277,7 @@ namespace A
         this.YR.SetItemCheckState(7, (flags & IG.AG.JH) == 0U ? CheckState.Unchecked : CheckState.Checked);
         this.YR.SetItemCheckState(8, (flags & IG.AG.RH) == 0U ? CheckState.Unchecked : CheckState.Checked);
         this.YR.SetItemCheckState(9, (flags & IG.AG.SH) == 0U ? CheckState.Unchecked : CheckState.Checked);
-        this.PZ.Checked = NW.IG(IT.D(106211), IT.D(106222)).StartsWith(IT.D(16468));
+        this.PZ.Checked = NW.GetString(IT.D(106211), IT.D(106222)).StartsWith(IT.D(16468));
         try
         {
           this.KN.Checked = (flags & IG.AG.W) != 0U;
@@ -314,7 +315,7 @@ namespace A
       // The word is rebuilt only from the QR and YR lists. The W, A, M, P, L and FH bits are left
       // at zero here, and GM ORs them back in from its own checkboxes.
       uint data = (!this.QR.GetItemChecked(0) ? 0U : IG.AG.Q) | (!this.QR.GetItemChecked(1) ? 0U : IG.AG.D) | (!this.QR.GetItemChecked(2) ? 0U : IG.AG.R) | (!this.QR.GetItemChecked(3) ? 0U : IG.AG.S) | (!this.QR.GetItemChecked(4) ? 0U : IG.AG.N) | (!this.QR.GetItemChecked(5) ? 0U : IG.AG.B) | (!this.QR.GetItemChecked(6) ? 0U : IG.AG.C) | (!this.QR.GetItemChecked(7) ? 0U : IG.AG.E) | (!this.QR.GetItemChecked(8) ? 0U : IG.AG.U) | (!this.QR.GetItemChecked(9) ? 0U : IG.AG.Z) | (!this.QR.GetItemChecked(10) ? 0U : IG.AG.O) | (!this.QR.GetItemChecked(11) ? 0U : IG.AG.K) | (!this.QR.GetItemChecked(12) ? 0U : IG.AG.NH) | (!this.QR.GetItemChecked(13) ? 0U : IG.AG.T) | (!this.YR.GetItemChecked(0) ? 0U : IG.AG.HH) | (!this.YR.GetItemChecked(1) ? 0U : IG.AG.VH) | (!this.YR.GetItemChecked(2) ? 0U : IG.AG.QH) | (!this.YR.GetItemChecked(3) ? 0U : IG.AG.XH) | (!this.YR.GetItemChecked(4) ? 0U : IG.AG.GH) | (!this.YR.GetItemChecked(5) ? 0U : IG.AG.DH) | (!this.YR.GetItemChecked(6) ? 0U : IG.AG.YH) | (!this.YR.GetItemChecked(7) ? 0U : IG.AG.JH) | (!this.YR.GetItemChecked(8) ? 0U : IG.AG.RH) | (this.YR.GetItemChecked(9) ? IG.AG.SH : 0U);
-      NW.VG(IT.D(72), IT.D(106190), 0, (object) (double) data);
+      NW.SetData(IT.D(72), IT.D(106190), 0, (object) (double) data);
       // Each panel is tagged with one of two markers according to its flag bit, so the Tag values
       // follow the just-saved word.
       this.FH.Tag = (data & IG.AG.D) != 0U ? (object) IT.D(16468) : (object) IT.D(104652);
@@ -350,8 +351,8 @@ namespace A
         return;
       // This only ORs bits in. A box left unchecked does not clear a bit already in the stored
       // word, so clearing those six bits depends on XM having rewritten the value first.
-      uint flags = (uint) NW.WG(IT.D(72), IT.D(106190)) | (this.KN.Checked ? IG.AG.W : 0U) | (this.EN.Checked ? IG.AG.M : 0U) | (!this.ZN.Checked ? 0U : IG.AG.A) | (!this.CN.Checked ? 0U : IG.AG.P) | (!this.UN.Checked ? 0U : IG.AG.L) | (this.RN.Checked ? IG.AG.FH : 0U);
-      NW.VG(IT.D(72), IT.D(106190), 0, (object) (double) flags);
+      uint flags = (uint) NW.GetValue(IT.D(72), IT.D(106190)) | (this.KN.Checked ? IG.AG.W : 0U) | (this.EN.Checked ? IG.AG.M : 0U) | (!this.ZN.Checked ? 0U : IG.AG.A) | (!this.CN.Checked ? 0U : IG.AG.P) | (!this.UN.Checked ? 0U : IG.AG.L) | (this.RN.Checked ? IG.AG.FH : 0U);
+      NW.SetData(IT.D(72), IT.D(106190), 0, (object) (double) flags);
       this.YQ.Tag = this.KN.Checked ? (object) IT.D(16468) : (object) IT.D(104652);
       this.JQ.Tag = this.EN.Checked ? (object) IT.D(16468) : (object) IT.D(104652);
       this.IX.Tag = this.ZN.Checked ? (object) IT.D(16468) : (object) IT.D(104652);
@@ -540,7 +541,7 @@ namespace A
       // Controls[0] requires YQ to have at least one child. The pattern match only skips a child
       // of another type.
       if (this.YQ.Controls[0] is KB kb)
-        kb.GV();
+        kb.CalculateMe();
       this.W.EnableNextButton = WizardControl.Status.Yes;
     }
 
@@ -551,7 +552,7 @@ namespace A
         return;
       this.Cursor = Cursors.WaitCursor;
       if (this.YQ.Controls[0] is KB kb)
-        kb.XV();
+        kb.ValidateMe();
       this.Cursor = Cursors.Default;
     }
 
@@ -586,12 +587,12 @@ namespace A
       // SelectedItem is not null-checked here, so TQ must have a selection when this runs.
       if (this.TQ.SelectedItem.Equals((object) IT.D(2602)))
       {
-        if (XHX.DH == OFX.V)
+        if (TaxApplication.taxFormLanguage == TaxFormLanguage.ENGLISH)
           this.HY.Text = IT.D(106391);
         else
           this.HY.Text = IT.D(106657);
       }
-      else if (XHX.DH == OFX.V)
+      else if (TaxApplication.taxFormLanguage == TaxFormLanguage.ENGLISH)
         this.HY.Text = IT.D(106855);
       this.RK = true;
       // Next stays disabled until XP re-enables it.
@@ -610,7 +611,7 @@ namespace A
       // checked state.
       this.FN.Enabled = true;
       string text = IT.D(107121);
-      if (XHX.DH == OFX.V)
+      if (TaxApplication.taxFormLanguage == TaxFormLanguage.ENGLISH)
         text = IT.D(107335);
       if (MessageBox.Show(text, IT.D(19007), MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
         return;

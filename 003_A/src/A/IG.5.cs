@@ -15,17 +15,17 @@ namespace A
 			// see them.
 			if (NK)
 			{
-				NW.VG(global::A.IT.D(116), global::A.IT.D(131), global::A.IT.D(77525));
-				NW.VG(global::A.IT.D(116), global::A.IT.D(146), global::A.IT.D(77525));
-				NW.VG(global::A.IT.D(116), global::A.IT.D(107430), global::A.IT.D(77525));
-				NW.VG(global::A.IT.D(116), global::A.IT.D(107445), global::A.IT.D(77525));
-				NW.VG(global::A.IT.D(116), global::A.IT.D(107460), global::A.IT.D(77525));
-				NW.VG(global::A.IT.D(116), global::A.IT.D(107475), global::A.IT.D(77525));
+				NW.SetData(global::A.IT.D(116), global::A.IT.D(131), global::A.IT.D(77525));
+				NW.SetData(global::A.IT.D(116), global::A.IT.D(146), global::A.IT.D(77525));
+				NW.SetData(global::A.IT.D(116), global::A.IT.D(107430), global::A.IT.D(77525));
+				NW.SetData(global::A.IT.D(116), global::A.IT.D(107445), global::A.IT.D(77525));
+				NW.SetData(global::A.IT.D(116), global::A.IT.D(107460), global::A.IT.D(77525));
+				NW.SetData(global::A.IT.D(116), global::A.IT.D(107475), global::A.IT.D(77525));
 			}
-			if (VN.SelectedIndex == 0 || VN.SelectedIndex == 1 || (VN.SelectedIndex == 2 && NW.IV(global::A.IT.D(116), global::A.IT.D(146))) || (NW.IV(global::A.IT.D(116), global::A.IT.D(131)) && !NW.IV(global::A.IT.D(116), global::A.IT.D(107475))))
+			if (VN.SelectedIndex == 0 || VN.SelectedIndex == 1 || (VN.SelectedIndex == 2 && NW.IsChecked(global::A.IT.D(116), global::A.IT.D(146))) || (NW.IsChecked(global::A.IT.D(116), global::A.IT.D(131)) && !NW.IsChecked(global::A.IT.D(116), global::A.IT.D(107475))))
 			{
 				this.GY.Enabled = true;
-				if (this.JV && !this.FN.Checked && !NW.IV(global::A.IT.D(116), global::A.IT.D(131)))
+				if (this.JV && !this.FN.Checked && !NW.IsChecked(global::A.IT.D(116), global::A.IT.D(131)))
 				{
 					GP();
 				}
@@ -71,7 +71,7 @@ namespace A
 			if (ZQ.Checked)
 			{
 				// The notice shows only when ZQ becomes checked. Unchecking it shows nothing.
-				MessageBox.Show(this, OKQ.C(UKQ.FaqNotice), global::A.IT.D(19007), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+				MessageBox.Show(this, TaxEngineNLS.ErrorMessage(MSGID.FaqNotice), global::A.IT.D(19007), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			}
 		}
 
@@ -217,7 +217,7 @@ namespace A
 			// AP and MP act only once their box holds exactly three characters.
 			if (IQ.Text.Length == 3)
 			{
-				this.HW();
+				this.ValidateNumberField();
 			}
 		}
 
@@ -225,7 +225,7 @@ namespace A
 		{
 			if (MQ.Text.Length == 3)
 			{
-				this.LT();
+				this.ValidateCodeField();
 			}
 		}
 
@@ -239,12 +239,12 @@ namespace A
 
 		private void LP(object sender, KeyPressEventArgs e)
 		{
-			XW(BV, this.Q);
+			ValidateName(BV, this.Q);
 		}
 
 		private void FI(object sender, KeyPressEventArgs e)
 		{
-			this.FW(EV, this.Q);
+			this.ValidateCharacters(EV, this.Q);
 		}
 
 		private void HI(object sender, EventArgs e)
@@ -259,7 +259,7 @@ namespace A
 		{
 			W.EnableNextButton = WizardControl.Status.Yes;
 			// LU follows the stored flag and IU is always its opposite.
-			LU.Checked = XHX.BV.IV(global::A.IT.D(116), global::A.IT.D(105379));
+			LU.Checked = TaxApplication.CurrentEngineManager.IsChecked(global::A.IT.D(116), global::A.IT.D(105379));
 			IU.Checked = !LU.Checked;
 		}
 
@@ -333,8 +333,8 @@ namespace A
 				return;
 			}
 			BK = true;
-			this.VD.Text = NW.HD(global::A.IT.D(32973), global::A.IT.D(107490)).ToString();
-			this.XD.Text = NW.HD(global::A.IT.D(33916), global::A.IT.D(107505)).ToString();
+			this.VD.Text = NW.GetData(global::A.IT.D(32973), global::A.IT.D(107490)).ToString();
+			this.XD.Text = NW.GetData(global::A.IT.D(33916), global::A.IT.D(107505)).ToString();
 		}
 
 		private void NI(object sender, EventArgs e)
@@ -352,19 +352,19 @@ namespace A
 			{
 				if (this.VD.Text.Length == 0)
 				{
-					NW.VG(global::A.IT.D(32973), global::A.IT.D(107490), 0, 0.0);
+					NW.SetData(global::A.IT.D(32973), global::A.IT.D(107490), 0, 0.0);
 				}
 				else
 				{
-					NW.VG(global::A.IT.D(32973), global::A.IT.D(107490), 0, global::A.AE.C(this.VD.Text));
+					NW.SetData(global::A.IT.D(32973), global::A.IT.D(107490), 0, global::A.AE.C(this.VD.Text));
 				}
 				if (this.XD.Text.Length == 0)
 				{
-					NW.VG(global::A.IT.D(33916), global::A.IT.D(107505), 0, 0.0);
+					NW.SetData(global::A.IT.D(33916), global::A.IT.D(107505), 0, 0.0);
 				}
 				else
 				{
-					NW.VG(global::A.IT.D(33916), global::A.IT.D(107505), 0, global::A.AE.C(this.XD.Text));
+					NW.SetData(global::A.IT.D(33916), global::A.IT.D(107505), 0, global::A.AE.C(this.XD.Text));
 				}
 			}
 			catch (Exception)
@@ -428,8 +428,8 @@ namespace A
 			}
 			NW.YG(global::A.IT.D(107516));
 			NW.JG(global::A.IT.D(33612));
-			this.NJ.Text = NW.HD(global::A.IT.D(33425), global::A.IT.D(107525)).ToString();
-			this.BJ.Text = NW.HD(global::A.IT.D(33612), global::A.IT.D(107525)).ToString();
+			this.NJ.Text = NW.GetData(global::A.IT.D(33425), global::A.IT.D(107525)).ToString();
+			this.BJ.Text = NW.GetData(global::A.IT.D(33612), global::A.IT.D(107525)).ToString();
 		}
 
 		private void ZI(object sender, EventArgs e)
@@ -443,19 +443,19 @@ namespace A
 			{
 				if (this.NJ.Text.Length == 0)
 				{
-					NW.VG(global::A.IT.D(33425), global::A.IT.D(107525), 0, 0.0);
+					NW.SetData(global::A.IT.D(33425), global::A.IT.D(107525), 0, 0.0);
 				}
 				else
 				{
-					NW.VG(global::A.IT.D(33425), global::A.IT.D(107525), 0, global::A.AE.C(this.NJ.Text));
+					NW.SetData(global::A.IT.D(33425), global::A.IT.D(107525), 0, global::A.AE.C(this.NJ.Text));
 				}
 				if (this.BJ.Text.Length == 0)
 				{
-					NW.VG(global::A.IT.D(33612), global::A.IT.D(107525), 0, 0.0);
+					NW.SetData(global::A.IT.D(33612), global::A.IT.D(107525), 0, 0.0);
 				}
 				else
 				{
-					NW.VG(global::A.IT.D(33612), global::A.IT.D(107525), 0, global::A.AE.C(this.BJ.Text));
+					NW.SetData(global::A.IT.D(33612), global::A.IT.D(107525), 0, global::A.AE.C(this.BJ.Text));
 				}
 			}
 			catch (Exception)
@@ -481,7 +481,7 @@ namespace A
 			string selectedItem = TQ.SelectedItem.ToString();
 			if (selectedItem == global::A.IT.D(584) || selectedItem == global::A.IT.D(358))
 			{
-				if (XHX.DH == OFX.EI)
+				if (TaxApplication.taxFormLanguage == TaxFormLanguage.ENGLISH)
 				{
 					this.YD.Text = global::A.IT.D(89949);
 					this.JD.Text = global::A.IT.D(107536);
@@ -507,7 +507,7 @@ namespace A
 			}
 			else if (selectedItem == global::A.IT.D(442) || selectedItem == global::A.IT.D(202))
 			{
-				if (XHX.DH == OFX.EI)
+				if (TaxApplication.taxFormLanguage == TaxFormLanguage.ENGLISH)
 				{
 					this.YD.Text = global::A.IT.D(108423);
 					this.JD.Text = global::A.IT.D(108532);
@@ -533,7 +533,7 @@ namespace A
 			}
 			else if (selectedItem == global::A.IT.D(409) || selectedItem == global::A.IT.D(161))
 			{
-				if (XHX.DH == OFX.EI)
+				if (TaxApplication.taxFormLanguage == TaxFormLanguage.ENGLISH)
 				{
 					this.YD.Text = global::A.IT.D(109868);
 					this.JD.Text = global::A.IT.D(109927);
@@ -565,7 +565,7 @@ namespace A
 				this.MD.Visible = false;
 				this.YD.Visible = false;
 				this.XD.Visible = false;
-				if (XHX.DH == OFX.EI)
+				if (TaxApplication.taxFormLanguage == TaxFormLanguage.ENGLISH)
 				{
 					this.GD.Text = global::A.IT.D(110717);
 				}
@@ -588,7 +588,7 @@ namespace A
 			string text = "";
 			try
 			{
-				text = NW.HD(global::A.IT.D(72), global::A.IT.D(111127)).ToString();
+				text = NW.GetData(global::A.IT.D(72), global::A.IT.D(111127)).ToString();
 			}
 			catch (Exception)
 			{
@@ -638,7 +638,7 @@ namespace A
 			{
 				str = global::A.IT.D(77525);
 			}
-			NW.VG(global::A.IT.D(72), global::A.IT.D(111127), str);
+			NW.SetData(global::A.IT.D(72), global::A.IT.D(111127), str);
 		}
 
 		private void MI(object sender, EventArgs e)
@@ -690,7 +690,7 @@ namespace A
 				{
 					str = global::A.IT.D(105132);
 				}
-				if (XHX.DH == OFX.EI)
+				if (TaxApplication.taxFormLanguage == TaxFormLanguage.ENGLISH)
 				{
 					this.Text = (W.Title = str + global::A.IT.D(111154));
 				}
@@ -701,12 +701,12 @@ namespace A
 			}
 			else
 			{
-				DA(NW.IG(global::A.IT.D(72), global::A.IT.D(16214)), NW.IG(global::A.IT.D(72), global::A.IT.D(16236)));
+				DA(NW.GetString(global::A.IT.D(72), global::A.IT.D(16214)), NW.GetString(global::A.IT.D(72), global::A.IT.D(16236)));
 			}
-			BVH();
-			CVH();
+			LoadFirstHtmlPage();
+			LoadSecondHtmlPage();
 			string text = ApplicationStorage.InstallDir;
-			if (XHX.DH == OFX.EI)
+			if (TaxApplication.taxFormLanguage == TaxFormLanguage.ENGLISH)
 			{
 				text += global::A.IT.D(73242);
 				// The help path is built with backslashes, then converted to the platform
@@ -766,18 +766,18 @@ namespace A
 				WS.MaxDate = new DateTime(2031, 12, 31, 0, 0, 0, 0);
 				WS.Value = new DateTime(2022, 12, 31, 0, 0, 0, 0);
 				WS.MinDate = new DateTime(2022, 1, 1, 0, 0, 0, 0);
-				RW();
+				ApplyCaptions();
 			}
 		}
 
 		/// <summary>
-		/// Maps a value to its paired entry, in the direction set by XHX.DH. Any value not listed
+		/// Maps a value to its paired entry, in the direction set by TaxApplication.taxFormLanguage. Any value not listed
 		/// comes back as its ToString(). value must not be null.
 		/// </summary>
 		private string FL(object value)
 		{
 			string text = value.ToString();
-			if (XHX.DH == OFX.EI)
+			if (TaxApplication.taxFormLanguage == TaxFormLanguage.ENGLISH)
 			{
 				if (text == global::A.IT.D(161))
 				{
@@ -859,13 +859,13 @@ namespace A
 			this.PN.Visible = false;
 			string text;
 			this.UY.Text = (this.EY.Text = (this.CY.Text = ""));
-			string text2 = NW.HD(global::A.IT.D(72), global::A.IT.D(89)).ToString();
+			string text2 = NW.GetData(global::A.IT.D(72), global::A.IT.D(89)).ToString();
 			// A one-character status becomes a zero-based index, e.g. "3" → 2. A non-digit
 			// character throws.
 			if (text2.Length == 1)
 			{
 				int num = Convert.ToInt32(text2) - 1;
-				if (num != 0 && num != 1 && !NW.IV(global::A.IT.D(116), global::A.IT.D(146)))
+				if (num != 0 && num != 1 && !NW.IsChecked(global::A.IT.D(116), global::A.IT.D(146)))
 				{
 					this.L.Tag = global::A.IT.D(104652);
 					this.FN.Enabled = false;
@@ -881,29 +881,29 @@ namespace A
 					{
 						this.FN.Enabled = false;
 					}
-					string text3 = NW.HD(global::A.IT.D(72), global::A.IT.D(112299)).ToString();
+					string text3 = NW.GetData(global::A.IT.D(72), global::A.IT.D(112299)).ToString();
 					if (text3.Equals(global::A.IT.D(28368)))
 					{
 						this.FN.Checked = true;
 						this.PN.Visible = true;
-						int hq = NW.HQ;
+						int hq = NW.SpouseReturnId;
 						if (hq != -1)
 						{
 							// A stored color of 0 means none is set, and the current BackColor
 							// stays.
-							int num2 = NW.FD(hq, global::A.IT.D(72), global::A.IT.D(112324));
+							int num2 = NW.GetInt(hq, global::A.IT.D(72), global::A.IT.D(112324));
 							if (num2 != 0)
 							{
 								this.HB.BackColor = Color.FromArgb(num2);
 							}
-							num2 = NW.FD(global::A.IT.D(72), global::A.IT.D(112324));
+							num2 = NW.GetInt(global::A.IT.D(72), global::A.IT.D(112324));
 							if (num2 != 0)
 							{
 								this.VB.BackColor = Color.FromArgb(num2);
 							}
 						}
 					}
-					else if (text3.Equals(global::A.IT.D(77525)) || (!this.JV && !NW.FQ))
+					else if (text3.Equals(global::A.IT.D(77525)) || (!this.JV && !NW.IsLinkedReturns))
 					{
 						this.FN.Checked = false;
 					}
@@ -929,15 +929,15 @@ namespace A
 				this.GY.Enabled = false;
 				this.RC.Enabled = false;
 			}
-			text = NW.HD(global::A.IT.D(72), global::A.IT.D(105658)).ToString();
+			text = NW.GetData(global::A.IT.D(72), global::A.IT.D(105658)).ToString();
 			QQ.Checked = text.Length != 0 && text.Equals(global::A.IT.D(105874));
-			text = NW.HD(global::A.IT.D(112339), global::A.IT.D(112354)).ToString();
+			text = NW.GetData(global::A.IT.D(112339), global::A.IT.D(112354)).ToString();
 			this.DY.Checked = (text.Length != 0 && text.Equals(global::A.IT.D(28368)));
-			DO.Checked = NW.IG(global::A.IT.D(112339), global::A.IT.D(112369)).StartsWith(global::A.IT.D(16468));
+			DO.Checked = NW.GetString(global::A.IT.D(112339), global::A.IT.D(112369)).StartsWith(global::A.IT.D(16468));
 			DO.Visible = false;
-			this.ZY.Text = NW.HD(global::A.IT.D(72), global::A.IT.D(105300)).ToString();
-			this.TY.Text = NW.HD(global::A.IT.D(72), global::A.IT.D(105331)).ToString();
-			string text4 = NW.HD(global::A.IT.D(72), global::A.IT.D(105281)).ToString();
+			this.ZY.Text = NW.GetData(global::A.IT.D(72), global::A.IT.D(105300)).ToString();
+			this.TY.Text = NW.GetData(global::A.IT.D(72), global::A.IT.D(105331)).ToString();
+			string text4 = NW.GetData(global::A.IT.D(72), global::A.IT.D(105281)).ToString();
 			// An 8-character number gets the IT.D(105101) prefix. Only a 9-character result is
 			// split, into three groups: "123456789" → "123", "456", "789".
 			if (text4.Length == 8)
@@ -950,7 +950,7 @@ namespace A
 				this.EY.Text = text4.Substring(3, 3);
 				this.CY.Text = text4.Substring(6, 3);
 			}
-			string text5 = NW.HD(global::A.IT.D(72), global::A.IT.D(105360)).ToString();
+			string text5 = NW.GetData(global::A.IT.D(72), global::A.IT.D(105360)).ToString();
 			// An 8-character value is split 4/2/2, and the last two parts become zero-based
 			// indices. "20210315" gives SY "2021", JY index 2, YY index 14.
 			if (text5.Length == 8)

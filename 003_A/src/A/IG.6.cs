@@ -4,6 +4,7 @@ using System.IO;
 using System.Drawing;
 using System;
 using Crownwood.Magic.Controls;
+using ZenleRex.TaxEngine;
 
 namespace A
 {
@@ -24,7 +25,7 @@ namespace A
             this.RC.Enabled = true;
             // For filer types after the first two, and when the IT.D(116)/IT.D(146) flag is not
             // set, no identity fields are needed and Next is enabled with no checks.
-            if (!(VN.SelectedIndex == 0) && !(VN.SelectedIndex == 1) && !(NW.IV(IT.D(116), IT.D(146))))
+            if (!(VN.SelectedIndex == 0) && !(VN.SelectedIndex == 1) && !(NW.IsChecked(IT.D(116), IT.D(146))))
             {
                 W.EnableNextButton = WizardControl.Status.Yes;
                 return;
@@ -42,12 +43,12 @@ namespace A
                     bool isError = false;
                     if (num == 0 || !MBY.GE(num))
                     {
-                        NW.TD(EKQ.TaxError, UKQ.InvalidEmployerId);
+                        NW.ReportError(TaxEngineSeverity.ERROR, MSGID.InvalidEmployerId);
                         isError = true;
                     }
-                    else if (num == NW.MH)
+                    else if (num == NW.SIN)
                     {
-                        NW.TD(EKQ.TaxError, UKQ.InvalidEmployerIdCannotBeActingUser);
+                        NW.ReportError(TaxEngineSeverity.ERROR, MSGID.InvalidEmployerIdCannotBeActingUser);
                         isError = true;
                     }
                     if (isError)
@@ -71,22 +72,22 @@ namespace A
                 // This is the ID already saved under IT.D(105281), the same key YL writes to.
                 // Re-entering the saved ID therefore does not trip the "already used by another
                 // taxer" check.
-                int value = System.Convert.ToInt32(NW.HD(IT.D(72), IT.D(105281)));
+                int value = System.Convert.ToInt32(NW.GetData(IT.D(72), IT.D(105281)));
                 int num2 = System.Convert.ToInt32(this.UY.Text + this.EY.Text + this.CY.Text);
                 bool isError2 = false;
                 if (num2 == 0 || !MBY.GE(num2))
                 {
-                    NW.TD(EKQ.TaxError, UKQ.InvalidEmployerId);
+                    NW.ReportError(TaxEngineSeverity.ERROR, MSGID.InvalidEmployerId);
                     isError2 = true;
                 }
-                else if (num2 == NW.MH)
+                else if (num2 == NW.SIN)
                 {
-                    NW.TD(EKQ.TaxError, UKQ.InvalidEmployerIdCannotBeActingUser);
+                    NW.ReportError(TaxEngineSeverity.ERROR, MSGID.InvalidEmployerIdCannotBeActingUser);
                     isError2 = true;
                 }
-                if (value != num2 && NW.GX(num2))
+                if (value != num2 && TaxApplication.EngineForSin(num2) != null)
                 {
-                    NW.TD(EKQ.TaxError, UKQ.TheEmployerIdenficationNumberIdAlreadyBeingUsedByAnotherActiveTaxer);
+                    NW.ReportError(TaxEngineSeverity.ERROR, MSGID.TheEmployerIdenficationNumberIdAlreadyBeingUsedByAnotherActiveTaxer);
                     isError2 = true;
                 }
                 if (isError2)
@@ -154,51 +155,51 @@ namespace A
         /// Copies fields from NW into V. The first four copies always run, and the rest only when
         /// JV is set.
         /// </summary>
-        private void DL(OHX V)
+        private void DL(TaxEngineManager V)
         {
-            V.VG(IT.D(72), IT.D(105300), 0, NW.HD(IT.D(72), IT.D(16214)));
-            V.VG(IT.D(72), IT.D(105331), 0, NW.HD(IT.D(72), IT.D(16236)));
-            V.VG(IT.D(72), IT.D(105281), 0, NW.HD(IT.D(72), IT.D(42570)));
-            V.VG(IT.D(72), IT.D(105360), 0, NW.HD(IT.D(72), IT.D(105078)));
+            V.SetData(IT.D(72), IT.D(105300), 0, NW.GetData(IT.D(72), IT.D(16214)));
+            V.SetData(IT.D(72), IT.D(105331), 0, NW.GetData(IT.D(72), IT.D(16236)));
+            V.SetData(IT.D(72), IT.D(105281), 0, NW.GetData(IT.D(72), IT.D(42570)));
+            V.SetData(IT.D(72), IT.D(105360), 0, NW.GetData(IT.D(72), IT.D(105078)));
             if (!this.JV)
             {
                 return;
             }
-            V.VG(IT.D(72), IT.D(112299), 0, IT.D(77525));
-            V.VG(IT.D(72), IT.D(112299), 0, IT.D(28368));
-            V.VG(IT.D(72), IT.D(105630), 0, "");
-            V.VG(IT.D(72), IT.D(105390), 0, NW.HD(IT.D(72), IT.D(105390)));
-            V.VG(IT.D(72), IT.D(105405), 0, NW.HD(IT.D(72), IT.D(105405)));
-            V.VG(IT.D(72), IT.D(105426), 0, NW.HD(IT.D(72), IT.D(105426)));
-            V.VG(IT.D(72), IT.D(105458), 0, NW.HD(IT.D(72), IT.D(105458)));
-            V.VG(IT.D(72), IT.D(105463), 0, NW.HD(IT.D(72), IT.D(105463)));
-            V.VG(IT.D(72), IT.D(105447), 0, NW.HD(IT.D(72), IT.D(105447)));
-            V.VG(IT.D(72), IT.D(20891), 0, NW.HD(IT.D(72), IT.D(20891)));
-            V.VG(IT.D(72), IT.D(105476), 0, NW.HD(IT.D(72), IT.D(105476)));
-            V.VG(IT.D(72), IT.D(105493), 0, NW.HD(IT.D(72), IT.D(105493)));
+            V.SetData(IT.D(72), IT.D(112299), 0, IT.D(77525));
+            V.SetData(IT.D(72), IT.D(112299), 0, IT.D(28368));
+            V.SetData(IT.D(72), IT.D(105630), 0, "");
+            V.SetData(IT.D(72), IT.D(105390), 0, NW.GetData(IT.D(72), IT.D(105390)));
+            V.SetData(IT.D(72), IT.D(105405), 0, NW.GetData(IT.D(72), IT.D(105405)));
+            V.SetData(IT.D(72), IT.D(105426), 0, NW.GetData(IT.D(72), IT.D(105426)));
+            V.SetData(IT.D(72), IT.D(105458), 0, NW.GetData(IT.D(72), IT.D(105458)));
+            V.SetData(IT.D(72), IT.D(105463), 0, NW.GetData(IT.D(72), IT.D(105463)));
+            V.SetData(IT.D(72), IT.D(105447), 0, NW.GetData(IT.D(72), IT.D(105447)));
+            V.SetData(IT.D(72), IT.D(20891), 0, NW.GetData(IT.D(72), IT.D(20891)));
+            V.SetData(IT.D(72), IT.D(105476), 0, NW.GetData(IT.D(72), IT.D(105476)));
+            V.SetData(IT.D(72), IT.D(105493), 0, NW.GetData(IT.D(72), IT.D(105493)));
             // Keeps any value V already holds under IT.D(105514) and fills it only when empty.
-            if (V.IG(IT.D(72), IT.D(105514)).Length == 0)
+            if (V.GetString(IT.D(72), IT.D(105514)).Length == 0)
             {
-                V.VG(IT.D(72), IT.D(105514), 0, NW.HD(IT.D(72), IT.D(105514)));
+                V.SetData(IT.D(72), IT.D(105514), 0, NW.GetData(IT.D(72), IT.D(105514)));
             }
-            string text = NW.IG(IT.D(72), IT.D(105563));
-            V.VG(IT.D(72), IT.D(105563), 0, text);
+            string text = NW.GetString(IT.D(72), IT.D(105563));
+            V.SetData(IT.D(72), IT.D(105563), 0, text);
             if (text.Equals(IT.D(2602)))
             {
                 V.RV();
             }
-            V.VG(IT.D(72), IT.D(105580), 0, NW.HD(IT.D(72), IT.D(105580)));
-            string text2 = NW.IG(IT.D(72), IT.D(112384));
+            V.SetData(IT.D(72), IT.D(105580), 0, NW.GetData(IT.D(72), IT.D(105580)));
+            string text2 = NW.GetString(IT.D(72), IT.D(112384));
             // The key IT.D(89) holds the filer type as list index plus one (see YL). An
             // eight-character value here forces the first type.
             if (text2.Length == 8)
             {
-                V.VG(IT.D(72), IT.D(112403), 0, text2);
-                V.VG(IT.D(72), IT.D(89), 0, 1);
+                V.SetData(IT.D(72), IT.D(112403), 0, text2);
+                V.SetData(IT.D(72), IT.D(89), 0, 1);
                 return;
             }
-            V.VG(IT.D(72), IT.D(89), 0, NW.HD(IT.D(72), IT.D(89)));
-            V.VG(IT.D(72), IT.D(112403), 0, "");
+            V.SetData(IT.D(72), IT.D(89), 0, NW.GetData(IT.D(72), IT.D(89)));
+            V.SetData(IT.D(72), IT.D(112403), 0, "");
         }
         /// <summary>
         /// Saves the filer step when it is left. When DV is set, nothing is saved.
@@ -212,7 +213,7 @@ namespace A
             }
             // Picks one of two tag values for each following page, based on the filer type and on
             // FN.
-            if (!(VN.SelectedIndex == 0) && !(VN.SelectedIndex == 1) && !(NW.IV(IT.D(116), IT.D(146))))
+            if (!(VN.SelectedIndex == 0) && !(VN.SelectedIndex == 1) && !(NW.IsChecked(IT.D(116), IT.D(146))))
             {
                 this.L.Tag = IT.D(104652);
                 this.HJ.Tag = IT.D(104652);
@@ -245,33 +246,33 @@ namespace A
             }
             if (VN.SelectedIndex != -1)
             {
-                string anObject = NW.HD(IT.D(72), IT.D(89)).ToString();
+                string anObject = NW.GetData(IT.D(72), IT.D(89)).ToString();
                 // Stored as index plus one, so the first entry is saved as "1". QV records that
                 // the value changed.
                 string text = System.Convert.ToString(VN.SelectedIndex + 1);
                 if (!text.Equals(anObject))
                 {
-                    NW.VG(IT.D(72), IT.D(89), 0, text);
+                    NW.SetData(IT.D(72), IT.D(89), 0, text);
                     this.QV = true;
                 }
             }
-            if (VN.SelectedIndex != 0 && VN.SelectedIndex != 1 && VN.SelectedIndex != 2 && AK && NW.FQ)
+            if (VN.SelectedIndex != 0 && VN.SelectedIndex != 1 && VN.SelectedIndex != 2 && AK && NW.IsLinkedReturns)
             {
-                NW.VQ.FQ = false;
-                NW.FQ = false;
+                NW.SpouseEngineMgr.IsLinkedReturns = false;
+                NW.IsLinkedReturns = false;
             }
             // For these filer types the officer, employer and year-end fields are cleared and
             // nothing further is saved.
-            if (VN.SelectedIndex != 0 && VN.SelectedIndex != 1 && !NW.IV(IT.D(116), IT.D(146)) && !NW.IV(IT.D(116), IT.D(131)))
+            if (VN.SelectedIndex != 0 && VN.SelectedIndex != 1 && !NW.IsChecked(IT.D(116), IT.D(146)) && !NW.IsChecked(IT.D(116), IT.D(131)))
             {
-                NW.VG(IT.D(72), IT.D(105658), 0, IT.D(105695));
-                NW.VG(IT.D(72), IT.D(105702), 0, 0.0);
-                NW.VG(IT.D(72), IT.D(105300), 0, "");
-                NW.VG(IT.D(72), IT.D(105331), 0, "");
-                NW.VG(IT.D(72), IT.D(105281), 0, 0);
-                NW.VG(IT.D(72), IT.D(105360), 0, "");
-                NW.VG(IT.D(112339), IT.D(112354), 0, "");
-                NW.FQ = false;
+                NW.SetData(IT.D(72), IT.D(105658), 0, IT.D(105695));
+                NW.SetData(IT.D(72), IT.D(105702), 0, 0.0);
+                NW.SetData(IT.D(72), IT.D(105300), 0, "");
+                NW.SetData(IT.D(72), IT.D(105331), 0, "");
+                NW.SetData(IT.D(72), IT.D(105281), 0, 0);
+                NW.SetData(IT.D(72), IT.D(105360), 0, "");
+                NW.SetData(IT.D(112339), IT.D(112354), 0, "");
+                NW.IsLinkedReturns = false;
                 return;
             }
             if (this.ZY.Text.Length != 0)
@@ -279,18 +280,18 @@ namespace A
                 // A bad officer number is reported, but the text is still stored.
                 if (!EA(this.ZY.Text))
                 {
-                    NW.MD(EKQ.TaxError, UKQ.OfficerSsnIsWrong, this.ZY.Text);
+                    NW.ReportError1(TaxEngineSeverity.ERROR, MSGID.OfficerSsnIsWrong, this.ZY.Text);
                 }
             }
-            NW.VG(IT.D(72), IT.D(105300), 0, this.ZY.Text);
+            NW.SetData(IT.D(72), IT.D(105300), 0, this.ZY.Text);
             if (this.TY.Text.Length != 0)
             {
                 if (!EA(this.TY.Text))
                 {
-                    NW.MD(EKQ.TaxError, UKQ.OfficerSsnIsWrong, this.TY.Text);
+                    NW.ReportError1(TaxEngineSeverity.ERROR, MSGID.OfficerSsnIsWrong, this.TY.Text);
                 }
             }
-            NW.VG(IT.D(72), IT.D(105331), 0, this.TY.Text);
+            NW.SetData(IT.D(72), IT.D(105331), 0, this.TY.Text);
             string value = "";
             if (this.SY.Text.Length == 4 && this.JY.SelectedIndex != -1 && this.YY.SelectedIndex != -1)
             {
@@ -299,12 +300,12 @@ namespace A
                 // gives "2020" + "12" + "31".
                 value = this.SY.Text + ((this.JY.SelectedIndex >= 9) ? "" : IT.D(105101)) + System.Convert.ToString(this.JY.SelectedIndex + 1) + ((this.YY.SelectedIndex >= 9) ? "" : IT.D(105101)) + System.Convert.ToString(this.YY.SelectedIndex + 1);
                 // The two recalculations run only when the year end actually changes.
-                if (!value.Equals(NW.HD(IT.D(72), IT.D(105360)).ToString()))
+                if (!value.Equals(NW.GetData(IT.D(72), IT.D(105360)).ToString()))
                 {
                     this.QV = true;
-                    NW.VG(IT.D(72), IT.D(105360), 0, value);
-                    NW.LX(IT.D(33707));
-                    NW.LX(IT.D(33496));
+                    NW.SetData(IT.D(72), IT.D(105360), 0, value);
+                    NW.RefreshTable(IT.D(33707));
+                    NW.RefreshTable(IT.D(33496));
                 }
             }
             if (this.UY.Text.Length != 0 || this.EY.Text.Length != 0 || this.CY.Text.Length != 0)
@@ -315,18 +316,18 @@ namespace A
                 int num = System.Convert.ToInt32(text2);
                 if (text2.Length == 9)
                 {
-                    NW.VG(IT.D(72), IT.D(105281), 0, num);
+                    NW.SetData(IT.D(72), IT.D(105281), 0, num);
                 }
                 if (text2.Length != 9)
                 {
-                    NW.TD(EKQ.TaxError, UKQ.InvalidEmployerId);
+                    NW.ReportError(TaxEngineSeverity.ERROR, MSGID.InvalidEmployerId);
                     this.UY.Focus();
                 }
                 else
                 {
                     if (this.FN.Checked)
                     {
-                        int num2 = NW.HQ;
+                        int num2 = NW.SpouseReturnId;
                         // -1 means no entry yet. CV supplies one only when YV is not set.
                         if (!this.YV && num2 == -1)
                         {
@@ -334,17 +335,17 @@ namespace A
                         }
                         else
                         {
-                            num2 = NW.HQ;
+                            num2 = NW.SpouseReturnId;
                         }
-                        NW.VG(IT.D(72), IT.D(112299), 0, IT.D(28368));
-                        NW.VG(IT.D(72), IT.D(112324), 0, this.VB.BackColor.ToArgb());
-                        OHX oHX = XHX.KV(num2);
-                        oHX.VG(IT.D(72), IT.D(42570), 0, num);
-                        oHX.MH = num;
-                        NW.VG(num2, IT.D(72), IT.D(16214), 0, this.ZY.Text);
-                        NW.VG(num2, IT.D(72), IT.D(16236), 0, this.TY.Text);
-                        NW.VG(num2, IT.D(72), IT.D(105078), 0, value);
-                        NW.VG(num2, IT.D(72), IT.D(112324), 0, this.HB.BackColor.ToArgb());
+                        NW.SetData(IT.D(72), IT.D(112299), 0, IT.D(28368));
+                        NW.SetData(IT.D(72), IT.D(112324), 0, this.VB.BackColor.ToArgb());
+                        TaxEngineManager oHX = TaxApplication.EngineForId(num2);
+                        oHX.SetData(IT.D(72), IT.D(42570), 0, num);
+                        oHX.SIN = num;
+                        NW.SetData(num2, IT.D(72), IT.D(16214), 0, this.ZY.Text);
+                        NW.SetData(num2, IT.D(72), IT.D(16236), 0, this.TY.Text);
+                        NW.SetData(num2, IT.D(72), IT.D(105078), 0, value);
+                        NW.SetData(num2, IT.D(72), IT.D(112324), 0, this.HB.BackColor.ToArgb());
                         DL(oHX);
                         // GV is created at most once, and only for the TQ choice matching
                         // IT.D(2602).
@@ -358,21 +359,21 @@ namespace A
                     }
                     else
                     {
-                        NW.FQ = false;
-                        NW.VG(IT.D(72), IT.D(112299), 0, IT.D(77525));
+                        NW.IsLinkedReturns = false;
+                        NW.SetData(IT.D(72), IT.D(112299), 0, IT.D(77525));
                     }
                 }
             }
             else
             {
-                NW.VG(IT.D(72), IT.D(105281), 0, 0);
+                NW.SetData(IT.D(72), IT.D(105281), 0, 0);
             }
             string text3 = this.DY.Checked ? IT.D(28368) : IT.D(77525);
-            NW.VG(IT.D(112339), IT.D(112354), 0, text3);
+            NW.SetData(IT.D(112339), IT.D(112354), 0, text3);
             // This flag is set only when DO is checked and FN is not.
             text3 = (DO.Checked && !this.FN.Checked) ? IT.D(28368) : IT.D(77525);
-            NW.VG(IT.D(112339), IT.D(112369), 0, text3);
-            NW.LX(IT.D(116));
+            NW.SetData(IT.D(112339), IT.D(112369), 0, text3);
+            NW.RefreshTable(IT.D(116));
         }
         /// <summary>
         /// The TK flag makes page entry run once until RL clears it.
@@ -426,7 +427,7 @@ namespace A
                 return;
             }
             NW.XX();
-            this.DA(NW.IG(IT.D(72), IT.D(16214)), NW.IG(IT.D(72), IT.D(16236)));
+            this.DA(NW.GetString(IT.D(72), IT.D(16214)), NW.GetString(IT.D(72), IT.D(16236)));
             this.YV = true;
             this.JV = false;
             VN.Enabled = false;
@@ -442,7 +443,7 @@ namespace A
         /// </summary>
         public bool UL()
         {
-            StringCollection rV = XHX.RV;
+            StringCollection rV = TaxApplication.DV;
             if (rV.Count != 0)
             {
                 // The entry holds a prefix, the IT.D(112426) separator, then a full path. The path
@@ -455,7 +456,7 @@ namespace A
             }
             // Gives "20", the last two digits of 2020, for the file filter.
             string yearSuffix = System.Convert.ToString(2020).Substring(2);
-            if (DC.WH)
+            if (global::A.DC.WH)
             {
                 this.RJ.Filter = string.Format(IT.D(112429), yearSuffix);
             }
@@ -485,7 +486,7 @@ namespace A
                 string fileName = this.RJ.FileName;
                 if (!File.Exists(fileName))
                 {
-                    NW.MD(EKQ.TaxError, UKQ.TaxFileNotFound, fileName);
+                    NW.ReportError1(TaxEngineSeverity.ERROR, MSGID.TaxFileNotFound, fileName);
                     this.RJ.Dispose();
                     bool result = false;
                     return result;
@@ -494,7 +495,7 @@ namespace A
                 // marker, and tells the user to open a return file instead.
                 if (fileName.Substring(fileName.Length - 4).ToUpper().Equals(IT.D(112555)) && File.OpenText(fileName).ReadLine().StartsWith(IT.D(112564)))
                 {
-                    NW.TD(EKQ.TaxError, UKQ.OpenReturnsFileForAmendmentNotReturnFilterFile);
+                    NW.ReportError(TaxEngineSeverity.ERROR, MSGID.OpenReturnsFileForAmendmentNotReturnFilterFile);
                     this.RJ.Dispose();
                     bool result = false;
                     return result;
@@ -534,7 +535,7 @@ namespace A
                             this.Cursor = Cursors.WaitCursor;
                             NW.BQ(this.RJ.FileName, text4);
                             // The password is kept in NQ only after it opens the file.
-                            NW.NQ = text4;
+                            NW.Password = text4;
                             this.Cursor = Cursors.Default;
                             lS.Dispose();
                             break;
@@ -551,7 +552,7 @@ namespace A
                             }
                             // Picks the message shown in the next password prompt, which differs
                             // for the Pro edition.
-                            if (XHX.DH == OFX.Pro)
+                            if (TaxApplication.taxFormLanguage == TaxFormLanguage.ENGLISH)
                             {
                                 text5 = IT.D(112608);
                             }
@@ -567,7 +568,7 @@ namespace A
             catch (Exception ex3)
             {
                 this.Cursor = Cursors.Default;
-                NW.MD(EKQ.TaxError, UKQ.FileOpenErrorMessage, ex3.Message);
+                NW.ReportError1(TaxEngineSeverity.ERROR, MSGID.FileOpenErrorMessage, ex3.Message);
                 bool result = false;
                 return result;
             }
@@ -590,7 +591,7 @@ namespace A
             this.UJ.Controls.Clear();
             this.UJ.Controls.Add(new BJ(NW));
             ZJ.Tag = IT.D(104652);
-            string text = NW.YQ;
+            string text = NW.ProductType;
             // These six YQ values must match the ones TL handles. For any other value ZJ stays
             // empty.
             if (text == IT.D(2470) || text == IT.D(2480) || text == IT.D(2505) || text == IT.D(2490) || text == IT.D(2500) || text == IT.D(2495))
@@ -601,7 +602,7 @@ namespace A
         private void TL(object V, EventArgs Q)
         {
             ZJ.Controls.Clear();
-            string text = NW.YQ;
+            string text = NW.ProductType;
             if (text == IT.D(2470))
             {
                 ZJ.Controls.Add(new BB(NW));
@@ -702,7 +703,7 @@ namespace A
                 return;
             }
             PK = true;
-            string text = NW.HD(IT.D(72), IT.D(112822)).ToString();
+            string text = NW.GetData(IT.D(72), IT.D(112822)).ToString();
             // Stored as month then day, so "0315" gives 15 March. The year is fixed at 2021, and
             // only month and day come from the stored value.
             if (text.Length == 4)
@@ -717,26 +718,26 @@ namespace A
                 this.GS.Checked = false;
                 this.XS.Enabled = false;
             }
-            text = NW.HD(IT.D(72), IT.D(112849)).ToString();
+            text = NW.GetData(IT.D(72), IT.D(112849)).ToString();
             if (text.Length == 4)
             {
                 int month2 = System.Convert.ToInt32(text.Substring(0, 2));
                 int day2 = System.Convert.ToInt32(text.Substring(2, 2));
                 this.YS.Checked = true;
                 this.QS.Value = new DateTime(2021, month2, day2);
-                this.YE.Text = string.Format(IT.D(10858), NW.HD(IT.D(11020), IT.D(112868)).ToString());
-                this.DE.Text = string.Format(IT.D(10858), NW.HD(IT.D(11020), IT.D(112879)).ToString());
-                this.UU.Checked = NW.HD(IT.D(11020), IT.D(112890)).ToString().Equals(IT.D(28368));
-                this.OU.Checked = NW.HD(IT.D(11020), IT.D(112907)).ToString().Equals(IT.D(28368));
+                this.YE.Text = string.Format(IT.D(10858), NW.GetData(IT.D(11020), IT.D(112868)).ToString());
+                this.DE.Text = string.Format(IT.D(10858), NW.GetData(IT.D(11020), IT.D(112879)).ToString());
+                this.UU.Checked = NW.GetData(IT.D(11020), IT.D(112890)).ToString().Equals(IT.D(28368));
+                this.OU.Checked = NW.GetData(IT.D(11020), IT.D(112907)).ToString().Equals(IT.D(28368));
                 // The BE amounts are shown only when YFH is set.
                 if (YFH)
                 {
                     this.BE.Visible = true;
                     this.BE.Enabled = true;
-                    this.AE.Text = string.Format(IT.D(10858), NW.HD(IT.D(11020), IT.D(105863)).ToString());
-                    this.ME.Text = string.Format(IT.D(10858), NW.HD(IT.D(11020), IT.D(105852)).ToString());
-                    this.KE.Checked = NW.HD(IT.D(11020), IT.D(112924)).ToString().Equals(IT.D(28368));
-                    this.EE.Checked = NW.HD(IT.D(11020), IT.D(112941)).ToString().Equals(IT.D(28368));
+                    this.AE.Text = string.Format(IT.D(10858), NW.GetData(IT.D(11020), IT.D(105863)).ToString());
+                    this.ME.Text = string.Format(IT.D(10858), NW.GetData(IT.D(11020), IT.D(105852)).ToString());
+                    this.KE.Checked = NW.GetData(IT.D(11020), IT.D(112924)).ToString().Equals(IT.D(28368));
+                    this.EE.Checked = NW.GetData(IT.D(11020), IT.D(112941)).ToString().Equals(IT.D(28368));
                 }
             }
             else

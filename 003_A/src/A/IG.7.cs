@@ -24,7 +24,7 @@ namespace A
                 return;
 
             #region HANDLE ONCE ONLY CHECKBOX
-            String options = NW.IG(IT.D(113024), IT.D(113033));
+            String options = NW.GetString(IT.D(113024), IT.D(113033));
             if (NZ.Checked)
             {
                 if (options.Contains(IT.D(75890)))
@@ -34,14 +34,14 @@ namespace A
                 if (!options.Contains(IT.D(17884)))
                 {
                     options = options + IT.D(17884);
-                    NW.VG(IT.D(113024), IT.D(113033), (object)options);
+                    NW.SetData(IT.D(113024), IT.D(113033), (object)options);
                 }
             }
             else if (options.Contains(IT.D(17884)))
             {
                 // Replace removes every occurrence of the token, not only the first.
                 options = options.Replace(IT.D(17884), "");
-                NW.VG(IT.D(113024), IT.D(113033), (object)options);
+                NW.SetData(IT.D(113024), IT.D(113033), (object)options);
             }
             #endregion
 
@@ -51,15 +51,15 @@ namespace A
             {
                 // The value compared here is the one ShowOptionsCheckBox_CheckedChanged stores for
                 // a ticked box.
-                bool isEnabled = NW.IG(IT.D(32898), IT.D(116940)).Equals(IT.D(28368));
+                bool isEnabled = NW.GetString(IT.D(32898), IT.D(116940)).Equals(IT.D(28368));
                 string message = "";
-                // Each branch picks one of two texts by whether XHX.DH equals OFX.DH, and the same
+                // Each branch picks one of two texts by whether TaxApplication.taxFormLanguage equals TaxFormLanguage.ENGLISH, and the same
                 // test picks the suffix QT + HT or XT + VT.
                 if (isEnabled)
-                    message = XHX.DH == OFX.DH ? IT.D(117333) : IT.D(116957);
+                    message = TaxApplication.taxFormLanguage == TaxFormLanguage.ENGLISH ? IT.D(117333) : IT.D(116957);
                 else
-                    message = XHX.DH == OFX.DH ? IT.D(117923) : IT.D(117661);
-                DialogResult result = MessageBox.Show(message + (XHX.DH == OFX.DH ? QT + HT : XT + VT), IT.D(114680), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    message = TaxApplication.taxFormLanguage == TaxFormLanguage.ENGLISH ? IT.D(117923) : IT.D(117661);
+                DialogResult result = MessageBox.Show(message + (TaxApplication.taxFormLanguage == TaxFormLanguage.ENGLISH ? QT + HT : XT + VT), IT.D(114680), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
 
             NFH();
@@ -73,7 +73,7 @@ namespace A
                 return;
 
             #region HANDLE ONCE ONLY CHECKBOX
-            String options = NW.IG(IT.D(113024), IT.D(113033));
+            String options = NW.GetString(IT.D(113024), IT.D(113033));
             if (SZ.Checked)
             {
                 if (options.Contains(IT.D(75890)))
@@ -82,37 +82,37 @@ namespace A
                 if (!options.Contains(IT.D(17890)))
                 {
                     options = options + IT.D(17890);
-                    NW.VG(IT.D(113024), IT.D(113033), (object)options);
+                    NW.SetData(IT.D(113024), IT.D(113033), (object)options);
                 }
             }
             else if (options.Contains(IT.D(17890)))
             {
                 options = options.Replace(IT.D(17890), "");
-                NW.VG(IT.D(113024), IT.D(113033), (object)options);
+                NW.SetData(IT.D(113024), IT.D(113033), (object)options);
             }
             #endregion
 
             if (SZ.Checked)
             {
                 #region LOAD THE WARNING MESSAGE
-                String accountValue = NW.IG(IT.D(72), IT.D(105647));
-                bool isEnabled = NW.IG(IT.D(32898), IT.D(116940)).Equals(IT.D(28368));
+                String accountValue = NW.GetString(IT.D(72), IT.D(105647));
+                bool isEnabled = NW.GetString(IT.D(32898), IT.D(116940)).Equals(IT.D(28368));
 
                 String warning = "";
                 // When isEnabled is false and accountValue has four characters or fewer, empty
                 // included, warning stays empty and the box shows only the formatted text.
                 if (isEnabled)
-                    warning += XHX.DH == OFX.DH ? IT.D(118401) + QT : IT.D(118137) + XT;
+                    warning += TaxApplication.taxFormLanguage == TaxFormLanguage.ENGLISH ? IT.D(118401) + QT : IT.D(118137) + XT;
                 else if (accountValue.Length > 4)
                 {
-                    warning += XHX.DH == OFX.DH ? IT.D(118903) + QT : IT.D(118659) + XT;
+                    warning += TaxApplication.taxFormLanguage == TaxFormLanguage.ENGLISH ? IT.D(118903) + QT : IT.D(118659) + XT;
                 }
                 #endregion
 
                 // The format argument is empty only when SZ's token is the whole saved string
                 // after trimming. For example, the token with a trailing space inserts nothing,
                 // but with NZ's token also present IT.D(119872) or IT.D(119261) is inserted.
-                DialogResult result = MessageBox.Show(warning + (XHX.DH == OFX.DH ?
+                DialogResult result = MessageBox.Show(warning + (TaxApplication.taxFormLanguage == TaxFormLanguage.ENGLISH ?
                 String.Format(IT.D(119722), (options.Trim().Equals(IT.D(17890)) ? "" : IT.D(119872))) + IT.D(119883) + HT :
                 String.Format(IT.D(119101), (options.Trim().Equals(IT.D(17890)) ? "" : IT.D(119261))) + IT.D(119274) + VT), IT.D(114680), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
@@ -129,7 +129,7 @@ namespace A
                 return;
 
             #region HANDLE ONCE CHECKBOX
-            String options = NW.IG(IT.D(113024), IT.D(113033));
+            String options = NW.GetString(IT.D(113024), IT.D(113033));
             if (RZ.Checked)
             {
                 if (options.Contains(IT.D(17884)))
@@ -141,13 +141,13 @@ namespace A
                 if (!options.Contains(IT.D(75890)))
                 {
                     options = options + IT.D(75890);
-                    NW.VG(IT.D(113024), IT.D(113033), (object)options);
+                    NW.SetData(IT.D(113024), IT.D(113033), (object)options);
                 }
             }
             else if (options.Contains(IT.D(75890)))
             {
                 options = options.Replace(IT.D(75890), "");
-                NW.VG(IT.D(113024), IT.D(113033), (object)options);
+                NW.SetData(IT.D(113024), IT.D(113033), (object)options);
             }
             #endregion
 
@@ -155,13 +155,13 @@ namespace A
             {
                 // Either condition selects the first message pair, matching the two tests the SZ
                 // warning uses.
-                if (NW.IG(IT.D(32898), IT.D(116940)).Equals(IT.D(28368)) || NW.IG(IT.D(72), IT.D(105647)).Length > 4)
+                if (NW.GetString(IT.D(32898), IT.D(116940)).Equals(IT.D(28368)) || NW.GetString(IT.D(72), IT.D(105647)).Length > 4)
                 {
-                    DialogResult result = MessageBox.Show(XHX.DH == OFX.DH ? IT.D(121031) : IT.D(120257), IT.D(114680), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    DialogResult result = MessageBox.Show(TaxApplication.taxFormLanguage == TaxFormLanguage.ENGLISH ? IT.D(121031) : IT.D(120257), IT.D(114680), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
                 else
                 {
-                    DialogResult result = MessageBox.Show(XHX.DH == OFX.DH ? IT.D(122173) : IT.D(121775), IT.D(114680), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    DialogResult result = MessageBox.Show(TaxApplication.taxFormLanguage == TaxFormLanguage.ENGLISH ? IT.D(122173) : IT.D(121775), IT.D(114680), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
 
             }
@@ -173,12 +173,12 @@ namespace A
             // The dialog starts with the stored value, and the setting is rewritten only if the
             // value came back changed.
             YD dialog = new YD();
-            string currentValue = NW.IG(IT.D(72), IT.D(105647));
+            string currentValue = NW.GetString(IT.D(72), IT.D(105647));
             dialog.K = currentValue;
             if (dialog.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)
             {
                 if (!dialog.K.Equals(currentValue))
-                    NW.VG(IT.D(72), IT.D(105647), (object)dialog.K);
+                    NW.SetData(IT.D(72), IT.D(105647), (object)dialog.K);
             }
             // A form shown with ShowDialog is not disposed when it closes, so Dispose is called
             // here.
@@ -194,11 +194,11 @@ namespace A
         {
             TZ.Visible = PZ.Checked;
             // Stores IT.D(28368) when ticked and IT.D(122529) when unticked.
-            NW.VG(IT.D(106211), IT.D(106222), PZ.Checked ? (object)IT.D(28368) : (object)IT.D(122529));
+            NW.SetData(IT.D(106211), IT.D(106222), PZ.Checked ? (object)IT.D(28368) : (object)IT.D(122529));
         }
         private void HelpLink_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
         {
-            if (XHX.DH == OFX.DH)
+            if (TaxApplication.taxFormLanguage == TaxFormLanguage.ENGLISH)
                 Help.ShowHelp(this, IT.D(122534));
             else
                 Help.ShowHelp(this, IT.D(122914));
@@ -207,9 +207,9 @@ namespace A
         {
             try
             {
-                // This choice tests OFX.XH, while the message choices test OFX.DH.
+                // This choice tests TaxFormLanguage.FRENCH, while the message choices test TaxFormLanguage.ENGLISH.
                 string resourceName = IT.D(123334);
-                if (XHX.DH == OFX.XH)
+                if (TaxApplication.taxFormLanguage == TaxFormLanguage.FRENCH)
                     resourceName = IT.D(123367);
 
                 Assembly assembly = Assembly.GetExecutingAssembly();
@@ -231,7 +231,7 @@ namespace A
             try
             {
                 string resourceName = IT.D(123423);
-                if (XHX.DH == OFX.XH)
+                if (TaxApplication.taxFormLanguage == TaxFormLanguage.FRENCH)
                     resourceName = IT.D(123456);
 
                 Assembly assembly = Assembly.GetExecutingAssembly();
@@ -259,21 +259,21 @@ namespace A
         private void ValuePage_Enter(object sender, System.EventArgs e)
         {
             // Loaded on entering the page and written back by ValueTextBox_Leave.
-            QO.Text = NW.IG(IT.D(116), IT.D(105104));
-            if (NW.IG(IT.D(72), IT.D(105039)).Equals(IT.D(105062)))
+            QO.Text = NW.GetString(IT.D(116), IT.D(105104));
+            if (NW.GetString(IT.D(72), IT.D(105039)).Equals(IT.D(105062)))
             {
                 // Nothing in this method re-enables QO.
                 QO.Enabled = false;
-                HO.Text = XHX.DH == OFX.DH ? IT.D(123832) : IT.D(123516);
+                HO.Text = TaxApplication.taxFormLanguage == TaxFormLanguage.ENGLISH ? IT.D(123832) : IT.D(123516);
             }
         }
         private void ValueTextBox_Leave(object sender, System.EventArgs e)
         {
-            NW.VG(IT.D(116), IT.D(105104), QO.Text);
+            NW.SetData(IT.D(116), IT.D(105104), QO.Text);
         }
         private void SecondHelpLink_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
         {
-            if (XHX.DH == OFX.DH)
+            if (TaxApplication.taxFormLanguage == TaxFormLanguage.ENGLISH)
                 Help.ShowHelp(this, IT.D(124084));
             else
                 Help.ShowHelp(this, IT.D(124171));
@@ -286,7 +286,7 @@ namespace A
 
             // Q true clears and locks the ten controls and sets DT. Any other answer unlocks them
             // and clears DT, leaving their text as it is.
-            if (confirmDialog.Q)
+            if (confirmDialog.DataConfirmed)
             {
                 ClearAndDisableFields();
                 DT = true;
@@ -307,7 +307,7 @@ namespace A
         private void GuideLink_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
         {
             string helpFilePath = ZenleRex.TaxEngine.ApplicationStorage.InstallDir;
-            if (XHX.DH == OFX.DH)
+            if (TaxApplication.taxFormLanguage == TaxFormLanguage.ENGLISH)
                 helpFilePath += IT.D(73242);
             else
                 helpFilePath += IT.D(73291);
@@ -321,41 +321,42 @@ namespace A
         }
 
         /// <summary>
-        /// Each value is 1u shifted left by the number in its name, e.g. Bit10 = 1u &lt;&lt; 10 =
-        /// 1024. The type is uint because Bit31 = 2147483648 exceeds int.MaxValue (2147483647).
+        /// Each value is one bit of the topic flag word: Q is 1u, D is 1u &lt;&lt; 1, and so on up to NH =
+        /// 1u &lt;&lt; 30 (1u &lt;&lt; 5 is unused). The type is uint because Bit31 = 2147483648 exceeds
+        /// int.MaxValue (2147483647).
         /// </summary>
-        private class FlagValues
+        private class AG
         {
-            public static uint Bit0 = 1u;
-            public static uint Bit1 = 2u;
-            public static uint Bit2 = 4u;
-            public static uint Bit3 = 8u;
-            public static uint Bit4 = 16u;
-            public static uint Bit6 = 64u;
-            public static uint Bit7 = 128u;
-            public static uint Bit8 = 256u;
-            public static uint Bit9 = 512u;
-            public static uint Bit10 = 1024u;
-            public static uint Bit11 = 2048u;
-            public static uint Bit12 = 4096u;
-            public static uint Bit13 = 8192u;
-            public static uint Bit14 = 16384u;
-            public static uint Bit15 = 32768u;
-            public static uint Bit16 = 65536u;
-            public static uint Bit17 = 131072u;
-            public static uint Bit18 = 262144u;
-            public static uint Bit19 = 524288u;
-            public static uint Bit20 = 1048576u;
-            public static uint Bit21 = 2097152u;
-            public static uint Bit22 = 4194304u;
-            public static uint Bit23 = 8388608u;
-            public static uint Bit24 = 16777216u;
-            public static uint Bit25 = 33554432u;
-            public static uint Bit26 = 67108864u;
-            public static uint Bit27 = 134217728u;
-            public static uint Bit28 = 268435456u;
-            public static uint Bit29 = 536870912u;
-            public static uint Bit30 = 1073741824u;
+            public static uint Q = 1u;
+            public static uint D = 2u;
+            public static uint R = 4u;
+            public static uint S = 8u;
+            public static uint N = 16u;
+            public static uint B = 64u;
+            public static uint C = 128u;
+            public static uint E = 256u;
+            public static uint U = 512u;
+            public static uint Z = 1024u;
+            public static uint O = 2048u;
+            public static uint K = 4096u;
+            public static uint T = 8192u;
+            public static uint W = 16384u;
+            public static uint A = 32768u;
+            public static uint M = 65536u;
+            public static uint P = 131072u;
+            public static uint L = 262144u;
+            public static uint FH = 524288u;
+            public static uint HH = 1048576u;
+            public static uint VH = 2097152u;
+            public static uint QH = 4194304u;
+            public static uint XH = 8388608u;
+            public static uint GH = 16777216u;
+            public static uint DH = 33554432u;
+            public static uint YH = 67108864u;
+            public static uint JH = 134217728u;
+            public static uint RH = 268435456u;
+            public static uint SH = 536870912u;
+            public static uint NH = 1073741824u;
             public static uint Bit31 = 2147483648u;
         }
 

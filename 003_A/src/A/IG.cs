@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using Microsoft.Win32;
 using A;
 using Crownwood.Magic.Controls;
+using ZenleRex.TaxEngine;
 
 namespace A
 {
@@ -219,9 +220,9 @@ namespace A
         private Label HR;
         private Label VR;
         private CheckedListBox QR;
-        private TabControl XR;
-        private TabPage GR;
-        private TabPage DR;
+        private Crownwood.Magic.Controls.TabControl XR;
+        private Crownwood.Magic.Controls.TabPage GR;
+        private Crownwood.Magic.Controls.TabPage DR;
         private CheckedListBox YR;
         private WizardPage JR;
         private WizardPage NR;
@@ -486,9 +487,9 @@ namespace A
                 dateTimePicker.Format = DateTimePickerFormat.Custom;
                 dateTimePicker.CustomFormat = global::A.IT.D(124271);
             }
-            // Edition switch: when XHX.EH is set, SS is removed; otherwise XO and CO are removed.
+            // Edition switch: when TaxApplication.EH is set, SS is removed; otherwise XO and CO are removed.
             // Each run therefore shows either SS or the XO/CO pair, never both.
-            if (XHX.EH)
+            if (TaxApplication.EH)
             {
                 this.W.WizardPages.Remove(this.SS);
             }
@@ -527,9 +528,9 @@ namespace A
                 this.W.EnableFinishButton = WizardControl.Status.Yes;
             }
             this.DV = false;
-            // VN is locked only when editing an existing company and NW.FQ holds. This constructor
+            // VN is locked only when editing an existing company and NW.IsLinkedReturns holds. This constructor
             // never locks it for a new company.
-            if (!isNewCompany && this.NW.FQ)
+            if (!isNewCompany && this.NW.IsLinkedReturns)
             {
                 this.VN.Enabled = false;
             }
@@ -554,8 +555,8 @@ namespace A
             // GK starts empty here, so it is not null after construction.
             this.GK = new StringCollection();
             this.W.EnableHelpButton = WizardControl.Status.Yes;
-            // Help is enabled on the wizard and its button is routed to SW.
-            this.W.HelpButton.Click += new EventHandler(this.SW);
+            // Help is enabled on the wizard and its button is routed to OnHelpClick.
+            this.W.HelpButton.Click += new EventHandler(this.OnHelpClick);
         }
 
         internal static object[] R = new object[]
@@ -725,7 +726,7 @@ namespace A
             // falls through to the default branch and passes without any check.
             if (name == global::A.IT.D(42427))
             {
-                result = this.IT();
+                result = this.ValidateIdentification();
             }
             else if (name == global::A.IT.D(42454))
             {
@@ -892,13 +893,13 @@ namespace A
         /// </summary>
         private bool MT()
         {
-            bool flag = this.XW(this.AS, this.D);
-            bool flag2 = this.XW(this.BV, this.Q);
-            bool flag3 = this.FW(this.EV, this.Q);
-            bool flag4 = this.VW(this.ZV);
-            bool flag5 = this.LT();
-            bool flag6 = this.HW();
-            bool flag7 = this.VW(this.TQ);
+            bool flag = this.ValidateName(this.AS, this.D);
+            bool flag2 = this.ValidateName(this.BV, this.Q);
+            bool flag3 = this.ValidateCharacters(this.EV, this.Q);
+            bool flag4 = this.ValidateComboSelection(this.ZV);
+            bool flag5 = this.ValidateCodeField();
+            bool flag6 = this.ValidateNumberField();
+            bool flag7 = this.ValidateComboSelection(this.TQ);
             // Every check runs before the result is formed, so each field on the page is marked or
             // cleared in one pass instead of stopping at the first failure.
             return flag2 && flag3 && flag4 && flag5 && flag6 && flag7;

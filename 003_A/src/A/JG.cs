@@ -5,19 +5,21 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using System.Text.RegularExpressions;
+using ZenleRex;
+using ZenleRex.TaxEngine;
 
 namespace A
 {
     /// <summary>
     /// Address dialog for the return. Three check boxes pick domestic, Puerto Rico or foreign, and
     /// they behave as one exclusive choice. Two tabs hold a US address and a province/city/country
-    /// address. Every field is read from and written to BaseForm.YX.ForeignAddress.
+    /// address. Every field is read from and written to BaseForm.DataCache.ForeignAddress.
     /// </summary>
     public class JG : Form
     {
         #region Variables
 
-        private OHX BaseForm;
+        private TaxEngineManager BaseForm;
         public bool DataConfirmed;
         /// <summary>
         /// This is a negated character class, so any match means a disallowed character. Allowed
@@ -69,7 +71,7 @@ namespace A
             InitializeComponent();
             // BaseForm must be set before PopulateInterfaceFromData, which reads every field
             // through it.
-            BaseForm = XHX.BV;
+            BaseForm = TaxApplication.CurrentEngineManager;
             // The combo data sources are bound here, before PopulateInterfaceFromData sets
             // SelectedItem on them.
             InitializeInterface();
@@ -82,7 +84,7 @@ namespace A
 
         private void PopulateInterfaceFromData()
         {
-            string saveFA = BaseForm.IG(BaseForm.YX.ForeignAddress, BaseForm.YX.ForeignAddress.IndicatorColumn);
+            string saveFA = BaseForm.GetString(BaseForm.DataCache.ForeignAddress, BaseForm.DataCache.ForeignAddress.IndicatorColumn);
             if (saveFA.Equals(IT.D(17884)))
             {
                 // Setting Checked fires the CheckedChanged handlers wired in InitializeComponent.
@@ -103,15 +105,15 @@ namespace A
             // Address fields are restored only for domestic or Puerto Rico.
             if (saveFA.Equals(IT.D(17884)) || saveFA.Equals(IT.D(17887)))
             {
-                string state = BaseForm.IG(BaseForm.YX.ForeignAddress, BaseForm.YX.ForeignAddress.StateColumn);
+                string state = BaseForm.GetString(BaseForm.DataCache.ForeignAddress, BaseForm.DataCache.ForeignAddress.StateColumn);
                 // An empty state column marks a record saved from the country tab, since that save
                 // blanks the state.
                 if (string.IsNullOrEmpty(state))
                 {
-                    provinceText.Text = BaseForm.IG(BaseForm.YX.ForeignAddress, BaseForm.YX.ForeignAddress.StNameColumn);
-                    cityNameText.Text = BaseForm.IG(BaseForm.YX.ForeignAddress, BaseForm.YX.ForeignAddress.CityColumn);
+                    provinceText.Text = BaseForm.GetString(BaseForm.DataCache.ForeignAddress, BaseForm.DataCache.ForeignAddress.StNameColumn);
+                    cityNameText.Text = BaseForm.GetString(BaseForm.DataCache.ForeignAddress, BaseForm.DataCache.ForeignAddress.CityColumn);
 
-                    string countryCode = BaseForm.IG(BaseForm.YX.ForeignAddress, BaseForm.YX.ForeignAddress.CountryCodeColumn);
+                    string countryCode = BaseForm.GetString(BaseForm.DataCache.ForeignAddress, BaseForm.DataCache.ForeignAddress.CountryCodeColumn);
                     countryNameComboBox.SelectedItem = GetCountryName(countryCode);
 
                     //if the user previously provided data for a foreign address, change tab automatically
@@ -124,10 +126,10 @@ namespace A
                 }
                 else
                 {
-                    streetTextBox.Text = BaseForm.IG(BaseForm.YX.ForeignAddress, BaseForm.YX.ForeignAddress.StNameColumn);
-                    cityTextBox.Text = BaseForm.IG(BaseForm.YX.ForeignAddress, BaseForm.YX.ForeignAddress.CityColumn);
-                    zipCodeText.Text = BaseForm.IG(BaseForm.YX.ForeignAddress, BaseForm.YX.ForeignAddress.ZipCodeColumn);
-                    zipCodeExtensionText.Text = BaseForm.IG(BaseForm.YX.ForeignAddress, BaseForm.YX.ForeignAddress.ZipCodeExtColumn);
+                    streetTextBox.Text = BaseForm.GetString(BaseForm.DataCache.ForeignAddress, BaseForm.DataCache.ForeignAddress.StNameColumn);
+                    cityTextBox.Text = BaseForm.GetString(BaseForm.DataCache.ForeignAddress, BaseForm.DataCache.ForeignAddress.CityColumn);
+                    zipCodeText.Text = BaseForm.GetString(BaseForm.DataCache.ForeignAddress, BaseForm.DataCache.ForeignAddress.ZipCodeColumn);
+                    zipCodeExtensionText.Text = BaseForm.GetString(BaseForm.DataCache.ForeignAddress, BaseForm.DataCache.ForeignAddress.ZipCodeExtColumn);
                     stateComboBox.SelectedItem = state;
 
                     //the user previously provided data for an American address
@@ -140,9 +142,9 @@ namespace A
         {
             // Matching is by prefix, because the stored code is the first three characters of a
             // list entry. An empty code matches every entry.
-            if (SVX.A.Any(s => s.StartsWith(countryCodeInput)))
+            if (TaxGlobalContants.Countries.Any(s => s.StartsWith(countryCodeInput)))
             {
-                return SVX.A.FirstOrDefault(s => s.StartsWith(countryCodeInput));
+                return TaxGlobalContants.Countries.FirstOrDefault(s => s.StartsWith(countryCodeInput));
             }
             else
             {
@@ -152,21 +154,21 @@ namespace A
 
         private void InitializeInterface()
         {
-            // Only Spanish replaces the designer texts.
-            if (XHX.DH == OFX.Spanish)
+            // Only French replaces the designer texts.
+            if (TaxApplication.taxFormLanguage == TaxFormLanguage.FRENCH)
             {
                 LocalizeStrings();
             }
 
             // These two entries are kept out of the selectable countries, though GetCountryName
             // still searches the full list.
-            var countryList = SVX.A
+            var countryList = TaxGlobalContants.Countries
                 .Where(s => s != IT.D(594447) &&
                             s != IT.D(594484))
                 .ToArray();
 
             countryNameComboBox.DataSource = countryList;
-            stateComboBox.DataSource = SVX.M;
+            stateComboBox.DataSource = TaxGlobalContants.States;
         }
 
         private void LocalizeStrings()
@@ -220,13 +222,13 @@ namespace A
                     // unchecked.
                     if (ValidateStreetTextBox() & ValidateCityTextBox() & ValidateStateComboBox() & ValidateZipCodeTxtBox() & ValidateZipCodeExtTxtBox())
                     {
-                        BaseForm.VG(BaseForm.YX.ForeignAddress, BaseForm.YX.ForeignAddress.StNameColumn, streetTextBox.Text);
-                        BaseForm.VG(BaseForm.YX.ForeignAddress, BaseForm.YX.ForeignAddress.CityColumn, cityTextBox.Text);
-                        BaseForm.VG(BaseForm.YX.ForeignAddress, BaseForm.YX.ForeignAddress.StateColumn, stateComboBox.SelectedItem.ToString());
-                        BaseForm.VG(BaseForm.YX.ForeignAddress, BaseForm.YX.ForeignAddress.ZipCodeColumn, zipCodeText.Text);
-                        BaseForm.VG(BaseForm.YX.ForeignAddress, BaseForm.YX.ForeignAddress.ZipCodeExtColumn, zipCodeExtensionText.Text);
+                        BaseForm.SetData(BaseForm.DataCache.ForeignAddress, BaseForm.DataCache.ForeignAddress.StNameColumn, streetTextBox.Text);
+                        BaseForm.SetData(BaseForm.DataCache.ForeignAddress, BaseForm.DataCache.ForeignAddress.CityColumn, cityTextBox.Text);
+                        BaseForm.SetData(BaseForm.DataCache.ForeignAddress, BaseForm.DataCache.ForeignAddress.StateColumn, stateComboBox.SelectedItem.ToString());
+                        BaseForm.SetData(BaseForm.DataCache.ForeignAddress, BaseForm.DataCache.ForeignAddress.ZipCodeColumn, zipCodeText.Text);
+                        BaseForm.SetData(BaseForm.DataCache.ForeignAddress, BaseForm.DataCache.ForeignAddress.ZipCodeExtColumn, zipCodeExtensionText.Text);
                         // The US tab always stores this fixed country code.
-                        BaseForm.VG(BaseForm.YX.ForeignAddress, BaseForm.YX.ForeignAddress.CountryCodeColumn, IT.D(19000));
+                        BaseForm.SetData(BaseForm.DataCache.ForeignAddress, BaseForm.DataCache.ForeignAddress.CountryCodeColumn, IT.D(19000));
                         DataConfirmed = true;
                         Close();
                     }
@@ -238,18 +240,18 @@ namespace A
                     // tab.
                     if (ValidateForeignProvinceTxtBox() & ValidateForeignCityTxtBox() & ValidateCountryComboBox())
                     {
-                        BaseForm.VG(BaseForm.YX.ForeignAddress, BaseForm.YX.ForeignAddress.StNameColumn, provinceText.Text);
-                        BaseForm.VG(BaseForm.YX.ForeignAddress, BaseForm.YX.ForeignAddress.CityColumn, cityNameText.Text);
+                        BaseForm.SetData(BaseForm.DataCache.ForeignAddress, BaseForm.DataCache.ForeignAddress.StNameColumn, provinceText.Text);
+                        BaseForm.SetData(BaseForm.DataCache.ForeignAddress, BaseForm.DataCache.ForeignAddress.CityColumn, cityNameText.Text);
 
                         //Only three character country code is required.
                         string code = countryNameComboBox.SelectedItem.ToString().Substring(0, 3);
-                        BaseForm.VG(BaseForm.YX.ForeignAddress, BaseForm.YX.ForeignAddress.CountryCodeColumn, code);
+                        BaseForm.SetData(BaseForm.DataCache.ForeignAddress, BaseForm.DataCache.ForeignAddress.CountryCodeColumn, code);
 
                         // State is blanked so the next load recognises a country-tab record. The
                         // ZIP fields are cleared so they don't carry over from a US address.
-                        BaseForm.VG(BaseForm.YX.ForeignAddress, BaseForm.YX.ForeignAddress.StateColumn, "");
-                        BaseForm.VG(BaseForm.YX.ForeignAddress, BaseForm.YX.ForeignAddress.ZipCodeColumn, "");
-                        BaseForm.VG(BaseForm.YX.ForeignAddress, BaseForm.YX.ForeignAddress.ZipCodeExtColumn, "");
+                        BaseForm.SetData(BaseForm.DataCache.ForeignAddress, BaseForm.DataCache.ForeignAddress.StateColumn, "");
+                        BaseForm.SetData(BaseForm.DataCache.ForeignAddress, BaseForm.DataCache.ForeignAddress.ZipCodeColumn, "");
+                        BaseForm.SetData(BaseForm.DataCache.ForeignAddress, BaseForm.DataCache.ForeignAddress.ZipCodeExtColumn, "");
 
                         DataConfirmed = true;
                         Close();
@@ -423,12 +425,12 @@ namespace A
             {
                 Cursor.Current = Cursors.WaitCursor;
 
-                BaseForm.VG(BaseForm.YX.ForeignAddress, BaseForm.YX.ForeignAddress.StNameColumn, "");
-                BaseForm.VG(BaseForm.YX.ForeignAddress, BaseForm.YX.ForeignAddress.CityColumn, "");
-                BaseForm.VG(BaseForm.YX.ForeignAddress, BaseForm.YX.ForeignAddress.StateColumn, "");
-                BaseForm.VG(BaseForm.YX.ForeignAddress, BaseForm.YX.ForeignAddress.ZipCodeColumn, "");
-                BaseForm.VG(BaseForm.YX.ForeignAddress, BaseForm.YX.ForeignAddress.ZipCodeExtColumn, "");
-                BaseForm.VG(BaseForm.YX.ForeignAddress, BaseForm.YX.ForeignAddress.CountryCodeColumn, "");
+                BaseForm.SetData(BaseForm.DataCache.ForeignAddress, BaseForm.DataCache.ForeignAddress.StNameColumn, "");
+                BaseForm.SetData(BaseForm.DataCache.ForeignAddress, BaseForm.DataCache.ForeignAddress.CityColumn, "");
+                BaseForm.SetData(BaseForm.DataCache.ForeignAddress, BaseForm.DataCache.ForeignAddress.StateColumn, "");
+                BaseForm.SetData(BaseForm.DataCache.ForeignAddress, BaseForm.DataCache.ForeignAddress.ZipCodeColumn, "");
+                BaseForm.SetData(BaseForm.DataCache.ForeignAddress, BaseForm.DataCache.ForeignAddress.ZipCodeExtColumn, "");
+                BaseForm.SetData(BaseForm.DataCache.ForeignAddress, BaseForm.DataCache.ForeignAddress.CountryCodeColumn, "");
 
                 streetTextBox.Text = cityNameText.Text = cityTextBox.Text = zipCodeText.Text = zipCodeExtensionText.Text = provinceText.Text = "";
 
@@ -460,7 +462,7 @@ namespace A
         private void HelpLink_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             // The help file is chosen by the interface language.
-            if (XHX.DH == OFX.English)
+            if (TaxApplication.taxFormLanguage == TaxFormLanguage.ENGLISH)
             {
                 Help.ShowHelp(this, IT.D(19147));
             }
@@ -481,7 +483,7 @@ namespace A
             {
                 ClearForm();
                 tabControl1.Enabled = false;
-                BaseForm.VG(BaseForm.YX.ForeignAddress, BaseForm.YX.ForeignAddress.IndicatorColumn, "");
+                BaseForm.SetData(BaseForm.DataCache.ForeignAddress, BaseForm.DataCache.ForeignAddress.IndicatorColumn, "");
             }
         }
 
@@ -490,7 +492,7 @@ namespace A
             if (domesticRadioButton.Checked)
             {
                 tabControl1.Enabled = true;
-                BaseForm.VG(BaseForm.YX.ForeignAddress, BaseForm.YX.ForeignAddress.IndicatorColumn, IT.D(17884));
+                BaseForm.SetData(BaseForm.DataCache.ForeignAddress, BaseForm.DataCache.ForeignAddress.IndicatorColumn, IT.D(17884));
                 // Unchecking the other boxes fires their handlers. Their NoCheckBoxSelected calls
                 // find this box still checked and do nothing.
                 puertoRicoRadioButton.Checked = foreignRadioButton.Checked = false;
@@ -503,7 +505,7 @@ namespace A
             if (puertoRicoRadioButton.Checked)
             {
                 tabControl1.Enabled = true;
-                BaseForm.VG(BaseForm.YX.ForeignAddress, BaseForm.YX.ForeignAddress.IndicatorColumn, IT.D(17887));
+                BaseForm.SetData(BaseForm.DataCache.ForeignAddress, BaseForm.DataCache.ForeignAddress.IndicatorColumn, IT.D(17887));
                 domesticRadioButton.Checked = foreignRadioButton.Checked = false;
             }
             NoCheckBoxSelected();
@@ -515,13 +517,13 @@ namespace A
             // stored fields and disables the tabs before recording the indicator.
             if (foreignRadioButton.Checked)
             {
-                DialogResult result = MessageBox.Show((XHX.DH == OFX.English) ? IT.D(19986) : IT.D(19863),
+                DialogResult result = MessageBox.Show((TaxApplication.taxFormLanguage == TaxFormLanguage.ENGLISH) ? IT.D(19986) : IT.D(19863),
                                                       IT.D(19007),
                                                       MessageBoxButtons.OK,
                                                       MessageBoxIcon.Information);
                 ClearForm();
                 tabControl1.Enabled = false;
-                BaseForm.VG(BaseForm.YX.ForeignAddress, BaseForm.YX.ForeignAddress.IndicatorColumn, IT.D(17890));
+                BaseForm.SetData(BaseForm.DataCache.ForeignAddress, BaseForm.DataCache.ForeignAddress.IndicatorColumn, IT.D(17890));
                 domesticRadioButton.Checked = puertoRicoRadioButton.Checked = false;
             }
             NoCheckBoxSelected();

@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
+using ZenleRex.TaxEngine;
 
 using Crownwood.Magic.Controls;
 
@@ -71,11 +72,11 @@ namespace A
             LocalizeForm();
         }
 
-        private OHX mClassWhiz
+        private TaxEngineManager mClassWhiz
         {
             get
             {
-                return XHX.BV;
+                return TaxApplication.CurrentEngineManager;
             }
         }
 
@@ -637,15 +638,15 @@ namespace A
         private void TBData_2008_Changed(object sender, System.EventArgs e)
         {
             // Shows the notice at most once until CalculateMe re-arms it. The text and caption
-            // depend on XHX.DH.
+            // depend on TaxApplication.taxFormLanguage.
             if (this.mBWarningDisplayed == false)
             {
                 String year = Convert.ToString(2020);
 
-                DialogResult rc = MessageBox.Show(this, XHX.DH == OFX.Transmitter ?
+                DialogResult rc = MessageBox.Show(this, TaxApplication.taxFormLanguage == TaxFormLanguage.FRENCH ?
                     IT.D(466595) + year + IT.D(466817) + year + IT.D(466854) + year + IT.D(466915) :
                     IT.D(465361) + year + IT.D(465659) + year + IT.D(465722) + year + IT.D(465785),
-                    (XHX.DH == OFX.GreekTest ? "Private test mode" : "returnsend.example"),
+                    (TaxApplication.taxFormLanguage == TaxFormLanguage.FRENCH ? "Private test mode" : "returnsend.example"),
                     MessageBoxButtons.OK, MessageBoxIcon.Information);
 
                 this.mBWarningDisplayed = true;
@@ -692,99 +693,99 @@ namespace A
                 // clears the saved value.
                 if (double.TryParse(mTBData_2006.Text, out value))
                 {
-                    this.mClassWhiz.VG("LW_2006", "dtLiabilityKb", 0, value);
+                    this.mClassWhiz.SetData("LW_2006", "dtLiabilityKb", 0, value);
                 }
                 else
                 {
-                    this.mClassWhiz.VG("LW_2006", "dtLiabilityKb", 0, 0.0);
+                    this.mClassWhiz.SetData("LW_2006", "dtLiabilityKb", 0, 0.0);
                 }
 
                 if (double.TryParse(mTBData_2010.Text, out value))
                 {
-                    this.mClassWhiz.VG("LW_2001", "dtPrevOverpaymentAmountKb", 0, value);
+                    this.mClassWhiz.SetData("LW_2001", "dtPrevOverpaymentAmountKb", 0, value);
                 }
                 else
                 {
-                    this.mClassWhiz.VG("LW_2001", "dtPrevOverpaymentAmountKb", 0, 0.0);
+                    this.mClassWhiz.SetData("LW_2001", "dtPrevOverpaymentAmountKb", 0, 0.0);
                 }
 
                 if (double.TryParse(mTBData_2009.Text, out value))
                 {
-                    this.mClassWhiz.VG("LW_2006", IT.D(107525), 0, value);
+                    this.mClassWhiz.SetData("LW_2006", IT.D(107525), 0, value);
                 }
                 else
                 {
-                    this.mClassWhiz.VG("LW_2006", IT.D(107525), 0, 0.0);
+                    this.mClassWhiz.SetData("LW_2006", IT.D(107525), 0, 0.0);
                 }
 
                 if (double.TryParse(mTBEstimatedOverpayment.Text, out value))
                 {
-                    this.mClassWhiz.VG("LW_2006", "dtNetOverpaymentKb", 0, value);
+                    this.mClassWhiz.SetData("LW_2006", "dtNetOverpaymentKb", 0, value);
                 }
                 else
                 {
-                    this.mClassWhiz.VG("LW_2006", "dtNetOverpaymentKb", 0, 0.0);
+                    this.mClassWhiz.SetData("LW_2006", "dtNetOverpaymentKb", 0, 0.0);
                 }
 
                 if (double.TryParse(mTBData_2011.Text, out value))
                 {
-                    this.mClassWhiz.VG("LW_2006", "dtCarryoverKb", 0, value);
+                    this.mClassWhiz.SetData("LW_2006", "dtCarryoverKb", 0, value);
                 }
                 else
                 {
-                    this.mClassWhiz.VG("LW_2006", "dtCarryoverKb", 0, 0.0);
+                    this.mClassWhiz.SetData("LW_2006", "dtCarryoverKb", 0, 0.0);
                 }
 
                 if (double.TryParse(mTBTotalEstimatedPayment.Text, out value))
                 {
-                    this.mClassWhiz.VG("LW_2006", "dtCarryoverInterestKb", 0, value);
+                    this.mClassWhiz.SetData("LW_2006", "dtCarryoverInterestKb", 0, value);
                 }
                 else
                 {
-                    this.mClassWhiz.VG("LW_2006", "dtCarryoverInterestKb", 0, 0.0);
+                    this.mClassWhiz.SetData("LW_2006", "dtCarryoverInterestKb", 0, 0.0);
                 }
 
                 // Saved as a number through AE.C, and read back below as credits.
-                this.mClassWhiz.VG("LW_2006", "txtOverpaymentCarryoverYearKb", 0, AE.C(mTBData_2017.Text));
+                this.mClassWhiz.SetData("LW_2006", "txtOverpaymentCarryoverYearKb", 0, AE.C(mTBData_2017.Text));
 
                 if (double.TryParse(mTBData_2012.Text, out value))
                 {
                     // These two calls use the overload without the 0 argument.
-                    this.mClassWhiz.VG("LW_2006", "dtApplyToTaxKb", value);
+                    this.mClassWhiz.SetData("LW_2006", "dtApplyToTaxKb", value);
                     total += value;
                 }
                 else
                 {
-                    this.mClassWhiz.VG("LW_2006", "dtApplyToTaxKb", 0.0);
+                    this.mClassWhiz.SetData("LW_2006", "dtApplyToTaxKb", 0.0);
                 }
 
                 if (double.TryParse(mTBData_2007.Text, out value))
                 {
-                    this.mClassWhiz.VG("LW_2006", "dtApplyToInterestKb", value);
+                    this.mClassWhiz.SetData("LW_2006", "dtApplyToInterestKb", value);
                     total += value;
                 }
                 else
                 {
-                    this.mClassWhiz.VG("LW_2006", "dtApplyToInterestKb", 0.0);
+                    this.mClassWhiz.SetData("LW_2006", "dtApplyToInterestKb", 0.0);
                 }
 
                 if (double.TryParse(mTBEstimatedOverpayment.Text, out value))
                 {
-                    this.mClassWhiz.VG("LW_2006", "dtNetOverpaymentKb", 0, value);
+                    this.mClassWhiz.SetData("LW_2006", "dtNetOverpaymentKb", 0, value);
                 }
                 else
                 {
-                    this.mClassWhiz.VG("LW_2006", "dtNetOverpaymentKb", 0, 0.0);
+                    this.mClassWhiz.SetData("LW_2006", "dtNetOverpaymentKb", 0, 0.0);
                 }
 
 
                 if (mCbEstimatedPayment.Checked == true)
                 {
-                    this.mClassWhiz.VG("LW_2006", "cbRefundKb", 0, "1");
+                    this.mClassWhiz.SetData("LW_2006", "cbRefundKb", 0, "1");
                 }
                 else
                 {
-                    this.mClassWhiz.VG("LW_2006", "cbRefundKb", 0, "0");
+                    this.mClassWhiz.SetData("LW_2006", "cbRefundKb", 0, "0");
                 }
 
 
@@ -810,7 +811,7 @@ namespace A
                 {
                     // OK returns true and Cancel returns false; the Leave handler discards the
                     // result.
-                    return MessageBox.Show(this, OKQ.C(UKQ.PaymentsWithoutTaxWarning), "Tax Forms", MessageBoxButtons.OKCancel, MessageBoxIcon.Information) == DialogResult.OK;
+                    return MessageBox.Show(this, TaxEngineNLS.ErrorMessage(MSGID.PaymentsWithoutTaxWarning), "Tax Forms", MessageBoxButtons.OKCancel, MessageBoxIcon.Information) == DialogResult.OK;
                 }
 
                 return true;
@@ -828,7 +829,7 @@ namespace A
             this.mInternalMode = true;
             this.mBWarningDisplayed = true;
 
-            String strRefund = this.mClassWhiz.IG("LW_2006", "cbRefundKb");
+            String strRefund = this.mClassWhiz.GetString("LW_2006", "cbRefundKb");
 
             // An empty stored flag counts as checked, matching the designer default.
             if (strRefund.Length == 0 || strRefund.Equals("1"))
@@ -840,7 +841,7 @@ namespace A
                 mCbEstimatedPayment.Checked = false;
             }
 
-            mTBData_2009.Text = AE.N(this.mClassWhiz.WG("LW_2006", IT.D(107525)));
+            mTBData_2009.Text = AE.N(this.mClassWhiz.GetValue("LW_2006", IT.D(107525)));
             // The notice is re-armed only when no stored value exists, so it appears when the
             // filer first types into an empty box.
             if (mTBData_2009.Text.Length == 0)
@@ -848,19 +849,19 @@ namespace A
                 this.mBWarningDisplayed = false;
             }
 
-            mTBData_2008.Text = AE.N(this.mClassWhiz.WG("LW_2006", IT.D(467921)));
-            mTBEstimatedPayment.Text = AE.N(this.mClassWhiz.WG("LW_2006", "dtEstimated2017Kb"));
+            mTBData_2008.Text = AE.N(this.mClassWhiz.GetValue("LW_2006", IT.D(467921)));
+            mTBEstimatedPayment.Text = AE.N(this.mClassWhiz.GetValue("LW_2006", "dtEstimated2017Kb"));
 
-            mTBData_2006.Text = AE.N(this.mClassWhiz.WG("LW_2006", "dtLiabilityKb"));
-            mTBData_2010.Text = AE.N(this.mClassWhiz.WG("LW_2001", "dtPrevOverpaymentAmountKb"));
-            mTBEstimatedOverpayment.Text = AE.N(this.mClassWhiz.WG("LW_2006", "dtNetOverpaymentKb"));
+            mTBData_2006.Text = AE.N(this.mClassWhiz.GetValue("LW_2006", "dtLiabilityKb"));
+            mTBData_2010.Text = AE.N(this.mClassWhiz.GetValue("LW_2001", "dtPrevOverpaymentAmountKb"));
+            mTBEstimatedOverpayment.Text = AE.N(this.mClassWhiz.GetValue("LW_2006", "dtNetOverpaymentKb"));
 
-            mTBData_2012.Text = AE.N(this.mClassWhiz.WG("LW_2006", "dtApplyToTaxKb"));
-            mTBData_2007.Text = AE.N(this.mClassWhiz.WG("LW_2006", "dtApplyToInterestKb"));
+            mTBData_2012.Text = AE.N(this.mClassWhiz.GetValue("LW_2006", "dtApplyToTaxKb"));
+            mTBData_2007.Text = AE.N(this.mClassWhiz.GetValue("LW_2006", "dtApplyToInterestKb"));
 
-            mTBData_2011.Text = AE.N(this.mClassWhiz.WG("LW_2006", "dtCarryoverKb"));
-            mTBTotalEstimatedPayment.Text = AE.N(this.mClassWhiz.WG("LW_2006", "dtCarryoverInterestKb"));
-            mTBData_2017.Text = AE.N(this.mClassWhiz.WG("LW_2006", "txtOverpaymentCarryoverYearKb"));
+            mTBData_2011.Text = AE.N(this.mClassWhiz.GetValue("LW_2006", "dtCarryoverKb"));
+            mTBTotalEstimatedPayment.Text = AE.N(this.mClassWhiz.GetValue("LW_2006", "dtCarryoverInterestKb"));
+            mTBData_2017.Text = AE.N(this.mClassWhiz.GetValue("LW_2006", "txtOverpaymentCarryoverYearKb"));
 
             // Runs after every box is loaded so the result sees all stored values. Its finally
             // also clears mInternalMode.
@@ -977,7 +978,7 @@ namespace A
         {
             double total = 0;
 
-            System.Data.DataTable dt = this.mClassWhiz.SX("qualif");
+            System.Data.DataTable dt = this.mClassWhiz["qualif"];
             if (dt == null)
             {
                 return (0);
@@ -1243,7 +1244,7 @@ namespace A
         private void LocalizeForm()
         {
             // Transmitter mode keeps the designer texts and the constructor's replacements.
-            if (XHX.DH == OFX.Transmitter)
+            if (TaxApplication.taxFormLanguage == TaxFormLanguage.FRENCH)
                 return;
 
             this.label4.Text = IT.D(467958);

@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.Drawing;
+using ZenleRex.TaxEngine;
 
 namespace A {
 public class KG : Form {
@@ -17,7 +18,7 @@ public class KG : Form {
     	// The year is fixed and is inserted between the prefix and suffix text of each label.
     	var year = Convert.ToString(2020);
         // This branch returns early, so the window title keeps its designer text "Info".
-        if (XHX.DH == OFX.MN) {
+        if (TaxApplication.taxFormLanguage == TaxFormLanguage.ENGLISH) {
             label1.Text = IT.D(40248) + year + IT.D(40257);
             label2.Text = IT.D(40609) + year + IT.D(40632);
             groupBox1.Text = IT.D(40687) + year + IT.D(40716);

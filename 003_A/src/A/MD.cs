@@ -98,10 +98,10 @@ namespace A
         {
             // Captured once so that the worker and progress handlers use the language in effect at
             // start.
-            bool isEnglish = XHX.DH == OFX.English;
+            bool isEnglish = TaxApplication.taxFormLanguage == TaxFormLanguage.ENGLISH;
             if (D)
             {
-                if (XHX.DH == OFX.English)
+                if (TaxApplication.taxFormLanguage == TaxFormLanguage.ENGLISH)
                 {
                     MessageBox.Show(this, IT.D(204455), IT.D(188713), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     return;
@@ -109,7 +109,7 @@ namespace A
                 MessageBox.Show(this, IT.D(205215), IT.D(189856), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
-            if (XHX.TH())
+            if (TaxApplication.TH())
             {
                 WD.VJ(this);
                 return;
@@ -211,7 +211,7 @@ namespace A
         private void HelpLinkLabel_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             string helpFile = ApplicationStorage.InstallDir;
-            if (XHX.DH == OFX.English)
+            if (TaxApplication.taxFormLanguage == TaxFormLanguage.ENGLISH)
             {
                 helpFile += IT.D(73242);
             }
@@ -227,7 +227,7 @@ namespace A
 
         private void MoreInfoLinkLabel_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            if (XHX.DH == OFX.French)
+            if (TaxApplication.taxFormLanguage == TaxFormLanguage.FRENCH)
             {
                 Help.ShowHelp(this, IT.D(206016));
                 return;
@@ -288,7 +288,7 @@ namespace A
 
         private void ShowYearStatusMessage(QY status, string year)
         {
-            bool isEnglish = XHX.DH == OFX.English;
+            bool isEnglish = TaxApplication.taxFormLanguage == TaxFormLanguage.ENGLISH;
             // This is the default text for statuses other than QY.Q and QY.D. Every variant is a
             // format string that receives the year.
             string message = isEnglish ? IT.D(206498) : IT.D(206565);
@@ -315,27 +315,27 @@ namespace A
         private void ApplyButton_Click(object sender, EventArgs e)
         {
             List<int> appliedIndices = new List<int>();
-            OHX taxReturn = XHX.BV;
+            TaxEngineManager taxReturn = TaxApplication.CurrentEngineManager;
             string selectedYear = this.yearComboBox.SelectedItem.ToString();
-            // When FQ is set and the selected year is not this return's year, the other return VQ
+            // When the returns are linked and the selected year is not this return's, the spouse's return
             // is used if its year matches. Otherwise nothing happens and no message is shown.
-            if (taxReturn.FQ && !Convert.ToString(taxReturn.MH).Equals(selectedYear))
+            if (taxReturn.IsLinkedReturns && !Convert.ToString(taxReturn.SIN).Equals(selectedYear))
             {
-                if (!Convert.ToString(taxReturn.VQ.MH).Equals(selectedYear))
+                if (!Convert.ToString(taxReturn.SpouseEngineMgr.SIN).Equals(selectedYear))
                 {
                     return;
                 }
-                taxReturn = taxReturn.VQ;
+                taxReturn = taxReturn.SpouseEngineMgr;
             }
 
-            bool isEnglish = XHX.DH == OFX.English;
+            bool isEnglish = TaxApplication.taxFormLanguage == TaxFormLanguage.ENGLISH;
             if (this.suggestionsListBox.CheckedIndices.Count == 0)
             {
                 MessageBox.Show(isEnglish ? IT.D(207162) : IT.D(207004));
                 return;
             }
 
-            bool hasExtraSteps = taxReturn.YQ.Equals(IT.D(2520));
+            bool hasExtraSteps = taxReturn.ProductType.Equals(IT.D(2520));
             string extraNote = "";
             if (hasExtraSteps)
             {
@@ -359,9 +359,9 @@ namespace A
 
             try
             {
-                // WX(true) is always paired with AX() in the finally block, so the LX calls run
+                // SuspendProcessing is always paired with ResumeProcessing in the finally block, so the RefreshTable calls run
                 // even when applying throws.
-                taxReturn.WX(true);
+                taxReturn.SuspendProcessing();
                 foreach (int index in this.suggestionsListBox.CheckedIndices)
                 {
                     OU suggestion = this.suggestions[index];
@@ -445,8 +445,8 @@ namespace A
             }
             finally
             {
-                taxReturn.AX();
-                taxReturn.LX(needsRecalculation ? IT.D(93431) : IT.D(11020));
+                taxReturn.ResumeProcessing();
+                taxReturn.RefreshTable(needsRecalculation ? IT.D(93431) : IT.D(11020));
                 // Runs over every item still checked, which includes items declined in the dialog
                 // and the kinds skipped above. Items refused by R were unchecked, so they are left
                 // out.
@@ -457,49 +457,49 @@ namespace A
                         case ZU.V:
                             if (hasExtraSteps)
                             {
-                                taxReturn.LX(IT.D(13523));
+                                taxReturn.RefreshTable(IT.D(13523));
                             }
                             break;
                         case ZU.D:
                             if (hasExtraSteps)
                             {
-                                taxReturn.LX(IT.D(106259));
+                                taxReturn.RefreshTable(IT.D(106259));
                             }
                             break;
                         case ZU.E:
-                            taxReturn.LX(IT.D(106367));
+                            taxReturn.RefreshTable(IT.D(106367));
                             break;
                         case ZU.Q:
-                            taxReturn.LX(IT.D(13541));
+                            taxReturn.RefreshTable(IT.D(13541));
                             break;
                         case ZU.S:
                             if (hasExtraSteps)
                             {
-                                taxReturn.LX(IT.D(106350));
+                                taxReturn.RefreshTable(IT.D(106350));
                             }
                             break;
                         case ZU.B:
                             if (hasExtraSteps)
                             {
-                                taxReturn.LX(IT.D(106293));
+                                taxReturn.RefreshTable(IT.D(106293));
                             }
                             break;
                         case ZU.N:
                             if (hasExtraSteps)
                             {
-                                taxReturn.LX(IT.D(106274));
+                                taxReturn.RefreshTable(IT.D(106274));
                             }
                             break;
                         case ZU.U:
                             if (hasExtraSteps)
                             {
-                                taxReturn.LX(IT.D(93415));
+                                taxReturn.RefreshTable(IT.D(93415));
                             }
                             break;
                         case ZU.C:
                             if (hasExtraSteps)
                             {
-                                taxReturn.LX(IT.D(106229));
+                                taxReturn.RefreshTable(IT.D(106229));
                             }
                             break;
                     }
@@ -577,7 +577,7 @@ namespace A
         /// </summary>
         private void MD_Load(object sender, EventArgs e)
         {
-            if (XHX.DH == OFX.English)
+            if (TaxApplication.taxFormLanguage == TaxFormLanguage.ENGLISH)
             {
                 return;
             }
@@ -615,11 +615,11 @@ namespace A
 
         private void ValidateCheckedSuggestions(object sender, EventArgs e)
         {
-            bool isEnglish = XHX.DH == OFX.English;
+            bool isEnglish = TaxApplication.taxFormLanguage == TaxFormLanguage.ENGLISH;
             string messages = "";
-            // Checks against XHX.BV directly, without the switch to VQ that ApplyButton_Click
+            // Checks against the current return directly, without the switch to the spouse that ApplyButton_Click
             // makes.
-            UU applier = new UU(XHX.BV);
+            UU applier = new UU(TaxApplication.CurrentEngineManager);
             try
             {
                 foreach (int index in this.suggestionsListBox.CheckedIndices)

@@ -7,6 +7,7 @@ namespace A
     using System.Drawing;
     using System.Threading;
     using System.Windows.Forms;
+    using ZenleRex.TaxEngine;
 
     /// <summary>
     /// Payment dialog that shows two amounts, offers help links, and starts an online purchase.
@@ -50,31 +51,31 @@ namespace A
 
         private void firstHelpLink_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            Help.ShowHelp(this, XHX.DH == OFX.V ? IT.D(0x5702) : IT.D(0x5755));
+            Help.ShowHelp(this, TaxApplication.taxFormLanguage == TaxFormLanguage.ENGLISH ? IT.D(0x5702) : IT.D(0x5755));
         }
 
         private void secondHelpLink_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            Help.ShowHelp(this, XHX.DH == OFX.V ? IT.D(0x57AC) : IT.D(0x5809));
+            Help.ShowHelp(this, TaxApplication.taxFormLanguage == TaxFormLanguage.ENGLISH ? IT.D(0x57AC) : IT.D(0x5809));
         }
 
         private void onlineHelpLink_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            Help.ShowHelp(this, XHX.DH == OFX.V ? IT.D(0x5876) : IT.D(0x58CB));
+            Help.ShowHelp(this, TaxApplication.taxFormLanguage == TaxFormLanguage.ENGLISH ? IT.D(0x5876) : IT.D(0x58CB));
         }
 
         private static bool IsPrimaryLanguage
         {
             get
             {
-                return XHX.DH == OFX.V;
+                return TaxApplication.taxFormLanguage == TaxFormLanguage.ENGLISH;
             }
         }
 
         private void NG_Load(object sender, EventArgs e)
         {
             this.buttonBar.T = true;
-            if (XHX.DH == OFX.V)
+            if (TaxApplication.taxFormLanguage == TaxFormLanguage.ENGLISH)
             {
                 // The amounts enter the format swapped: secondAmount is {0} and firstAmount is
                 // {1}.

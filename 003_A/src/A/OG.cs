@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using System.Drawing;
 using System.IO;
+using ZenleRex.TaxEngine;
 
 namespace A {
 public class OG : Form {
@@ -27,7 +28,7 @@ public class OG : Form {
         if (!U(parent)) return false;
 
         // Read once before the run, so every message picks the same variant.
-        bool min = (XHX.DH == OFX.MN);
+        bool min = (TaxApplication.taxFormLanguage == TaxFormLanguage.ENGLISH);
         var bw = new BackgroundWorker();
         var progressDialog = new FY();
         // Cancelling sets W to the same marker text that the completion handler and the final
@@ -48,7 +49,7 @@ public class OG : Form {
             progressDialog.A = min ? IT.D(595169) : IT.D(595005);
         };
         bw.DoWork += delegate(object sender, DoWorkEventArgs e) {
-            BU.XV(bw, XHX.BV.MH);
+            BU.XV(bw, TaxApplication.CurrentEngineManager.SIN);
         };
         bw.ProgressChanged += delegate(object sender, ProgressChangedEventArgs e) {
             progressDialog.A = e.UserState.ToString();

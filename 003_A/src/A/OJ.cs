@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
-using ZenleRex.Controls;
 using ZenleRex.TaxEngine;
 using Crownwood.Magic.Controls;
 
@@ -13,7 +12,7 @@ namespace A
 	/// </summary>
 	public class OJ : System.Windows.Forms.UserControl
 	{
-		private OHX settings;
+		private TaxEngineManager settings;
 		private System.Windows.Forms.GroupBox mainGroupBox;
 		private System.Windows.Forms.CheckBox generalCheckBox;
 		private System.Windows.Forms.GroupBox modeGroupBox;
@@ -45,7 +44,7 @@ namespace A
 		/// </summary>
 		public delegate void ZJ(OJ sender);
 		private ZJ changed = null;
-        public OJ(OHX settings)
+        public OJ(TaxEngineManager settings)
 		{
 			// This call is required by the Windows.Forms Designer.
 			this.InitializeComponent();
@@ -466,7 +465,7 @@ namespace A
         }
         private void ConfirmCheckBox_CheckedChanged(object sender, System.EventArgs e)
         {
-            this.settings.VG(IT.D(13695), IT.D(345828), (object)(this.confirmCheckBox.Checked ? IT.D(16468) : ""));
+            this.settings.SetData(IT.D(13695), IT.D(345828), (object)(this.confirmCheckBox.Checked ? IT.D(16468) : ""));
             if (this.changed != null)
                 this.changed(this);
         }
@@ -474,23 +473,23 @@ namespace A
 		{
 			// An empty box is stored as 0.0 instead of being passed to AE.C.
 			if (this.amountTextBox.Text.Length != 0)
-				this.settings.VG(IT.D(13695), IT.D(345837), (object)AE.C(this.amountTextBox.Text));
+				this.settings.SetData(IT.D(13695), IT.D(345837), (object)AE.C(this.amountTextBox.Text));
 			else
-				this.settings.VG(IT.D(13695), IT.D(345837), (object)0.0);
+				this.settings.SetData(IT.D(13695), IT.D(345837), (object)0.0);
             if (this.changed != null)
                 this.changed(this);
 		}
 		private void SecondaryCheckBox_CheckedChanged(object sender, System.EventArgs e)
 		{
-			this.settings.VG(IT.D(345850), IT.D(13630), (object)(this.secondaryCheckBox.Checked ? IT.D(16468) : ""));
+			this.settings.SetData(IT.D(345850), IT.D(13630), (object)(this.secondaryCheckBox.Checked ? IT.D(16468) : ""));
 		}
 		private void ChildOptionCheckBox_CheckedChanged(object sender, System.EventArgs e)
 		{
-			this.settings.VG(IT.D(345861), IT.D(345870), (object)(this.childOptionCheckBox.Checked ? IT.D(16468) : ""));
+			this.settings.SetData(IT.D(345861), IT.D(345870), (object)(this.childOptionCheckBox.Checked ? IT.D(16468) : ""));
 		}
 		private void ParentOptionCheckBox_CheckedChanged(object sender, System.EventArgs e)
 		{
-			this.settings.VG(IT.D(345861), IT.D(345881), (object)(this.parentOptionCheckBox.Checked ? IT.D(16468) : ""));
+			this.settings.SetData(IT.D(345861), IT.D(345881), (object)(this.parentOptionCheckBox.Checked ? IT.D(16468) : ""));
 			// The child option is usable only while the parent is checked. Unchecking the parent
 			// clears the child, whose own handler then stores it as empty.
 			this.childOptionCheckBox.Enabled = this.parentOptionCheckBox.Checked;
@@ -502,20 +501,20 @@ namespace A
 			// Switching modes fires both handlers. Only the button becoming checked writes the
 			// mode, but both notify subscribers.
 			if (this.secondModeRadioButton.Checked)
-				this.settings.VG(IT.D(13695), IT.D(345892), (object)IT.D(17887));
+				this.settings.SetData(IT.D(13695), IT.D(345892), (object)IT.D(17887));
             if (this.changed != null)
                 this.changed(this);
 		}
 		private void FirstModeRadioButton_CheckedChanged(object sender, System.EventArgs e)
 		{
 			if (this.firstModeRadioButton.Checked)
-				this.settings.VG(IT.D(13695), IT.D(345892), (object)IT.D(17884));
+				this.settings.SetData(IT.D(13695), IT.D(345892), (object)IT.D(17884));
             if (this.changed != null)
                 this.changed(this);
         }
 		private void GeneralCheckBox_CheckedChanged(object sender, System.EventArgs e)
 		{
-			this.settings.VG(IT.D(13695), IT.D(309343), (object)(this.generalCheckBox.Checked ? IT.D(17884) : ""));
+			this.settings.SetData(IT.D(13695), IT.D(309343), (object)(this.generalCheckBox.Checked ? IT.D(17884) : ""));
 		}
 		/// <summary>
 		/// Values strictly between -0.000001 and 0.000001 count as zero. For example, 0.0000005
@@ -535,7 +534,7 @@ namespace A
 				{
 					// A near-zero amount needs the confirmation box only when UV is set and FQ is
 					// not, the same case in which WH shows the amount group.
-					if (this.settings.UV && !this.settings.FQ && !this.IsNonZero(AE.C(this.amountTextBox.Text)))
+					if (this.settings.UV && !this.settings.IsLinkedReturns && !this.IsNonZero(AE.C(this.amountTextBox.Text)))
 						return this.confirmCheckBox.Checked;
 					return true;
 				}
@@ -548,20 +547,20 @@ namespace A
             this.confirmCheckBox.Text         = this.confirmCheckBox.Text.Replace(IT.D(111145), IT.D(23087));
             this.amountLabel.Text = this.amountLabel.Text.Replace(IT.D(111145), IT.D(23087));
             // Hiding the group matches TH, which asks for no confirmation in this case.
-            if (!this.settings.UV || this.settings.FQ)
+            if (!this.settings.UV || this.settings.IsLinkedReturns)
             {
                 this.amountGroupBox.Visible = false;
             }
-			this.generalCheckBox.Checked = this.settings.HD(IT.D(13695), IT.D(309343)).ToString().Equals(IT.D(17884));
-			this.firstModeRadioButton.Checked = this.settings.HD(IT.D(13695), IT.D(345892)).ToString().Equals(IT.D(17884));
-			this.secondModeRadioButton.Checked = this.settings.HD(IT.D(13695), IT.D(345892)).ToString().Equals(IT.D(17887));
-			this.parentOptionCheckBox.Checked = this.settings.HD(IT.D(345861), IT.D(345881)).ToString().Equals(IT.D(16468));
-			this.childOptionCheckBox.Checked = this.settings.HD(IT.D(345861), IT.D(345870)).ToString().Equals(IT.D(16468));
-			this.secondaryCheckBox.Checked = this.settings.HD(IT.D(345850), IT.D(13630)).ToString().StartsWith(IT.D(16468));
-			this.amountTextBox.Text = AE.N(this.settings.WG(IT.D(13695), IT.D(345837)));
-			this.confirmCheckBox.Checked = this.settings.HD(IT.D(13695), IT.D(345828)).ToString().Equals(IT.D(16468));
-			this.pathTextBox.Text = this.settings.IG(IT.D(13695), IT.D(190799));
-            if (XHX.DH == OFX.French)
+			this.generalCheckBox.Checked = this.settings.GetData(IT.D(13695), IT.D(309343)).ToString().Equals(IT.D(17884));
+			this.firstModeRadioButton.Checked = this.settings.GetData(IT.D(13695), IT.D(345892)).ToString().Equals(IT.D(17884));
+			this.secondModeRadioButton.Checked = this.settings.GetData(IT.D(13695), IT.D(345892)).ToString().Equals(IT.D(17887));
+			this.parentOptionCheckBox.Checked = this.settings.GetData(IT.D(345861), IT.D(345881)).ToString().Equals(IT.D(16468));
+			this.childOptionCheckBox.Checked = this.settings.GetData(IT.D(345861), IT.D(345870)).ToString().Equals(IT.D(16468));
+			this.secondaryCheckBox.Checked = this.settings.GetData(IT.D(345850), IT.D(13630)).ToString().StartsWith(IT.D(16468));
+			this.amountTextBox.Text = AE.N(this.settings.GetValue(IT.D(13695), IT.D(345837)));
+			this.confirmCheckBox.Checked = this.settings.GetData(IT.D(13695), IT.D(345828)).ToString().Equals(IT.D(16468));
+			this.pathTextBox.Text = this.settings.GetString(IT.D(13695), IT.D(190799));
+            if (TaxApplication.taxFormLanguage == TaxFormLanguage.FRENCH)
             {
                 this.ApplyLocalizedTexts();
             }
@@ -569,7 +568,7 @@ namespace A
             // leaves both modes unchecked, so TH stays false.
             if(!this.firstModeRadioButton.Checked && !this.secondModeRadioButton.Checked)
             {
-                string printer = this.settings.IG(IT.D(72), IT.D(105067));
+                string printer = this.settings.GetString(IT.D(72), IT.D(105067));
                 if (printer.Length > 0)
                 {
                     // Either of two printer names selects the first mode. Any other non-empty name
@@ -583,16 +582,16 @@ namespace A
         {
             WR dialog = new WR();
             dialog.K = this.pathTextBox.Text;
-            dialog.T = this.settings.IG(IT.D(13695), IT.D(345899)).Equals(IT.D(28368));
-            dialog.W = this.settings.IG(IT.D(13695), IT.D(345908)).Equals(IT.D(28368));
+            dialog.T = this.settings.GetString(IT.D(13695), IT.D(345899)).Equals(IT.D(28368));
+            dialog.W = this.settings.GetString(IT.D(13695), IT.D(345908)).Equals(IT.D(28368));
             // Settings are written only on OK; cancelling leaves the path and both flags
             // unchanged.
             if (dialog.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)
             {
                 this.pathTextBox.Text = dialog.K;
-                this.settings.VG(IT.D(13695), IT.D(190799), (object)this.pathTextBox.Text);
-                this.settings.VG(IT.D(13695), IT.D(345899), (object)(dialog.T ? IT.D(28368) : IT.D(77525)));
-                this.settings.VG(IT.D(13695), IT.D(345908), (object)(dialog.W ? IT.D(28368) : IT.D(77525)));
+                this.settings.SetData(IT.D(13695), IT.D(190799), (object)this.pathTextBox.Text);
+                this.settings.SetData(IT.D(13695), IT.D(345899), (object)(dialog.T ? IT.D(28368) : IT.D(77525)));
+                this.settings.SetData(IT.D(13695), IT.D(345908), (object)(dialog.W ? IT.D(28368) : IT.D(77525)));
             }
             dialog.Dispose();
         }

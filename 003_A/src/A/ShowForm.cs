@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
+using ZenleRex.TaxEngine;
 
 namespace A
 {
@@ -93,9 +94,9 @@ namespace A
         }
 		private void ShowForm_Load(object sender, System.EventArgs e)
         {
-            // The title is replaced only when XHX.DH differs from OFX.DH; otherwise the designer's
+            // The title is replaced only when the language is not English; otherwise the designer's
             // Text stays.
-            if (XHX.DH == OFX.DH)
+            if (TaxApplication.taxFormLanguage == TaxFormLanguage.ENGLISH)
                 return;
             
             Text = IT.D(69094);

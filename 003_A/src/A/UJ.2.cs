@@ -8,26 +8,25 @@ namespace A {
     using System.IO;
     using System.Net;
     using Crownwood.Magic.Controls;
-    using AppUICtrl;    
     using System.Xml;    
     using System.Drawing.Printing;
     using System.Collections.Specialized;
     using System.Xml.Serialization;
     using ZenleRex.TaxEngine;
-    public partial class UJ : Form, THX {
+    public partial class UJ : Form, NetfileProgress {
     	void GJ(object sender, EventArgs e) {
             if(TD.Checked) {
-                DialogResult answer = MessageBox.Show(this, XHX.DH == OFX.AF ? IT.D(325909) + 2022.ToString() + IT.D(326145) : IT.D(325513) + 2022.ToString() + IT.D(325669), IT.D(19007), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                DialogResult answer = MessageBox.Show(this, TaxApplication.taxFormLanguage == TaxFormLanguage.FRENCH ? IT.D(325909) + 2022.ToString() + IT.D(326145) : IT.D(325513) + 2022.ToString() + IT.D(325669), IT.D(19007), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
             T.EnableNextButton = WizardControl.Status.Yes;
-    	    Q.VG(IT.D(116), IT.D(326397), TD.Checked ? (Object)(IT.D(28368)) : (Object)(IT.D(122529)));
+    	    Q.SetData(IT.D(116), IT.D(326397), TD.Checked ? (Object)(IT.D(28368)) : (Object)(IT.D(122529)));
         }
         private void DJ(object sender, EventArgs e) {
             OS(null, null);
             XB(null, null);
         }
         private void YJ(object sender, LinkLabelLinkClickedEventArgs e) {
-            if (XHX.DH == OFX.AF) {
+            if (TaxApplication.taxFormLanguage == TaxFormLanguage.FRENCH) {
                 Help.ShowHelp(this, IT.D(206016));
                 return;
             }
@@ -36,15 +35,15 @@ namespace A {
     	private void JJ(object sender, EventArgs e) {
             if(this.V) {
                 ZQ.Enabled = false;
-                if(XHX.DH == OFX.DF) {
+                if(TaxApplication.taxFormLanguage == TaxFormLanguage.FRENCH) {
                     ZQ.Text = IT.D(326406);
                 }else {
                     ZQ.Text = IT.D(326716);
                 }
-            }else if (XHX.DH == OFX.AF) {
+            }else if (TaxApplication.taxFormLanguage == TaxFormLanguage.FRENCH) {
                 ZQ.Text = IT.D(327072);
             }
-            if(XHX.DH == OFX.AF) {
+            if(TaxApplication.taxFormLanguage == TaxFormLanguage.FRENCH) {
                 this.MH.Text = IT.D(327151);
                 HJ();
             }else {
@@ -52,13 +51,13 @@ namespace A {
             }
             OD.Text = OD.Text.Replace(IT.D(23087),Convert.ToString((2022)));
             if(this.IY) {
-                T.Title = this.Text = XHX.DH == OFX.AF ? IT.D(327509) : IT.D(327482);
+                T.Title = this.Text = TaxApplication.taxFormLanguage == TaxFormLanguage.FRENCH ? IT.D(327509) : IT.D(327482);
                 EX.Visible = false;
             }
             T.ShowFinishButton = WizardControl.Status.No;
         }
         private void RJ(object sender, LinkLabelLinkClickedEventArgs e) {
-            if (XHX.DH == OFX.AF) {
+            if (TaxApplication.taxFormLanguage == TaxFormLanguage.FRENCH) {
                 Help.ShowHelp(this, IT.D(327556));
                 return;
             }
@@ -78,21 +77,21 @@ namespace A {
     		panel.Controls.Add(list);
     	}
     	/// <summary>
-    	/// Picks the page after the check step, in a fixed order: PL results go to W, XL results to
+    	/// Picks the page after the check step, in a fixed order: NetfileBlockingErrors results go to W, NetfileErrors results to
     	/// A, N to RV, S to M, and anything else to GV. U holds the target and C asks XR to jump
     	/// there.
     	/// </summary>
     	private void CJ(object sender, EventArgs e){
     	    if(XH.Checked) {
-    	        Q.VG(IT.D(72), IT.D(327656), IT.D(28368));
+    	        Q.SetData(IT.D(72), IT.D(327656), IT.D(28368));
     	    }else {
-    	        Q.VG(IT.D(72), IT.D(327656), IT.D(77525));
+    	        Q.SetData(IT.D(72), IT.D(327656), IT.D(77525));
     	    }
     	    if(XH.Checked) {
-    	        int index = D.Add(OKQ.C((UKQ)496));
+    	        int index = D.Add(TaxEngineNLS.ErrorMessage((MSGID)496));
     	        return;
     	    }
-    	    D = QX.PL(MD, false);
+    	    D = QX.NetfileBlockingErrors(MD, false);
             if(D.Count != 0) {
                 U = T.WizardPages.IndexOf(W);
                 C = true;
@@ -101,18 +100,18 @@ namespace A {
     	    if(!WY) {
     	        HW.ZV = true;
     	    }
-            // While WY is false, HW.ZV is raised only for the SL call and is lowered right after
+            // While WY is false, HW.ZV is raised only for the NetfileWarnings call and is lowered right after
             // it.
-            S = QX.SL();
+            S = QX.NetfileWarnings();
     	    HW.ZV = false;
-    		// Q.TX is true only around engine calls. B records that ZL has run, so that HFH undoes
+    		// Q.Loading is true only around engine calls. B records that BeginNetfile has run, so that EndNetfile undoes
     		// it once later in PJ, QR, UR, OR or below.
-    		Q.TX = true;
-    		QX.ZL();
-            N = QX.YL();
+    		Q.Loading = true;
+    		QX.BeginNetfile();
+            N = QX.NetfileMissingEntries();
             B = true;
-            Q.TX = false;
-            R = QX.XL(MD);
+            Q.Loading = false;
+            R = QX.NetfileErrors(MD);
             if(R.Count != 0) {
                 U = T.WizardPages.IndexOf(this.A);
                 C = true;
@@ -121,11 +120,11 @@ namespace A {
             if(N.Count != 0) {
             	U = T.WizardPages.IndexOf(RV);
             	C = true;
-                // On the RV route HFH undoes ZL at once and B is cleared, so PJ runs ZL again when
+                // On the RV route EndNetfile undoes BeginNetfile at once and B is cleared, so PJ runs BeginNetfile again when
                 // it builds.
-                Q.TX = true;
-                QX.HFH();
-                Q.TX = false;
+                Q.Loading = true;
+                QX.EndNetfile();
+                Q.Loading = false;
                 B = false;
                 return;
             }
@@ -140,12 +139,12 @@ namespace A {
     	private void EJ() {
     		try {
                 string resourceName = IT.D(327675);
-                if(XHX.DH == OFX.AF) {
+                if(TaxApplication.taxFormLanguage == TaxFormLanguage.FRENCH) {
                     resourceName = IT.D(327706);
                 }
                 if(MD) {
                     resourceName = IT.D(327737);
-                    if(XHX.DH == OFX.AF) {
+                    if(TaxApplication.taxFormLanguage == TaxFormLanguage.FRENCH) {
                         resourceName = IT.D(327774);
                     }
                 }
@@ -161,7 +160,7 @@ namespace A {
     	private void x(object sender, EventArgs e){
     		EJ();
     		// XH and QH are always set opposite each other from the stored value.
-    		if(Q.HD(IT.D(72), IT.D(327656)).Equals(IT.D(28368))) {
+    		if(Q.GetData(IT.D(72), IT.D(327656)).Equals(IT.D(28368))) {
     			XH.Checked = true;
     			QH.Checked = false;
     		} else {
@@ -193,7 +192,7 @@ namespace A {
     	void AJ(object sender, EventArgs e) {
     		Z = T.WizardPages.IndexOf(M);
     	}
-    	public void FJ () {
+    	public void NewStep () {
     		// Wraps the bar: at Maximum it restarts from Minimum. With Step 10 and a range of 0 to
     		// 100, a call at 100 shows 10.
     		if(QV.Value == QV.Maximum) {
@@ -212,7 +211,7 @@ namespace A {
     			return;
     		}
 
-            KY = XHX.DH == OFX.AF ? IT.D(327892) : IT.D(327811);
+            KY = TaxApplication.taxFormLanguage == TaxFormLanguage.FRENCH ? IT.D(327892) : IT.D(327811);
     		UX.Visible = ! ZQ.Checked;
 
             T.ShowBackButton = WizardControl.Status.No;
@@ -227,16 +226,16 @@ namespace A {
             QV.Minimum = 0;
             QV.PerformStep();
             try {
-                // ZL runs only if CJ has not already run it and left B set.
+                // BeginNetfile runs only if CJ has not already run it and left B set.
                 if(!B) {
-                    Q.TX = true;
-                    QX.ZL();
+                    Q.Loading = true;
+                    QX.BeginNetfile();
                     B = true;
-                    Q.TX = false;
+                    Q.Loading = false;
                 }
 
                 if(MD) {
-                    XmlDocument document = QX.UL(this, false, IY);
+                    XmlDocument document = QX.NetfileXml(this, false, IY);
                     using(StringWriter stringWriter = new StringWriter()) {
                         using(XmlWriter writer = XmlWriter.Create(stringWriter)) {
                             document.WriteTo(writer);
@@ -258,9 +257,9 @@ namespace A {
                     }
                 }else {
                     if(IY) {
-                        K = QX.SFH(this);
+                        K = QX.NetfileAmendedText(this);
                     }else {
-                        K = QX.RFH(this);
+                        K = QX.NetfileText(this);
                     }
 
 
@@ -275,15 +274,15 @@ namespace A {
                     }              
                 }
 
-                Q.VG(IT.D(116), IT.D(105104), NY.Text.Replace(IT.D(16233), ""));
-                Q.TX = true;
-                QX.HFH();
+                Q.SetData(IT.D(116), IT.D(105104), NY.Text.Replace(IT.D(16233), ""));
+                Q.Loading = true;
+                QX.EndNetfile();
                 B = false;
-                Q.TX = false;
+                Q.Loading = false;
             }catch(Exception error) {
-                // Cleared first so a failure inside ZL or HFH does not leave the flag set. After a
+                // Cleared first so a failure inside BeginNetfile or EndNetfile does not leave the flag set. After a
                 // failure only Finish stays available, and the user is routed to IH.
-                Q.TX = false;
+                Q.Loading = false;
                 T.ShowFinishButton = WizardControl.Status.Yes;
                 T.ShowBackButton = WizardControl.Status.No;
                 T.ShowCancelButton = WizardControl.Status.No;
@@ -307,7 +306,7 @@ namespace A {
                         message += IT.D(30548);
                         message += error.Message;
                     }
-                    DialogResult answer = MessageBox.Show(this, OKQ.E((UKQ)54, message), IT.D(19007), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    DialogResult answer = MessageBox.Show(this, TaxEngineNLS.ErrorMessage1((MSGID)54, message), IT.D(19007), MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
 
                 U = T.WizardPages.IndexOf(IH);
@@ -317,7 +316,7 @@ namespace A {
             // Reached only on success. R and S are emptied, so the S check in ER no longer routes
             // to M.
             QV.Value = QV.Maximum;
-            VV.SubTitle = XHX.DH == OFX.AF ? IT.D(328100) : IT.D(328059);
+            VV.SubTitle = TaxApplication.taxFormLanguage == TaxFormLanguage.FRENCH ? IT.D(328100) : IT.D(328059);
             IJ();
             R.Clear();
             S.Clear();
@@ -337,7 +336,7 @@ namespace A {
                     KY = checker.FH;
     			}else {
     				BG.Enabled = false;
-    				if(XHX.DH == OFX.DF) {
+    				if(TaxApplication.taxFormLanguage == TaxFormLanguage.FRENCH) {
     					KX.Text = IT.D(328157);
     					UX.Text = IT.D(328507);
     					OX.Text = IT.D(328507);
@@ -357,7 +356,7 @@ namespace A {
                     // If the check fails, a notice is fetched from a web address, and a non-empty
                     // notice replaces the error box. Any failure of this fetch is ignored and the
                     // original error is shown.
-                    Stream responseStream = WebRequest.Create(XHX.DH == OFX.AF ? IT.D(330487) : IT.D(330402)).GetResponse().GetResponseStream();
+                    Stream responseStream = WebRequest.Create(TaxApplication.taxFormLanguage == TaxFormLanguage.FRENCH ? IT.D(330487) : IT.D(330402)).GetResponse().GetResponseStream();
                     String notice = string.Empty;
                     using(StreamReader reader = new StreamReader(responseStream)) {
                         notice = reader.ReadToEnd();
@@ -389,10 +388,10 @@ namespace A {
         }
     	void QR(object sender, EventArgs e) {
             if(B) {
-                Q.TX = true;
-                QX.HFH();
+                Q.Loading = true;
+                QX.EndNetfile();
                 B = false;
-                Q.TX = false;
+                Q.Loading = false;
     		}
             Hide();
     	}
@@ -434,15 +433,15 @@ namespace A {
             Boolean acceptedOk = JR();
             String message = "";
             if(!acceptedOk) {
-                message = XHX.DH == OFX.DF ? IT.D(330706) : IT.D(330617);
+                message = TaxApplication.taxFormLanguage == TaxFormLanguage.FRENCH ? IT.D(330706) : IT.D(330617);
             }
             if(!checkedOk) {
-                String extra = XHX.DH == OFX.DF ? IT.D(330943) : IT.D(330793);
+                String extra = TaxApplication.taxFormLanguage == TaxFormLanguage.FRENCH ? IT.D(330943) : IT.D(330793);
                 message += extra;
             }
             if (!string.IsNullOrEmpty(message))
             {
-                var answer = MessageBox.Show(this, message, XHX.DH == OFX.AF ? IT.D(331176) : IT.D(331111), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                var answer = MessageBox.Show(this, message, TaxApplication.taxFormLanguage == TaxFormLanguage.FRENCH ? IT.D(331176) : IT.D(331111), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
             // Uses a non-short-circuit & so that YR and JR both run and both error markers are set
             // or cleared on every pass.
@@ -478,10 +477,10 @@ namespace A {
                 UY.SetError(NY, "");
                 return(true);
             }
-            String message = XHX.DH == OFX.DF ? IT.D(331817)+Convert.ToString(2020)+IT.D(332063) : IT.D(331233)+Convert.ToString(2020)+IT.D(331563);
+            String message = TaxApplication.taxFormLanguage == TaxFormLanguage.FRENCH ? IT.D(331817)+Convert.ToString(2020)+IT.D(332063) : IT.D(331233)+Convert.ToString(2020)+IT.D(331563);
             UY.SetError(EY, IT.D(42577));
             UY.SetError(NY, IT.D(42577));
-            DialogResult answer = MessageBox.Show(this, message, XHX.DH == OFX.AF ? IT.D(332366) : IT.D(332325), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            DialogResult answer = MessageBox.Show(this, message, TaxApplication.taxFormLanguage == TaxFormLanguage.FRENCH ? IT.D(332366) : IT.D(332325), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             return (false);
         }
         private Boolean CR(){
@@ -533,10 +532,10 @@ namespace A {
         }
     	void UR(object sender, EventArgs e) {
             if(B) {
-                Q.TX = true;
-                QX.HFH();
+                Q.Loading = true;
+                QX.EndNetfile();
                 B = false;
-                Q.TX = false;
+                Q.Loading = false;
             }
             // TY takes WY here, so ZR reports it after the form is hidden.
             TY = WY;
@@ -547,23 +546,23 @@ namespace A {
         }
     	void OR(object sender, CancelEventArgs e) {
             if(B) {
-                Q.TX= true;
-                 QX.HFH();
+                Q.Loading= true;
+                 QX.EndNetfile();
                 B = false;
-                Q.TX = false;
+                Q.Loading = false;
     		}
     	}
     	void KR(object sender, EventArgs e) {
 
     	    try{
     	        // Lookup failures are ignored, and the button setup below always runs.
-    	        if(Q.FQ) {
-                    if(Q.IG(Q.HQ, IT.D(72), IT.D(33838)).Length == 0) {
+    	        if(Q.IsLinkedReturns) {
+                    if(Q.SpouseEngineMgr.GetString(IT.D(72), IT.D(33838)).Length == 0) {
                         QY.Visible = true;
                     }
                 }
-                if(Q.YQ.Equals(IT.D(2520))) {
-                    if(Q.IG(IT.D(33880), IT.D(184538)).Length == 0) {
+                if(Q.ProductType.Equals(IT.D(2520))) {
+                    if(Q.GetString(IT.D(33880), IT.D(184538)).Length == 0) {
                         VY.Visible = true;
                     }
 
@@ -596,7 +595,7 @@ namespace A {
             }else {
                 QQ.Filter = IT.D(332432);
             }
-            QQ.Title = OKQ.B((UKQ)498);
+            QQ.Title = TaxEngineNLS.ErrorMessage((MSGID)498);
             QQ.CheckPathExists = true;
             QQ.ValidateNames = true;
             DialogResult result;
@@ -617,7 +616,7 @@ namespace A {
                     String folder = path.Substring(0, path.LastIndexOf(System.IO.Path.DirectorySeparatorChar));
                     if (!System.IO.Directory.Exists(folder))
                     {
-                        Q.MD((EKQ)2, (UKQ)324, folder);
+                        Q.ReportError1((TaxEngineSeverity)2, (MSGID)324, folder);
                     }
                     else
                     {
@@ -650,14 +649,14 @@ namespace A {
         }
         private void HS(Object sender, String value) {
             Hide();
-            Q.OD(this, value);
+            TaxApplication.QV(this, value);
         }
     	private void VS(object sender, EventArgs e) {
             if(N == null) {
                 return;
             }
             // Rows stack from top 5, each placed below the previous one by its height, with 10
-            // pixels taken off the panel width. Items that are not PHX are skipped.
+            // pixels taken off the panel width. Items that are not NetfileMissingEntry are skipped.
             NV.Controls.Clear();
             T.EnableNextButton = WizardControl.Status.No;
             WHX changed = new WHX(FS);
@@ -665,11 +664,11 @@ namespace A {
             int top = 5;
             int left = 5;
             foreach(object item in N) {
-                PHX entry = item as PHX;
+                NetfileMissingEntry entry = item as NetfileMissingEntry;
                 if(entry != null) {
-                    // Entries whose C equals PHX.V get an AN row. The others get an MN line, built
+                    // Entries whose C equals NetfileMissingEntry.V get an AN row. The others get an MN line, built
                     // with the longer constructor only when N is set.
-                    if(entry.C == PHX.V) {
+                    if(entry.C == NetfileMissingEntry.V) {
                         AN row = new AN(Q);
                         row.Size = new System.Drawing.Size(NV.Size.Width-10, row.Height);
                         row.HH = entry.Q;
@@ -710,7 +709,7 @@ namespace A {
         	return;
         }
     	private void XS(object sender, LinkLabelLinkClickedEventArgs e) {
-            if(XHX.DH == OFX.AF) {
+            if(TaxApplication.taxFormLanguage == TaxFormLanguage.FRENCH) {
                 Help.ShowHelp(this, IT.D(332459));
                 return;
             }
@@ -747,7 +746,7 @@ namespace A {
             
         }
         private void ES(object sender, LinkLabelLinkClickedEventArgs e) {
-            if (XHX.DH == OFX.AF) {
+            if (TaxApplication.taxFormLanguage == TaxFormLanguage.FRENCH) {
                 Help.ShowHelp(this, IT.D(332601));
                 return;
             }
@@ -761,7 +760,7 @@ namespace A {
             OQ.Checked = !OY;
             ZQ.Checked = OY;
             if(IY) {
-                T.Title = XHX.DH == OFX.AF ? IT.D(327509) : IT.D(327482);
+                T.Title = TaxApplication.taxFormLanguage == TaxFormLanguage.FRENCH ? IT.D(327509) : IT.D(327482);
             }
         }
     	private void OS(object sender, EventArgs e) {
@@ -774,7 +773,7 @@ namespace A {
     			if(TQ.Checked) {
     				// With a WG value of 2 or less, the panel shrinks to 616x170, YX is hidden,
     				// and CX and BX are cleared, so TS does not write their settings.
-    				if(XHX.BV.WG(IT.D(13695), IT.D(133953)) <= 2) {
+    				if(TaxApplication.CurrentEngineManager.GetValue(IT.D(13695), IT.D(133953)) <= 2) {
     					KQ.Size = new System.Drawing.Size(616, 170);
                         YX.Visible = false;
                         CX.Checked = BX.Checked = false;
@@ -807,16 +806,16 @@ namespace A {
     		if(ZQ.Checked) {
     			KS(HQ);
     			KS(PX);
-                Q.VG(IT.D(28317), IT.D(105608), DD.Checked ? (Object)(IT.D(28368)) : (Object)(IT.D(77525)));
+                Q.SetData(IT.D(28317), IT.D(105608), DD.Checked ? (Object)(IT.D(28368)) : (Object)(IT.D(77525)));
                 // All three values are reset to 0 before the chosen ones are written, so earlier
                 // settings do not survive.
-                Q.VG(IT.D(13695), IT.D(273056), 0);
-                Q.VG(IT.D(13695), IT.D(273067), 0);
-                Q.VG(IT.D(13695), IT.D(273078), 0);
+                Q.SetData(IT.D(13695), IT.D(273056), 0);
+                Q.SetData(IT.D(13695), IT.D(273067), 0);
+                Q.SetData(IT.D(13695), IT.D(273078), 0);
                 // CX wins: when it is checked the method returns before BX is read. Mode is 1 for
                 // NX, 2 for SX and 3 otherwise.
                 if(CX.Checked) {
-                    Q.VG(IT.D(13695), IT.D(273056), 1);
+                    Q.SetData(IT.D(13695), IT.D(273056), 1);
                     int mode = 0;
                     if(NX.Checked) {
                         mode = 1;
@@ -825,11 +824,11 @@ namespace A {
                     }else {
                         mode = 3;
                     }
-                    Q.VG(IT.D(13695), IT.D(273078), mode);
+                    Q.SetData(IT.D(13695), IT.D(273078), mode);
                     return;
                 }
                 if (BX.Checked) {
-                    Q.VG(IT.D(13695), IT.D(273067), 1);
+                    Q.SetData(IT.D(13695), IT.D(273067), 1);
                 }
     		}else {
     			KS(WQ);

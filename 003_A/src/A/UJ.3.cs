@@ -21,7 +21,7 @@ using ZenleRex.TaxEngine;
 
 namespace A
 {
-	public partial class UJ : Form, THX
+	public partial class UJ : Form, NetfileProgress
 	{
 		private void MS()
 		{
@@ -31,9 +31,9 @@ namespace A
 				// below uses it.
 				ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
 				base.Cursor = Cursors.WaitCursor;
-				string value = Convert.ToString(Q.MH);
+				string value = Convert.ToString(Q.SIN);
 				string text = IT.D(332831);
-				// The service address depends on the prefix of Q.MH, which is the same value that
+				// The service address depends on the prefix of Q.SIN, which is the same value that
 				// is sent as the first argument.
 				if (value.StartsWith(IT.D(333059)))
 				{
@@ -43,13 +43,13 @@ namespace A
 				servicesContrib.C = text;
 				servicesContrib.RequestEncoding = Encoding.UTF8;
 				string eTFC = IT.D(133988);
-				if (XHX.DH == OFX.ETFC)
+				if (TaxApplication.taxFormLanguage == TaxFormLanguage.ENGLISH)
 				{
 					eTFC = IT.D(333314);
 				}
-				string s = Q.IG(IT.D(72), IT.D(16236));
-				string s2 = Q.IG(IT.D(72), IT.D(16214));
-				string s3 = Q.IG(IT.D(72), IT.D(105078));
+				string s = Q.GetString(IT.D(72), IT.D(16236));
+				string s2 = Q.GetString(IT.D(72), IT.D(16214));
+				string s3 = Q.GetString(IT.D(72), IT.D(105078));
 				// Inserting at index 6 before index 4 keeps both positions in the raw value's
 				// indexing. An 8-character "abcdefgh" becomes "abcdef-gh", then "abcd-ef-gh". A
 				// value shorter than 6 characters throws here and ends up in the outer catch.
@@ -60,20 +60,20 @@ namespace A
 				string result = "";
 				string rC = "";
 				string empty = string.Empty;
-				if (Q.IG(IT.D(28317), IT.D(105608)).StartsWith(IT.D(16468)) || Q.IV(IT.D(333326), IT.D(13630)))
+				if (Q.GetString(IT.D(28317), IT.D(105608)).StartsWith(IT.D(16468)) || Q.IsChecked(IT.D(333326), IT.D(13630)))
 				{
 					empty = O;
 				}
 				// The first-filing call is used only when the setting equals that value and IY is
 				// false. Otherwise the return is sent as a subsequent transmission, and only that
 				// call carries the optional value in empty.
-				if (!Q.IG(IT.D(13695), IT.D(309343)).Equals(IT.D(17884)) || IY)
+				if (!Q.GetString(IT.D(13695), IT.D(309343)).Equals(IT.D(17884)) || IY)
 				{
 					result = servicesContrib.TransmettreDeclarationCorrobGP(value, s3, eTFC, tDSEC, AS, 1, false, ref rAC, ref rC, empty);
 				}
 				else
 				{
-					string sWD = Q.IG(IT.D(72), IT.D(105493));
+					string sWD = Q.GetString(IT.D(72), IT.D(105493));
 					result = servicesContrib.TransmettrePremDeclarationCorrobGP(value, s, s2, s3, sWD, eTFC, tDSEC, AS, 1, false, ref rAC, ref rC);
 				}
 				// A confirmation is only taken as success when rAC is non-empty and not the
@@ -83,13 +83,13 @@ namespace A
 				{
 					PY = true;
 					IQ.Text = rAC;
-					XHX.BV.VG(IT.D(33880), IT.D(184538), rAC);
+					TaxApplication.CurrentEngineManager.SetData(IT.D(33880), IT.D(184538), rAC);
 					DateTime now = DateTime.Now;
 					string value2 = now.ToShortDateString() + IT.D(16233) + now.ToShortTimeString();
-					XHX.BV.VG(IT.D(33880), IT.D(192545), value2);
+					TaxApplication.CurrentEngineManager.SetData(IT.D(33880), IT.D(192545), value2);
 					global::A.WD.KD = true;
 				}
-				else if (XHX.DH == OFX.ETFC)
+				else if (TaxApplication.taxFormLanguage == TaxFormLanguage.ENGLISH)
 				{
 					IQ.Text = IT.D(155869);
 				}
@@ -101,7 +101,7 @@ namespace A
 				try
 				{
 					string t = (IY ? IT.D(333377) : IT.D(333354));
-					if (XHX.DH == OFX.ETFC)
+					if (TaxApplication.taxFormLanguage == TaxFormLanguage.ENGLISH)
 					{
 						t = (IY ? IT.D(333435) : IT.D(333412));
 					}
@@ -109,7 +109,7 @@ namespace A
 					// characters past the start of its last occurrence. Anything after is dropped.
 					// Without the marker, the whole response is saved. A failed save is swallowed
 					// so the on-screen result stays.
-					XHX.BV.FV.CFH(result.Contains(IT.D(333456)) ? result.Substring(0, result.LastIndexOf(IT.D(333456)) + 4) : result, t);
+					TaxApplication.CurrentEngineManager.Processor.StoreFiledReply(result.Contains(IT.D(333456)) ? result.Substring(0, result.LastIndexOf(IT.D(333456)) + 4) : result, t);
 					if (IY)
 					{
 						_ = new FJ(true).ShowDialog(this);
@@ -129,7 +129,7 @@ namespace A
 				// failed fetch is ignored and leaves the generic message.
 				try
 				{
-					Stream responseStream = WebRequest.Create((XHX.DH == OFX.DUON) ? IT.D(330487) : IT.D(330402)).GetResponse().GetResponseStream();
+					Stream responseStream = WebRequest.Create((TaxApplication.taxFormLanguage == TaxFormLanguage.FRENCH) ? IT.D(330487) : IT.D(330402)).GetResponse().GetResponseStream();
 					string text2 = string.Empty;
 					using (StreamReader streamReader = new StreamReader(responseStream))
 					{
@@ -147,7 +147,7 @@ namespace A
 				if (flag)
 				{
 					string text3 = IT.D(233199);
-					if (XHX.DH == OFX.DUON)
+					if (TaxApplication.taxFormLanguage == TaxFormLanguage.FRENCH)
 					{
 						text3 = IT.D(333465);
 					}
@@ -156,7 +156,7 @@ namespace A
 					if (ex.Message.Contains(IT.D(333500)) || ex.Message.Contains(IT.D(333521)))
 					{
 						text3 = IT.D(333540);
-						if (XHX.DH == OFX.DUON)
+						if (TaxApplication.taxFormLanguage == TaxFormLanguage.FRENCH)
 						{
 							text3 = IT.D(333864);
 						}
@@ -215,13 +215,13 @@ namespace A
 				DV.Text = DV.Text.Replace(IT.D(112555), IT.D(334256));
 				return;
 			}
-			RD.Visible = this.Q.IG(IT.D(72), IT.D(105647)).Length < 4;
-			NY.Text = this.Q.IG(IT.D(116), IT.D(105104)).Replace(IT.D(16233), "");
+			RD.Visible = this.Q.GetString(IT.D(72), IT.D(105647)).Length < 4;
+			NY.Text = this.Q.GetString(IT.D(116), IT.D(105104)).Replace(IT.D(16233), "");
 			if (NY.Text.Length != 0)
 			{
 				NY.Text = Regex.Replace(NY.Text, IT.D(123489), "");
 			}
-			if (this.Q.IG(IT.D(72), IT.D(105039)).Equals(IT.D(105062)))
+			if (this.Q.GetString(IT.D(72), IT.D(105039)).Equals(IT.D(105062)))
 			{
 				RD.Location = RY.Location;
 				RY.Visible = false;
@@ -233,12 +233,12 @@ namespace A
 			if (BD.Checked)
 			{
 				YD yD = new YD();
-				yD.K = this.Q.IG(IT.D(72), IT.D(105647));
+				yD.K = this.Q.GetString(IT.D(72), IT.D(105647));
 				// A cancelled dialog unchecks BD, so the box never shows as set without a stored
 				// value.
 				if (yD.ShowDialog(this) == DialogResult.OK)
 				{
-					this.Q.VG(IT.D(72), IT.D(105647), yD.K);
+					this.Q.SetData(IT.D(72), IT.D(105647), yD.K);
 					T.EnableNextButton = (FN ? WizardControl.Status.Yes : WizardControl.Status.No);
 				}
 				else
@@ -282,9 +282,9 @@ namespace A
 				return;
 			}
 			IWin32Window obj = this;
-			string text = ((XHX.DH == OFX.ETFC) ? IT.D(334823) : IT.D(334271));
+			string text = ((TaxApplication.taxFormLanguage == TaxFormLanguage.ENGLISH) ? IT.D(334823) : IT.D(334271));
 			string text2;
-			if (XHX.DH != OFX.DUON)
+			if (TaxApplication.taxFormLanguage != TaxFormLanguage.FRENCH)
 			{
 				text2 = IT.D(335281);
 			}
@@ -317,7 +317,7 @@ namespace A
 
 		private void YN(object V, LinkLabelLinkClickedEventArgs Q)
 		{
-			if (XHX.DH == OFX.DUON)
+			if (TaxApplication.taxFormLanguage == TaxFormLanguage.FRENCH)
 			{
 				Help.ShowHelp(this, IT.D(335349));
 			}
@@ -350,7 +350,7 @@ namespace A
 			}
 			else if (!MY)
 			{
-				if (MessageBox.Show(this, OKQ.B((UKQ)499), (XHX.DH == OFX.DUON) ? IT.D(335698) : IT.D(335645), MessageBoxButtons.RetryCancel, MessageBoxIcon.Hand) != DialogResult.Retry)
+				if (MessageBox.Show(this, TaxEngineNLS.ErrorMessage((MSGID)499), (TaxApplication.taxFormLanguage == TaxFormLanguage.FRENCH) ? IT.D(335698) : IT.D(335645), MessageBoxButtons.RetryCancel, MessageBoxIcon.Hand) != DialogResult.Retry)
 				{
 					Hide();
 				}
@@ -376,7 +376,7 @@ namespace A
 		private void UN(object V, LinkLabelLinkClickedEventArgs Q)
 		{
 			string text = ApplicationStorage.InstallDir;
-			text = ((XHX.DH == OFX.ETFC) ? (text + IT.D(73242)) : (text + IT.D(73291)));
+			text = ((TaxApplication.taxFormLanguage == TaxFormLanguage.ENGLISH) ? (text + IT.D(73242)) : (text + IT.D(73291)));
 			// The install path is normalised to the platform separator before it is appended to
 			// the help URL prefix.
 			text = text.Replace('\\', Path.DirectorySeparatorChar);
@@ -386,7 +386,7 @@ namespace A
 		private void ZN(object V, LinkLabelLinkClickedEventArgs Q)
 		{
 			string text = ApplicationStorage.InstallDir;
-			text = ((XHX.DH == OFX.ETFC) ? (text + IT.D(73242)) : (text + IT.D(73291)));
+			text = ((TaxApplication.taxFormLanguage == TaxFormLanguage.ENGLISH) ? (text + IT.D(73242)) : (text + IT.D(73291)));
 			text = text.Replace('\\', Path.DirectorySeparatorChar);
 			Help.ShowHelp(this, IT.D(73340) + text, HelpNavigator.TopicId, IT.D(335769));
 		}
@@ -437,7 +437,7 @@ namespace A
 				}
 				// The extra value in O is required only for a subsequent transmission, when the
 				// setting or DD applies and TQ is checked.
-				bool flag = (!Q.IG(IT.D(13695), IT.D(309343)).Equals(IT.D(17884)) && (Q.IV(IT.D(333326), IT.D(13630)) || DD.Checked)) ? TQ.Checked : false;
+				bool flag = (!Q.GetString(IT.D(13695), IT.D(309343)).Equals(IT.D(17884)) && (Q.IsChecked(IT.D(333326), IT.D(13630)) || DD.Checked)) ? TQ.Checked : false;
 				if (flag && O != null && O.Length == 0)
 				{
 					JD.Visible = true;
@@ -468,8 +468,8 @@ namespace A
 
 		private void XB(object V, EventArgs Q)
 		{
-			double num = XHX.BV.WG(IT.D(32898), IT.D(236541));
-			double num2 = XHX.BV.WG(IT.D(32898), IT.D(236556));
+			double num = TaxApplication.CurrentEngineManager.GetValue(IT.D(32898), IT.D(236541));
+			double num2 = TaxApplication.CurrentEngineManager.GetValue(IT.D(32898), IT.D(236556));
 			// A value above 2.0 shows the matching warning. WD shows only when neither warning is
 			// visible.
 			WX.Visible = ((!ZQ.Checked) ? (num > 2.0) : false);
@@ -484,11 +484,11 @@ namespace A
 		{
 			try
 			{
-				if (this.Q.IG(IT.D(72), IT.D(105039)).Equals(IT.D(105062)))
+				if (this.Q.GetString(IT.D(72), IT.D(105039)).Equals(IT.D(105062)))
 				{
 					if (!BG.Checked)
 					{
-						MessageBox.Show(this, (XHX.DH == OFX.ETFC) ? IT.D(336402) : IT.D(335778), (XHX.DH == OFX.DUON) ? IT.D(337127) : IT.D(337102), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+						MessageBox.Show(this, (TaxApplication.taxFormLanguage == TaxFormLanguage.ENGLISH) ? IT.D(336402) : IT.D(335778), (TaxApplication.taxFormLanguage == TaxFormLanguage.FRENCH) ? IT.D(337127) : IT.D(337102), MessageBoxButtons.OK, MessageBoxIcon.Hand);
 						return;
 					}
 				}
@@ -508,14 +508,14 @@ namespace A
 				PY = nY.UH(K, MX.Checked, BG.Checked, AG.Text, WG.Text, TG.Text);
 				if (!PY && nY.CH.Length > 0)
 				{
-					VG.Text = ((XHX.DH == OFX.ETFC) ? IT.D(337238) : IT.D(337191));
+					VG.Text = ((TaxApplication.taxFormLanguage == TaxFormLanguage.ENGLISH) ? IT.D(337238) : IT.D(337191));
 					LX.Document.Write(nY.CH);
 					bool flag = false;
 					// When the result allows switching, the user can flip BG and retry on this
 					// same page. Only if the user declines are Next hidden and Finish shown.
 					if (nY.EH && !BG.Checked)
 					{
-						if (MessageBox.Show(this, (XHX.DH == OFX.ETFC) ? IT.D(337827) : IT.D(337295), (XHX.DH == OFX.DUON) ? IT.D(337127) : IT.D(337102), MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
+						if (MessageBox.Show(this, (TaxApplication.taxFormLanguage == TaxFormLanguage.ENGLISH) ? IT.D(337827) : IT.D(337295), (TaxApplication.taxFormLanguage == TaxFormLanguage.FRENCH) ? IT.D(337127) : IT.D(337102), MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
 						{
 							XG.Enabled = true;
 							BG.Checked = true;
@@ -523,7 +523,7 @@ namespace A
 							base.Cursor = Cursors.Default;
 						}
 					}
-					else if (nY.EH && BG.Checked && MessageBox.Show(this, (XHX.DH == OFX.ETFC) ? IT.D(339019) : IT.D(338339), (XHX.DH == OFX.DUON) ? IT.D(337127) : IT.D(337102), MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
+					else if (nY.EH && BG.Checked && MessageBox.Show(this, (TaxApplication.taxFormLanguage == TaxFormLanguage.ENGLISH) ? IT.D(339019) : IT.D(338339), (TaxApplication.taxFormLanguage == TaxFormLanguage.FRENCH) ? IT.D(337127) : IT.D(337102), MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
 					{
 						XG.Enabled = true;
 						BG.Checked = false;
@@ -608,7 +608,7 @@ namespace A
 
 		private void JB(object V, LinkLabelLinkClickedEventArgs Q)
 		{
-			if (XHX.DH == OFX.DUON)
+			if (TaxApplication.taxFormLanguage == TaxFormLanguage.FRENCH)
 			{
 				Help.ShowHelp(this, IT.D(339628));
 			}
@@ -638,7 +638,7 @@ namespace A
 			{
 				U = T.WizardPages.IndexOf(IH);
 			}
-			else if (MessageBox.Show(this, (XHX.DH == OFX.DUON) ? IT.D(340468) : IT.D(340192), (XHX.DH == OFX.DUON) ? IT.D(335698) : IT.D(335645), MessageBoxButtons.RetryCancel, MessageBoxIcon.Hand) == DialogResult.Retry)
+			else if (MessageBox.Show(this, (TaxApplication.taxFormLanguage == TaxFormLanguage.FRENCH) ? IT.D(340468) : IT.D(340192), (TaxApplication.taxFormLanguage == TaxFormLanguage.FRENCH) ? IT.D(335698) : IT.D(335645), MessageBoxButtons.RetryCancel, MessageBoxIcon.Hand) == DialogResult.Retry)
 			{
 				U = T.WizardPages.IndexOf(PX);
 			}
@@ -656,17 +656,17 @@ namespace A
 			{
 				return;
 			}
-			AG.Text = this.Q.IG(IT.D(72), IT.D(16214));
-			TG.Text = this.Q.IG(IT.D(72), IT.D(16236));
-			if (!this.Q.IG(IT.D(72), IT.D(105039)).Equals(IT.D(105062)))
+			AG.Text = this.Q.GetString(IT.D(72), IT.D(16214));
+			TG.Text = this.Q.GetString(IT.D(72), IT.D(16236));
+			if (!this.Q.GetString(IT.D(72), IT.D(105039)).Equals(IT.D(105062)))
 			{
-				DialogResult dialogResult = MessageBox.Show(this, (XHX.DH == OFX.DUON) ? IT.D(341142) : IT.D(340730), IT.D(19007), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+				DialogResult dialogResult = MessageBox.Show(this, (TaxApplication.taxFormLanguage == TaxFormLanguage.FRENCH) ? IT.D(341142) : IT.D(340730), IT.D(19007), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			}
 		}
 
 		private void CB(object V, LinkLabelLinkClickedEventArgs Q)
 		{
-			if (XHX.DH == OFX.DUON)
+			if (TaxApplication.taxFormLanguage == TaxFormLanguage.FRENCH)
 			{
 				Help.ShowHelp(this, IT.D(332459));
 			}
@@ -688,7 +688,7 @@ namespace A
 
 		private void ZB(object V, LinkLabelLinkClickedEventArgs Q)
 		{
-			if (XHX.DH == OFX.DUON)
+			if (TaxApplication.taxFormLanguage == TaxFormLanguage.FRENCH)
 			{
 				Help.ShowHelp(this, IT.D(293361));
 			}
@@ -719,7 +719,7 @@ namespace A
 		{
 			if (TQ.Checked)
 			{
-				bool flag = this.Q.IV(IT.D(333326), IT.D(13630));
+				bool flag = this.Q.IsChecked(IT.D(333326), IT.D(13630));
 				if (!JD.Visible)
 				{
 					JD.Visible = DD.Checked;
@@ -745,7 +745,7 @@ namespace A
 			// adds or removes 'B' in the value under the key suffixed "3".
 			string text = checkBox.Name.Substring(6, 1);
 			string text2 = checkBox.Name.Substring(7, 1);
-			string text3 = XHX.BV.IG(IT.D(341779), IT.D(341792) + text);
+			string text3 = TaxApplication.CurrentEngineManager.GetString(IT.D(341779), IT.D(341792) + text);
 			if (checkBox.Checked)
 			{
 				if (!text3.Contains(text2))
@@ -759,7 +759,7 @@ namespace A
 				// value is removed as well.
 				text3 = text3.Replace(text2, "");
 			}
-			XHX.BV.VG(IT.D(341779), IT.D(341792) + text, text3);
+			TaxApplication.CurrentEngineManager.SetData(IT.D(341779), IT.D(341792) + text, text3);
 		}
 
 		private void PB(object V, EventArgs Q)
@@ -796,7 +796,7 @@ namespace A
 			try
 			{
 				string text = IT.D(123334);
-				if (XHX.DH == OFX.DUON)
+				if (TaxApplication.taxFormLanguage == TaxFormLanguage.FRENCH)
 				{
 					text = IT.D(123367);
 				}

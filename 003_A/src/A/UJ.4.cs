@@ -1,13 +1,12 @@
 using System;
 using System.Windows.Forms;
 using System.Net.Http;
-using ZenleRex.Controls;
 using ZenleRex.TaxEngine;
 using Crownwood.Magic.Controls;
 
 namespace A
 {
-    public partial class UJ : Form, THX
+    public partial class UJ : Form, NetfileProgress
     {
         /// <summary>
         /// Any failure of the request or of reading the reply is caught and ignored, so no flag is

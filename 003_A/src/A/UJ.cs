@@ -2,7 +2,6 @@ namespace A
 {
     using ZenleRex;
     using ZenleRex.TaxEngine;
-    using ZenleRex.UIControls;
     using System;
     using System.Collections;
     using System.Collections.Specialized;
@@ -10,208 +9,210 @@ namespace A
     using System.Drawing;
     using System.Windows.Forms;
 
-    public partial class UJ : Form, THX
+    public partial class UJ : Form, NetfileProgress
     {
         /// <summary>
         /// This field initializer runs before any constructor body, so the path is set before QJ
         /// and VJ.
         /// </summary>
         private string sTaxFormPath = IT.D(151933);
-        private bool m_bIsThirdQuarter;
+        private bool V;
         /// <summary>
         /// The five options start at zero.
         /// </summary>
-        private int[] OptionsArray = new int[5];
+        private int[] LY = new int[5];
         private bool m_bFlag1;
-        private OHX g_Config;
-        private System.Collections.Specialized.StringCollection g_CheckedList;
-        private System.Collections.Specialized.StringCollection g_SkippedForms;
-        private System.Collections.Specialized.StringCollection g_Acknowledgements;
-        private System.Collections.ArrayList m_IncompleteList;
-        private bool submit_2290Successful;
-        private bool atLeastOne;
-        private bool storingStatus;
-        private int pageIndex;
-        private int onbase;
-        private string errorList;
-        private string collectMessage;
-        private Crownwood.Magic.Controls.WizardControl wizardControl;
-        private Crownwood.Magic.Controls.WizardPage OptionsPage;
-        private Crownwood.Magic.Controls.WizardPage SubmitPage;
-        private Crownwood.Magic.Controls.WizardPage FinishPage;
-        private Label label3;
-        private Label label4;
-        private Label label8;
-        private Crownwood.Magic.Controls.WizardPage TransmitPage;
-        private Crownwood.Magic.Controls.WizardPage redirectPage;
-        private RadioButton ElecFilePYes;
-        private RadioButton Paper;
-        private Label label19;
-        private Crownwood.Magic.Controls.WizardPage OutputSelect;
-        private PictureBox pictureBox22;
-        private Label label14;
-        private Label label17;
-        private PictureBox pictureBox20;
-        private PictureBox pictureBox19;
-        private Label label9;
-        private Label label12;
-        private Label label13;
-        private PictureBox pictureBox16;
-        private PictureBox pictureBox14;
-        private Label label15;
-        private PictureBox pictureBox12;
-        private Label label20;
-        private Label label24;
-        private Label label25;
-        private LinkLabel linkLabel1;
-        private Label label26;
-        private Crownwood.Magic.Controls.WizardPage confirmPage;
-        private Label merchanedesciplion;
-        private Crownwood.Magic.Controls.WizardPage wizardPage1;
-        private Crownwood.Magic.Controls.WizardPage wizardPage2;
-        private ProgressBar m_ProgressBar;
-        private GroupBox groupBox1;
-        private Crownwood.Magic.Controls.WizardPage CompletePage;
-        private TextBox requestNo;
-        private Button viewDecode;
-        private Label label31;
-        private Crownwood.Magic.Controls.WizardPage NextFiscalYearPage;
-        private Label label32;
-        private Panel sdAppMessagePanel;
-        private PrintDialog g_PrintDialog;
-        private SaveFileDialog g_SaveFileDialog;
-        private System.Drawing.Printing.PrintDocument m_PrintDocument;
-        private PictureBox pictureBox4;
-        private PictureBox pictureBox5;
-        private PictureBox pictureBox3;
-        private PictureBox pictureBox2;
-        private Label m_lblSubmitResult;
-        private Label m_lblSubmitResultHeader;
-        private PictureBox pictureBox1;
-        private Label label2;
-        private PictureBox pictureBox7;
-        private PictureBox pictureBox6;
-        private Label label29;
-        private Crownwood.Magic.Controls.WizardPage StatusPage;
-        private QN m_TransactionElements;
-        private SaveFileDialog saveFileDialog;
-        private CheckBox OverByBox;
-        private Panel panel1;
-        private Panel panel2;
-        private Panel panel3;
-        private Panel panel4;
-        private Panel panel5;
-        private RichTextBox NextFiscalYearPage_txt;
-        private GroupBox groupBox7;
-        private Crownwood.Magic.Controls.WizardPage ReturnOptionsPage;
-        private GroupBox groupBox8;
-        private PictureBox pictureBox23;
-        private PictureBox pictureBox22Vector;
-        private RadioButton EFileReturnButton;
-        private RadioButton PaperFileReturnButton;
-        private GroupBox groupBox9;
-        private RadioButton TaxFormsPrintButton;
-        private Crownwood.Magic.Controls.WizardPage PreparerPage;
-        private GroupBox EnrollNowBox;
-        private Label label7;
-        private TextBox ERONumber;
-        private GroupBox groupBox10;
-        private YNY textControl1;
-        private Label label33;
-        private YNY textControl2;
-        private WFX m_ConfigOptions;
-        private WebBrowser webBrowser1;
-        private LinkLabel linkLabel2;
-        private Panel panel6;
-        private GroupBox groupBox11;
-        private GroupBox groupBox12;
-        private RadioButton radioButton1;
-        private RadioButton radioButton2;
-        private RadioButton radioButton3;
-        private RadioButton radioButton4;
-        private RadioButton radioButton5;
-        private YNY textControl3;
-        private GroupBox groupBox13;
-        private CheckBox checkBox1;
-        private LinkLabel linkLabel3;
-        private Label label34;
-        private GroupBox groupBox14;
-        private GroupBox groupBox15;
-        private Label label35;
-        private CheckBox checkBox2;
-        private Crownwood.Magic.Controls.WizardPage wizardPage3;
-        private GroupBox groupBox16;
-        private WebBrowser webBrowser2;
-        private YNY textControl4;
-        private Label label36;
-        private TextBox textBox1;
-        private GroupBox groupBox17;
-        private YNY textControl5;
-        private Label label37;
-        private TextBox textBox2;
-        private Label label38;
-        private GroupBox groupBox18;
-        private LinkLabel linkLabel4;
-        private Label label39;
-        private Label label40;
-        private CheckBox checkBox3;
-        private GroupBox groupBox19;
-        private Label label41;
-        private Label label42;
-        private Label label43;
-        private TextBox textBox3;
-        private TextBox textBox4;
-        private TextBox textBox5;
-        private Label label44;
-        private Label label45;
-        private Label label46;
-        private GroupBox groupBox20;
-        private PictureBox pictureBox24;
-        private PictureBox pictureBox25;
-        private PictureBox pictureBox26;
-        private LinkLabel linkLabel5;
-        private Label label47;
-        private CheckBox checkBox4;
-        private YNY textControl6;
-        private YNY textControl7;
-        private GroupBox groupBox21;
-        private RadioButton radioButton6;
-        private RadioButton radioButton7;
-        private RadioButton radioButton8;
-        private Label label48;
-        private GroupBox groupBox22;
-        private GroupBox groupBox23;
-        private GroupBox groupBox24;
-        private Label label49;
-        private RadioButton radioButton9;
-        private RadioButton radioButton10;
-        private Label label50;
-        private CheckBox checkBox5;
-        private bool m_bFlag2;
-        private CheckBox checkBox6;
-        private GroupBox groupBox25;
-        private Label label51;
-        private Label label52;
-        private Label label53;
-        private GroupBox groupBox26;
-        private Label label54;
-        private Label label55;
-        private GroupBox groupBox27;
-        private Label label56;
-        private GroupBox groupBox28;
-        private Label label57;
-        private TextBox textBox6;
-        private LinkLabel linkLabel6;
-        private Label label58;
-        private CheckBox checkBox7;
-        private ErrorProvider errorProvider;
-        private IContainer components;
-        private bool isNewForm;
-        private bool m_bFlag3;
-        private bool m_bFlag4;
-        private bool m_bFlag5;
-        private bool m_bFlag6;
-        private bool m_bFlag7;
+        private TaxEngineManager Q;
+        private System.Collections.Specialized.StringCollection D;
+        private System.Collections.Specialized.StringCollection R;
+        private System.Collections.Specialized.StringCollection S;
+        private System.Collections.ArrayList N;
+        private bool B;
+        private bool C;
+        private bool E;
+        private int U;
+        private int Z;
+        private string O;
+        private string K;
+        private Crownwood.Magic.Controls.WizardControl T;
+        private Crownwood.Magic.Controls.WizardPage W;
+        private Crownwood.Magic.Controls.WizardPage A;
+        private Crownwood.Magic.Controls.WizardPage M;
+        private Label P;
+        private Label L;
+        private Label FH;
+        private Crownwood.Magic.Controls.WizardPage HH;
+        private Crownwood.Magic.Controls.WizardPage VH;
+        private RadioButton QH;
+        private RadioButton XH;
+        private Label GH;
+        private Crownwood.Magic.Controls.WizardPage DH;
+        private PictureBox YH;
+        private Label JH;
+        private Label RH;
+        private PictureBox SH;
+        private PictureBox NH;
+        private Label BH;
+        private Label CH;
+        private Label EH;
+        private PictureBox UH;
+        private PictureBox ZH;
+        private Label OH;
+        private PictureBox KH;
+        private Label TH;
+        private Label WH;
+        private Label AH;
+        private LinkLabel MH;
+        private Label PH;
+        private Crownwood.Magic.Controls.WizardPage IH;
+        private Label FV;
+        private Crownwood.Magic.Controls.WizardPage HV;
+        private Crownwood.Magic.Controls.WizardPage VV;
+        private ProgressBar QV;
+        private GroupBox XV;
+        private Crownwood.Magic.Controls.WizardPage GV;
+        private TextBox DV;
+        private Button YV;
+        private Label JV;
+        private Crownwood.Magic.Controls.WizardPage RV;
+        private Label SV;
+        private Panel NV;
+        private static PrintDialog BV;
+        private SaveFileDialog CV;
+        private static System.Drawing.Printing.PrintDocument EV;
+        private PictureBox UV;
+        private PictureBox ZV;
+        private PictureBox OV;
+        private PictureBox KV;
+        private Label TV;
+        private Label WV;
+        private PictureBox AV;
+        private Label MV;
+        private PictureBox PV;
+        private PictureBox IV;
+        private Label FQ;
+        private Crownwood.Magic.Controls.WizardPage HQ;
+        private QN VQ;
+        private static SaveFileDialog QQ;
+        private CheckBox XQ;
+        private Panel GQ;
+        private Panel DQ;
+        private Panel YQ;
+        private Panel JQ;
+        private Panel RQ;
+        private RichTextBox SQ;
+        private GroupBox NQ;
+        private Crownwood.Magic.Controls.WizardPage BQ;
+        private GroupBox CQ;
+        private PictureBox EQ;
+        private PictureBox UQ;
+        private RadioButton ZQ;
+        private RadioButton OQ;
+        private GroupBox KQ;
+        private RadioButton TQ;
+        private Crownwood.Magic.Controls.WizardPage WQ;
+        private GroupBox AQ;
+        private Label MQ;
+        private TextBox IQ;
+        private GroupBox LQ;
+        private YNY FX;
+        private Label HX;
+        private YNY VX;
+        private TaxFormProcessor QX;
+        private WebBrowser XX;
+        private LinkLabel GX;
+        private Panel DX;
+        private GroupBox YX;
+        private GroupBox JX;
+        private RadioButton RX;
+        private RadioButton SX;
+        private RadioButton NX;
+        private RadioButton BX;
+        private RadioButton CX;
+        private YNY EX;
+        private GroupBox UX;
+        private CheckBox ZX;
+        private LinkLabel OX;
+        private Label KX;
+        private GroupBox TX;
+        private GroupBox WX;
+        private Label AX;
+        private CheckBox MX;
+        private Crownwood.Magic.Controls.WizardPage PX;
+        private GroupBox IX;
+        private WebBrowser LX;
+        private YNY FG;
+        private Label HG;
+        private TextBox VG;
+        private GroupBox QG;
+        private YNY XG;
+        private Label GG;
+        private TextBox DG;
+        private Label YG;
+        private GroupBox JG;
+        private LinkLabel RG;
+        private Label SG;
+        private Label NG;
+        private CheckBox BG;
+        private GroupBox CG;
+        private Label EG;
+        private Label OG;
+        private Label KG;
+        private TextBox TG;
+        private TextBox WG;
+        private TextBox AG;
+        private Label MG;
+        private Label PG;
+        private Label IG;
+        private GroupBox FD;
+        private PictureBox HD;
+        private PictureBox VD;
+        private PictureBox QD;
+        private LinkLabel XD;
+        private Label GD;
+        private CheckBox DD;
+        private YNY YD;
+        private YNY JD;
+        private GroupBox RD;
+        private RadioButton SD;
+        private RadioButton ND;
+        private RadioButton BD;
+        private Label CD;
+        private GroupBox ED;
+        private GroupBox UD;
+        private GroupBox ZD;
+        private Label OD;
+        private RadioButton KD;
+        private RadioButton TD;
+        private Label WD;
+        private CheckBox AD;
+        private bool MD;
+        private CheckBox PD;
+        private GroupBox FY;
+        private Label HY;
+        private Label VY;
+        private Label QY;
+        private GroupBox XY;
+        private Label GY;
+        private Label DY;
+        private GroupBox YY;
+        private Label JY;
+        private GroupBox RY;
+        private Label SY;
+        private TextBox NY;
+        private LinkLabel BY;
+        private Label CY;
+        private CheckBox EY;
+        private ErrorProvider UY;
+        private IContainer ZY;
+        private bool OY;
+        private bool IY;
+        private string KY;
+        private bool TY;
+        private bool WY;
+        private bool AY;
+        private bool MY;
+        private bool PY;
 
         public UJ()
         {
@@ -223,7 +224,7 @@ namespace A
         {
             // isNewForm is assigned before VJ runs because VJ reads it to preselect the e-file
             // option.
-            this.isNewForm = isNewForm;
+            this.OY = isNewForm;
             this.QJ();
             this.VJ();
         }
@@ -231,9 +232,9 @@ namespace A
         public UJ(bool isNewForm, bool isThirdQuarter)
         {
             // Both flags are stored before QJ and VJ run. The other constructors leave
-            // m_bIsThirdQuarter false.
-            this.isNewForm = isNewForm;
-            this.m_bIsThirdQuarter = isThirdQuarter;
+            // V false.
+            this.OY = isNewForm;
+            this.V = isThirdQuarter;
             this.QJ();
             this.VJ();
         }
@@ -244,208 +245,208 @@ namespace A
         /// </summary>
         private void HJ()
         {            
-            this.label50.Text                  = IT.D(291946);
-            this.label3.Text                   = IT.D(292090);
-            this.label4.Text                   = IT.D(292552);
-            this.label8.Text                   = IT.D(292872);
-            this.groupBox20.Text               = IT.D(293060);
-            this.label47.Text                  = IT.D(293236);
-            this.linkLabel5.Text               = IT.D(293361);
-            this.label26.Text                  = IT.D(293448);
-            this.label25.Text                  = IT.D(293746);
-            this.label24.Text                  = IT.D(293938);
-            this.label20.Text                  = IT.D(294206);
-            this.label15.Text                  = IT.D(294259);
-            this.label13.Text                  = IT.D(294300);
-            this.m_lblSubmitResultHeader.Text  = IT.D(294395);
-            this.label2.Text                   = IT.D(294531);
-            this.label29.Text                  = IT.D(294654);
-            this.label12.Text                  = IT.D(294832);
-            this.ElecFilePYes.Text             = IT.D(44794);
-            this.Paper.Text                    = IT.D(44787);
-            this.label14.Text                  = IT.D(295024);
-            this.label19.Text                  = IT.D(295466);
-            this.label17.Text                  = IT.D(295664);
-            this.label9.Text                   = IT.D(296114);
-            this.confirmPage.SubTitle          = IT.D(296480);
-            this.TransmitPage.SubTitle         = IT.D(296563);
-            this.OutputSelect.SubTitle         = IT.D(62138);
-            this.redirectPage.SubTitle         = IT.D(296610);
-            this.OptionsPage.SubTitle          = IT.D(296653);
-            this.SubmitPage.SubTitle           = IT.D(296682);
-            this.FinishPage.SubTitle           = IT.D(296719);
-            this.wizardPage2.SubTitle          = IT.D(296770);
-            this.wizardPage1.SubTitle          = IT.D(296849);
-            this.merchanedesciplion.Text       = IT.D(296874);
-            this.label46.Text                  = IT.D(297234);
-            this.m_lblSubmitResult.Text        = IT.D(297384);
+            this.WD.Text                  = IT.D(291946);
+            this.P.Text                   = IT.D(292090);
+            this.L.Text                   = IT.D(292552);
+            this.FH.Text                   = IT.D(292872);
+            this.FD.Text               = IT.D(293060);
+            this.GD.Text                  = IT.D(293236);
+            this.XD.Text               = IT.D(293361);
+            this.PH.Text                  = IT.D(293448);
+            this.AH.Text                  = IT.D(293746);
+            this.WH.Text                  = IT.D(293938);
+            this.TH.Text                  = IT.D(294206);
+            this.OH.Text                  = IT.D(294259);
+            this.EH.Text                  = IT.D(294300);
+            this.WV.Text  = IT.D(294395);
+            this.MV.Text                   = IT.D(294531);
+            this.FQ.Text                  = IT.D(294654);
+            this.CH.Text                  = IT.D(294832);
+            this.QH.Text             = IT.D(44794);
+            this.XH.Text                    = IT.D(44787);
+            this.JH.Text                  = IT.D(295024);
+            this.GH.Text                  = IT.D(295466);
+            this.RH.Text                  = IT.D(295664);
+            this.BH.Text                   = IT.D(296114);
+            this.IH.SubTitle          = IT.D(296480);
+            this.HH.SubTitle         = IT.D(296563);
+            this.DH.SubTitle         = IT.D(62138);
+            this.VH.SubTitle         = IT.D(296610);
+            this.W.SubTitle          = IT.D(296653);
+            this.A.SubTitle           = IT.D(296682);
+            this.M.SubTitle           = IT.D(296719);
+            this.VV.SubTitle          = IT.D(296770);
+            this.HV.SubTitle          = IT.D(296849);
+            this.FV.Text       = IT.D(296874);
+            this.IG.Text                  = IT.D(297234);
+            this.TV.Text        = IT.D(297384);
             // The form caption and the wizard title use the same value.
             this.Text                          = IT.D(297724);
-            this.wizardControl.Title               = IT.D(297724);
-            this.wizardControl.NextButton.Text     = IT.D(64025);
-            this.wizardControl.CancelButton.Text   = IT.D(18081);
-            this.wizardControl.BackButton.Text     = IT.D(64044);
-            this.wizardControl.FinishButton.Text   = IT.D(297765);
-            this.viewDecode.Text               = IT.D(297772);
-            this.CompletePage.SubTitle         = IT.D(297869);
-            this.StatusPage.SubTitle           = IT.D(297952);
-            this.OverByBox.Text                = IT.D(298059);
-            this.label32.Text                  = IT.D(298209);
-            this.NextFiscalYearPage.SubTitle   = IT.D(55558);
-            this.label31.Text                  = IT.D(298595);
-            this.groupBox21.Text               = IT.D(298666);
-            this.label48.Text                  = IT.D(298804);
-            this.radioButton8.Text             = IT.D(299036);
-            this.radioButton7.Text             = IT.D(299133);
-            this.radioButton6.Text             = IT.D(299246);
-            this.groupBox8.Text                = IT.D(299339);
-            this.ReturnOptionsPage.SubTitle    = IT.D(299402);
-            this.PaperFileReturnButton.Text    = IT.D(299501);
-            this.groupBox9.Text                = IT.D(299576);
-            this.checkBox6.Text                = IT.D(299685);
-            this.TaxFormsPrintButton.Text      = IT.D(300013);
+            this.T.Title               = IT.D(297724);
+            this.T.NextButton.Text     = IT.D(64025);
+            this.T.CancelButton.Text   = IT.D(18081);
+            this.T.BackButton.Text     = IT.D(64044);
+            this.T.FinishButton.Text   = IT.D(297765);
+            this.YV.Text               = IT.D(297772);
+            this.GV.SubTitle         = IT.D(297869);
+            this.HQ.SubTitle           = IT.D(297952);
+            this.XQ.Text                = IT.D(298059);
+            this.SV.Text                  = IT.D(298209);
+            this.RV.SubTitle   = IT.D(55558);
+            this.JV.Text                  = IT.D(298595);
+            this.RD.Text               = IT.D(298666);
+            this.CD.Text                  = IT.D(298804);
+            this.BD.Text             = IT.D(299036);
+            this.ND.Text             = IT.D(299133);
+            this.SD.Text             = IT.D(299246);
+            this.CQ.Text                = IT.D(299339);
+            this.BQ.SubTitle    = IT.D(299402);
+            this.OQ.Text    = IT.D(299501);
+            this.KQ.Text                = IT.D(299576);
+            this.PD.Text                = IT.D(299685);
+            this.TQ.Text      = IT.D(300013);
             // Chained assignments give two controls the same caption. The same pattern is used for
             // the group boxes and text controls below.
-            this.textControl4.Text = this.textControl2.Text      = IT.D(42397);
-            this.label7.Text                   = IT.D(300191);
-            this.groupBox17.Text = this.groupBox10.Text      = IT.D(300272);
-            this.textControl5.Text = this.textControl1.Text      = IT.D(300309);
-            this.label33.Text                  = IT.D(300332);
-            this.linkLabel2.Text               = IT.D(300488);
-            this.groupBox16.Text = this.EnrollNowBox.Text      = IT.D(300694);
-            this.checkBox4.Text                = IT.D(300741);            
+            this.FG.Text = this.VX.Text      = IT.D(42397);
+            this.MQ.Text                   = IT.D(300191);
+            this.QG.Text = this.LQ.Text      = IT.D(300272);
+            this.XG.Text = this.FX.Text      = IT.D(300309);
+            this.HX.Text                  = IT.D(300332);
+            this.GX.Text               = IT.D(300488);
+            this.IX.Text = this.AQ.Text      = IT.D(300694);
+            this.DD.Text                = IT.D(300741);            
             // The year in this caption is a fixed literal and does not come from the current date.
-            this.textControl7.Text             = IT.D(301029) +
+            this.JD.Text             = IT.D(301029) +
                                                  System.Convert.ToString(2020) +
                                                  IT.D(301136);
-            this.groupBox11.Text               = IT.D(301249);
-            this.groupBox12.Text               = IT.D(273225);
-            this.radioButton1.Text             = IT.D(301344);
-            this.radioButton2.Text             = IT.D(301387);
-            this.radioButton3.Text             = IT.D(273420);
-            this.radioButton4.Text             = IT.D(301466);
-            this.radioButton5.Text             = IT.D(301622);
-            this.textControl3.Text             = IT.D(301796);
-            this.groupBox23.Text               = IT.D(301958);
-            this.groupBox24.Text               = IT.D(302003);
-            this.radioButton10.Text            = IT.D(302048);
-            this.radioButton9.Text             = IT.D(302055);
+            this.YX.Text               = IT.D(301249);
+            this.JX.Text               = IT.D(273225);
+            this.RX.Text             = IT.D(301344);
+            this.SX.Text             = IT.D(301387);
+            this.NX.Text             = IT.D(273420);
+            this.BX.Text             = IT.D(301466);
+            this.CX.Text             = IT.D(301622);
+            this.EX.Text             = IT.D(301796);
+            this.UD.Text               = IT.D(301958);
+            this.ZD.Text               = IT.D(302003);
+            this.TD.Text            = IT.D(302048);
+            this.KD.Text             = IT.D(302055);
             // This caption also embeds a fixed year literal between two text pieces.
-            this.label49.Text                  = IT.D(302062) +
+            this.OD.Text                  = IT.D(302062) +
                                                  System.Convert.ToString(2022) +
                                                  IT.D(302644);
-            this.wizardPage3.SubTitle          = IT.D(302709);
+            this.PX.SubTitle          = IT.D(302709);
 
-            this.label36.Text                  = IT.D(302782);
-            this.label37.Text                  = IT.D(302829);
-            this.label38.Text                  = IT.D(302969);
-            this.groupBox14.Text               = IT.D(303010);
-            this.groupBox15.Text               = IT.D(303057);
-            this.checkBox2.Text                = IT.D(303084);
-            this.groupBox18.Text               = IT.D(303424);
-            this.label39.Text                  = IT.D(303449);
-            this.linkLabel4.Text               = IT.D(303801);
-            this.groupBox13.Text               = IT.D(303935);
-            this.checkBox1.Text                = IT.D(304046);
-            this.label35.Text                  = IT.D(304336);
-            this.label40.Text                  = IT.D(305502);
-            this.checkBox3.Text                = IT.D(306194);
-            this.label41.Text                  = IT.D(50983);
-            this.label42.Text                  = IT.D(306406);
-            this.label43.Text                  = IT.D(50968);
-            this.textControl6.Text             = IT.D(273876);
-            this.label56.Text                  = IT.D(306439); 
-            this.groupBox27.Text               = IT.D(306556);
-            this.label51.Text                  = IT.D(306625);
-            this.groupBox26.Text               = IT.D(307357);
-            this.label55.Text                  = IT.D(307462);
-            this.label54.Text                  = IT.D(307624);
-            this.label53.Text                  = IT.D(307948);
-            this.label52.Text                  = IT.D(308262);
-            this.groupBox28.Text               = IT.D(308632);
-            this.label58.Text                  = IT.D(308675);            
-            this.label57.Text                  = IT.D(72694);
-            this.linkLabel6.Text               = IT.D(309025);
-            this.checkBox7.Text                = IT.D(309207);
+            this.HG.Text                  = IT.D(302782);
+            this.GG.Text                  = IT.D(302829);
+            this.YG.Text                  = IT.D(302969);
+            this.TX.Text               = IT.D(303010);
+            this.WX.Text               = IT.D(303057);
+            this.MX.Text                = IT.D(303084);
+            this.JG.Text               = IT.D(303424);
+            this.SG.Text                  = IT.D(303449);
+            this.RG.Text               = IT.D(303801);
+            this.UX.Text               = IT.D(303935);
+            this.ZX.Text                = IT.D(304046);
+            this.AX.Text                  = IT.D(304336);
+            this.NG.Text                  = IT.D(305502);
+            this.BG.Text                = IT.D(306194);
+            this.EG.Text                  = IT.D(50983);
+            this.OG.Text                  = IT.D(306406);
+            this.KG.Text                  = IT.D(50968);
+            this.YD.Text             = IT.D(273876);
+            this.JY.Text                  = IT.D(306439); 
+            this.YY.Text               = IT.D(306556);
+            this.HY.Text                  = IT.D(306625);
+            this.XY.Text               = IT.D(307357);
+            this.DY.Text                  = IT.D(307462);
+            this.GY.Text                  = IT.D(307624);
+            this.QY.Text                  = IT.D(307948);
+            this.VY.Text                  = IT.D(308262);
+            this.RY.Text               = IT.D(308632);
+            this.CY.Text                  = IT.D(308675);            
+            this.SY.Text                  = IT.D(72694);
+            this.BY.Text               = IT.D(309025);
+            this.EY.Text                = IT.D(309207);
         }
 
         /// <summary>
         /// VJ sets up runtime state once per construction. It binds the configuration, resets
         /// collections and status flags, adjusts panel visibility for the current setup, decides
-        /// whether StatusPage stays, builds the proposed file name and fits the form to the screen.
+        /// whether HQ stays, builds the proposed file name and fits the form to the screen.
         /// </summary>
         private void VJ()
         {
-            g_Config                   = XHX.BV;
-            // m_ConfigOptions refers to the same object as g_Config.FV, which is read again below.
-            m_ConfigOptions            = g_Config.FV;
-            collectMessage             = null;
+            Q                   = TaxApplication.CurrentEngineManager;
+            // QX refers to the same object as Q.Processor, which is read again below.
+            QX            = Q.Processor;
+            K             = null;
             ShowInTaskbar              = false;
             // The e-file option starts checked only for a new form. The parameterless constructor
             // leaves isNewForm false, so it starts unchecked there.
-            EFileReturnButton.Checked  = isNewForm;
+            ZQ.Checked  = OY;
             // New, empty collections are created on every construction, so each dialog starts with
             // no checked, skipped or acknowledged entries.
-            g_CheckedList              = new System.Collections.Specialized.StringCollection();
-            g_SkippedForms             = new System.Collections.Specialized.StringCollection();
-            g_Acknowledgements         = new System.Collections.Specialized.StringCollection();
-            submit_2290Successful      = false;
-            atLeastOne                 = false;
-            storingStatus              = false;
-            pageIndex                  = 0;
+            D              = new System.Collections.Specialized.StringCollection();
+            R             = new System.Collections.Specialized.StringCollection();
+            S         = new System.Collections.Specialized.StringCollection();
+            B      = false;
+            C                 = false;
+            E              = false;
+            U                  = 0;
             // Both identifiers are read here, before any branch, and are only used later to build
             // the proposed file name.
-            string firstId             = g_Config.HD(IT.D(72), IT.D(16214)).ToString();
-            string secondId            = g_Config.HD(IT.D(72), IT.D(16236)).ToString();
-            // panel6 starts hidden with a fixed 600 x 460 size and holds one new ZR instance.
-            panel6.Visible             = false;
-            panel6.Size                = new System.Drawing.Size(600, 460);
+            string firstId             = Q.GetData(IT.D(72), IT.D(16214)).ToString();
+            string secondId            = Q.GetData(IT.D(72), IT.D(16236)).ToString();
+            // DX starts hidden with a fixed 600 x 460 size and holds one new ZR instance.
+            DX.Visible             = false;
+            DX.Size                = new System.Drawing.Size(600, 460);
             ZR panelContent            = new ZR();
-            panel6.Controls.Add(panelContent);
+            DX.Controls.Add(panelContent);
             string fileSuffix          = IT.D(112555);
 
-            // When YQ differs from the compared value, the option groups groupBox9 and groupBox8
-            // are hidden. groupBox14 is shown and moved to y = 20, and groupBox18 and groupBox15
+            // When YQ differs from the compared value, the option groups KQ and CQ
+            // are hidden. TX is shown and moved to y = 20, and JG and WX
             // move up to y = 72 to take the space that was freed.
-            if (!g_Config.YQ.Equals(IT.D(2520)))
+            if (!Q.ProductType.Equals(IT.D(2520)))
             {
-                groupBox9.Visible      = false;
-                groupBox14.Visible     = true;
-                groupBox14.Location    = new System.Drawing.Point(groupBox14.Location.X, 20);
-                groupBox8.Visible      = false;
-                groupBox18.Location    = new System.Drawing.Point(12, 72);
-                groupBox15.Location    = new System.Drawing.Point(0, 72);
+                KQ.Visible      = false;
+                TX.Visible     = true;
+                TX.Location    = new System.Drawing.Point(TX.Location.X, 20);
+                CQ.Visible      = false;
+                JG.Location    = new System.Drawing.Point(12, 72);
+                WX.Location    = new System.Drawing.Point(0, 72);
             }
             else
             {
-                // errorList is set to an empty string only in this branch. On the other path it
+                // O is set to an empty string only in this branch. On the other path it
                 // keeps its default of null.
-                errorList              = "";
+                O              = "";
 
-                // checkBox4 and textControl7 are hidden together when this setting matches, so the
+                // DD and JD are hidden together when this setting matches, so the
                 // checkbox and its text control never show apart.
-                if (g_Config.IG(IT.D(13695), IT.D(309343)).Equals(IT.D(17884)))
+                if (Q.GetString(IT.D(13695), IT.D(309343)).Equals(IT.D(17884)))
                 {
-                    checkBox4.Visible      = false;
-                    textControl7.Visible   = false;
+                    DD.Visible      = false;
+                    JD.Visible   = false;
                 }
             }
 
-            m_bFlag4                   = false;
+            WY                   = false;
             HW.ZV                      = false;
 
-            // When FV.RL() is false, StatusPage is taken out of the wizard's page list, so the
+            // When Processor.HasStatusPage() is false, HQ is taken out of the wizard's page list, so the
             // wizard never shows it. The transaction element is only wired up when the page stays.
-            if (!g_Config.FV.RL())
+            if (!Q.Processor.HasStatusPage())
             {
-                wizardControl.WizardPages.Remove(StatusPage);
+                T.WizardPages.Remove(HQ);
             }
             else
             {
-                m_TransactionElements.QH   = XHX.BV;
+                VQ.QH   = TaxApplication.CurrentEngineManager;
                 // The handler is added once per form instance. Each new UJ adds its own
                 // subscription.
-                m_TransactionElements.HH   += this.YS;
+                VQ.HH   += this.YS;
             }
 
             // Each identifier is cut to at most 8 characters. Because the length used is never
@@ -462,10 +463,10 @@ namespace A
             fileName                   = fileName.Replace(IT.D(42657), IT.D(132585));
             // Only the identifier part is upper-cased. The save directory, the separator and
             // fileSuffix are joined around it unchanged, and the full path becomes the proposed
-            // name in requestNo.
+            // name in DV.
             fileName                   = ZenleRex.TaxEngine.ApplicationStorage.NetFileSaveDir  + fileName.ToUpper() + IT.D(309350) +
                                          fileSuffix;
-            this.requestNo.Text        = fileName;
+            this.DV.Text        = fileName;
            
             try
             {
@@ -485,9 +486,9 @@ namespace A
             {
             }
 
-            AE.R(textControl6);
-            AE.R(textControl2);
-            AE.R(textControl7);
+            AE.R(YD);
+            AE.R(VX);
+            AE.R(JD);
         }
 
         protected override void Dispose(bool disposing)

@@ -1,17 +1,19 @@
+using ZenleRex.TaxEngine;
+
 namespace A
 {
 	public partial class WD : System.Windows.Forms.Form, PY, UY
 	{
 		public static void VJ(System.Windows.Forms.IWin32Window owner)
 		{
-			string message = XHX.DH == OFX.D ? IT.D(171456) : IT.D(170636);
+			string message = TaxApplication.taxFormLanguage == TaxFormLanguage.FRENCH ? IT.D(171456) : IT.D(170636);
 			System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show(owner, message, IT.D(172136), System.Windows.Forms.MessageBoxButtons.OK);
 		}
 
 		private void QJ(object sender, System.EventArgs e)
 		{
 			// In demo mode the notice is shown instead of the dialog.
-			if (XHX.TH())
+			if (TaxApplication.TH())
 			{
 				WD.VJ(this);
 				return;
@@ -24,7 +26,7 @@ namespace A
 
 		private void XJ()
 		{
-			bool isDefaultMode = XHX.DH == OFX.D;
+			bool isDefaultMode = TaxApplication.taxFormLanguage == TaxFormLanguage.FRENCH;
 			WD owner = this;
 			string message;
 			if (!isDefaultMode)
@@ -47,7 +49,7 @@ namespace A
 				this.KN(IT.D(172291), IT.D(172348));
 				return;
 			}
-			if (XHX.TH())
+			if (TaxApplication.TH())
 			{
 				WD.VJ(this);
 				return;

@@ -4,6 +4,7 @@ using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using ZenleRex.TaxEngine;
+using ZenleRex.Forms;
 
 namespace A
 {
@@ -283,7 +284,7 @@ namespace A
                 button7.Location = new Point(buttonWidth, buttonHeight);
                 // Only the caption and YV depend on DC.WH; both branches load the same image
                 // resource.
-                if ((DC.WH == true)) {
+                if ((global::A.DC.WH == true)) {
                     button7.Text = IT.D(159649);
                     button7.YV = IT.D(174251);
                     stream = assembly.GetManifestResourceStream((assemblyName + IT.D(174298)));
@@ -314,7 +315,7 @@ namespace A
                 T[7] = button7;
                 // QH is created only in the full edition with DC.WH true and has no slot in T.
                 // When it is added, button10 and VH each move 72 to the right.
-                if ((DC.WH == true)) {
+                if ((global::A.DC.WH == true)) {
                     QH = new YNY();
                     QH.Location = new Point(buttonWidth, buttonHeight);
                     stream = assembly.GetManifestResourceStream((assemblyName + IT.D(174374)));
@@ -417,11 +418,11 @@ namespace A
         }
 
         private void ZJ(object sender, EventArgs e) {
-            DC.PH();
+            global::A.DC.PH();
         }
 
         private void OJ(object sender, EventArgs e) {
-            DC.XQ();
+            global::A.DC.XQ();
         }
 
         /// <summary>
@@ -454,7 +455,7 @@ namespace A
 
         private void TJ(object sender, EventArgs e) {
             // ShowDialog blocks until the RG dialog is closed.
-            RG dialog = new RG(SY.N());
+            RG dialog = new RG(global::A.SY.N());
             dialog.ShowDialog();
         }
 
@@ -514,7 +515,7 @@ namespace A
 
         /// <summary>
         /// This is the alternative section column. Its first button always appears; the other 17
-        /// appear only when TD.YQ equals the compared string. The returned indices are discarded,
+        /// appear only when TD.ProvSymbol equals the compared string. The returned indices are discarded,
         /// so the fields WJ sets are not updated and now refer to these buttons by position.
         /// </summary>
         protected void AJ() {
@@ -527,8 +528,8 @@ namespace A
             XV.Controls.Add(spacer);
             KJ(IT.D(93524), new Point(left, top));
             top += rowHeight;
-            // Equals is called on TD.YQ, so TD.YQ must not be null here.
-            if (TD.YQ.Equals(IT.D(2520)) == true) {
+            // Equals is called on TD.ProvSymbol, so TD.ProvSymbol must not be null here.
+            if (TD.ProvSymbol.Equals(IT.D(2520)) == true) {
                 KJ(IT.D(113099), new Point(left, top));
                 top += rowHeight;
                 KJ(IT.D(113106), new Point(left, top));
@@ -600,7 +601,7 @@ namespace A
                 this.ZH.WD();
             }
             this.ZH = null;
-            global::A.SH.XD();
+            global::A.SH.ClearFormsCache();
             (this.DV.RootSequence[0] as Crownwood.Magic.Controls.TabGroupLeaf).TabPages.Clear();
         }
 
@@ -627,8 +628,8 @@ namespace A
             RS pageHost = new RS(this.DV.RootSequence[0] as Crownwood.Magic.Controls.TabGroupLeaf);
             this.DV.LayoutLock = true;
             this.ZH = new SH(TD, pageHost, this.A, this.M);
-            this.ZH.ND();
-            YH[] views = this.ZH.VG;
+            this.ZH.AddForms();
+            ZenleRexForm[] views = this.ZH.AllForms;
             // UH is linked to the new ZH after ND and before SG. If UH is null at this point no
             // link is made and only ZH's messages reach XR.
             if ((this.UH != null)) {

@@ -25,13 +25,13 @@ namespace A
 			try
 			{
 				string storedSetting = ApplicationStorage.HH(IT.D(184501));
-				string primaryEntry = TD.IG(IT.D(72) , IT.D(33838));
+				string primaryEntry = TD.GetString(IT.D(72) , IT.D(33838));
 				bool hasSecondEntry = false;
 				string secondEntry = "";
-				if(TD.YQ.Equals(IT.D(2520)))
+				if(TD.ProvSymbol.Equals(IT.D(2520)))
 				{
 					hasSecondEntry = true;
-					secondEntry = TD.IG(IT.D(33880) , IT.D(184538));
+					secondEntry = TD.GetString(IT.D(33880) , IT.D(184538));
 				}
 				// The entry check runs when the stored setting is missing, differs from the
 				// expected value, or KD is set, and then only while NH holds a nonzero HH. Any
@@ -96,7 +96,7 @@ namespace A
 		protected void PS(object sender, System.EventArgs e)
 		{
 			// The current language selects which help file opens.
-			if(XHX.DH==OFX.F)
+			if(TaxApplication.taxFormLanguage==TaxFormLanguage.ENGLISH)
 				Help.ShowHelp(this, IT.D(22646));
             else
                 Help.ShowHelp(this, IT.D(22731));
@@ -129,7 +129,7 @@ namespace A
 
 		protected void FN(object sender, System.EventArgs e)
 		{
-			FN form = new FN();
+			ZenleRex.FJ form = new ZenleRex.FJ();
 			form.Show();
 		}
 
@@ -137,7 +137,7 @@ namespace A
 		{
 
 			string path = ApplicationStorage.InstallDir;
-			if(XHX.DH==OFX.F)
+			if(TaxApplication.taxFormLanguage==TaxFormLanguage.ENGLISH)
 				path+=IT.D(73242);   
 			else
 				path+=IT.D(73291);   
@@ -151,7 +151,7 @@ namespace A
 		private void VN(object sender, System.EventArgs e)
 		{
 			string path = ApplicationStorage.InstallDir;
-			if(XHX.DH==OFX.F)
+			if(TaxApplication.taxFormLanguage==TaxFormLanguage.ENGLISH)
 				path+=IT.D(73242);   
 			else
 				path+=IT.D(73291);   
@@ -162,7 +162,7 @@ namespace A
 		private void QN(object sender, System.EventArgs e)
 		{
 			string path = ApplicationStorage.InstallDir;
-			if(XHX.DH==OFX.F)
+			if(TaxApplication.taxFormLanguage==TaxFormLanguage.ENGLISH)
 				path+=IT.D(73242);   
 			else
 				path+=IT.D(73291);   
@@ -668,7 +668,6 @@ namespace A
                 // constructing the form.
                 System.Windows.Forms.Application.EnableVisualStyles();
                 System.Windows.Forms.Application.DoEvents();
-                OKQ.D();
 
                 mainForm = new WD(args);
                 System.Windows.Forms.Application.Run(mainForm);
@@ -712,20 +711,20 @@ namespace A
 
 		private void ZN(bool firstFlag, bool secondFlag)
 		{	
-			bool isPrimaryLanguage = XHX.DH == OFX.F;
+			bool isPrimaryLanguage = TaxApplication.taxFormLanguage == TaxFormLanguage.ENGLISH;
 			//check if our fixed expenses don't qualify for simplified 
 			double threshold=20000f;
 			// Fixed expenses are the first amount minus the other two. The result can be negative,
 			// which never triggers the warning.
-			double fixedExpenses = TD.WG(IT.D(11020) , IT.D(185635)) - TD.WG(IT.D(11020) , IT.D(185650)) - TD.WG(IT.D(11020) , IT.D(185665));
-			if(TD.FQ)
+			double fixedExpenses = TD.GetValue(IT.D(11020) , IT.D(185635)) - TD.GetValue(IT.D(11020) , IT.D(185650)) - TD.GetValue(IT.D(11020) , IT.D(185665));
+			if(TD.IsLinkedReturns)
 			{
 				// Two persons double the threshold to 40,000 and add the partner's figures from
-				// TD.VQ, computed the same way.
+				// TD.SpouseEngineMgr, computed the same way.
 				threshold *= 2;  // double the treshhold for 2 persons
-				fixedExpenses += TD.VQ.WG(IT.D(11020) , IT.D(185635)) - TD.VQ.WG(IT.D(11020) , IT.D(185650)) - TD.VQ.WG(IT.D(11020) , IT.D(185665));
+				fixedExpenses += TD.SpouseEngineMgr.GetValue(IT.D(11020) , IT.D(185635)) - TD.SpouseEngineMgr.GetValue(IT.D(11020) , IT.D(185650)) - TD.SpouseEngineMgr.GetValue(IT.D(11020) , IT.D(185665));
 			}
-			string returnType = TD.YQ;
+			string returnType = TD.ProvSymbol;
 			// These two ifs nest without braces. The expense warning runs only for return types
 			// not contained in this text, only when QH is true, and only above threshold plus 199.
 			// For example, one person with 20,150 of fixed expenses passes, while 20,200 warns;
@@ -741,7 +740,7 @@ namespace A
 				// dialog is not reached in this pass.
 				return;
 			}
-			// MJ is shown only when OR answers Yes, TD.HV is true and N is false. Each failed gate
+			// UJ is shown only when OR answers Yes, TD.HV is true and N is false. Each failed gate
 			// ends the method, the last one with a message in the current language.
 			if(OR()!=DialogResult.Yes)
 				return;
@@ -767,26 +766,26 @@ namespace A
 				return;
 			}
 
-			MJ dialog= new MJ(TD , K , this.ZH , this.UH ,this.N,firstFlag,secondFlag);
+			UJ dialog= new UJ(firstFlag,secondFlag);
 			DialogResult dialogResult = dialog.ShowDialog(this);
-			// Null or empty lists are skipped. AJ goes to AD with true, bl with false, and both
+			// Null or empty lists are skipped. HB goes to AD with true, VB with false, and both
 			// are read before Dispose.
-			if(dialog.AJ!=null)
-				if(dialog.AJ.Count > 0)
+			if(dialog.HB!=null)
+				if(dialog.HB.Count > 0)
 				{
-					AD(dialog.AJ , true);
+					AD(dialog.HB , true);
 				}
-			if(dialog.bl!=null)
-				if(dialog.bl.Count > 0)
+			if(dialog.VB!=null)
+				if(dialog.VB.Count > 0)
 				{
-					AD(dialog.bl , false);
+					AD(dialog.VB , false);
 				}
 			dialog.Dispose();
 		}
 
 		private void KN(string text,string alternateText)
 		{
-			if(XHX.DH==OFX.F)
+			if(TaxApplication.taxFormLanguage==TaxFormLanguage.ENGLISH)
 			{
 				DialogResult answer = System.Windows.Forms.MessageBox.Show(this , 
 					string.Format(IT.D(187627) , text),IT.D(188713) , MessageBoxButtons.OK , 
@@ -802,7 +801,7 @@ namespace A
 			// YE runs on a new foreground thread, started after the message box closes. It keeps
 			// the process alive until it ends, and any control access from it must go through
 			// Invoke.
-			Thread worker = new Thread(new ThreadStart(this.YE));
+			Thread worker = new Thread(new ThreadStart(YE));
 			worker.Start();
 		}
 
@@ -810,19 +809,19 @@ namespace A
 		{
 			//check if the earlier selected option was obligatory
 			StringCollection items = new StringCollection();
-			WFX form = TD.FV;
+			TaxFormProcessor form = TD.Processor;
 			bool locked=false;
 			try
 			{
-				TD.TX = true;
-				// locked is set only after ZL returns, so a failing ZL is never paired with HFH.
-				form.ZL();
+				TD.Loading = true;
+				// locked is set only after BeginNetfile returns, so a failing BeginNetfile is never paired with EndNetfile.
+				form.BeginNetfile();
 				locked = true;
 				//it checks the 'obligatory' things
-				items = form.XL(((FW)K).QFH.Equals(IT.D(2520)));
-				form.HFH();
+				items = form.NetfileErrors(((FW)K).QFH.Equals(IT.D(2520)));
+				form.EndNetfile();
 				locked=false;
-				TD.TX = false;
+				TD.Loading = false;
 				if(items.Count!=0)
 				{
 					//1--perform update
@@ -842,13 +841,13 @@ namespace A
 			}
 			finally
 			{
-				// locked is still true only if an exception came after ZL returned and before HFH
-				// finished, so the finally block closes what ZL opened. TX is reset even when the
+				// locked is still true only if an exception came after BeginNetfile returned and before EndNetfile
+				// finished, so the finally block closes what BeginNetfile opened. Loading is reset even when the
 				// exception propagates.
 				if(locked==true)
-					form.HFH();
-				if(TD.TX==true)
-					TD.TX=false;
+					form.EndNetfile();
+				if(TD.Loading==true)
+					TD.Loading=false;
 			}
 			// This is reached only when both collections came back empty, so AD receives an empty
 			// collection.
@@ -881,11 +880,11 @@ namespace A
 		{
 			// Confirmation is asked only when the second entry is empty. A No answer or cancelling
 			// BG stops before IN and HB run.
-			if(TD.IG(IT.D(33880) , IT.D(184538)).Length==0)
+			if(TD.GetString(IT.D(33880) , IT.D(184538)).Length==0)
 			{
 				string message = "";
 				string caption = "";
-				if(XHX.DH==OFX.E)
+				if(TaxApplication.taxFormLanguage==TaxFormLanguage.FRENCH)
 				{
 					caption = IT.D(189895);
 					message += IT.D(189936);

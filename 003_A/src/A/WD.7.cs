@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Net.Http;
 using System.Threading;
 using System.Windows.Forms;
+using ZenleRex;
 using ZenleRex.TaxEngine;
 
 namespace A
@@ -75,7 +76,7 @@ namespace A
 			}
 		}
 
-		public static OFX UB
+		public static TaxFormLanguage UB
 		{
 			get
 			{
@@ -88,8 +89,8 @@ namespace A
 		}
 
 		/// <summary>
-		/// The sender decides the language. The WH menu item selects OFX.D, any other menu item
-		/// selects OFX.V, and a sender that is not a menu item flips the current language. The
+		/// The sender decides the language. The WH menu item selects TaxFormLanguage.FRENCH, any other menu item
+		/// selects TaxFormLanguage.ENGLISH, and a sender that is not a menu item flips the current language. The
 		/// choice is then saved, the child DC controls are relabelled, and the status text is
 		/// rebuilt.
 		/// </summary>
@@ -101,19 +102,19 @@ namespace A
 			{
 				if (toolStripMenuItem == WH)
 				{
-					XHX.DH = OFX.D;
+					TaxApplication.taxFormLanguage = TaxFormLanguage.FRENCH;
 				}
 				else
 				{
-					XHX.DH = OFX.V;
+					TaxApplication.taxFormLanguage = TaxFormLanguage.ENGLISH;
 				}
 			}
 			else
 			{
-				XHX.DH = ((XHX.DH == OFX.D) ? OFX.V : OFX.D);
+				TaxApplication.taxFormLanguage = ((TaxApplication.taxFormLanguage == TaxFormLanguage.FRENCH) ? TaxFormLanguage.ENGLISH : TaxFormLanguage.FRENCH);
 			}
-			GH.U = XHX.DH == OFX.D;
-			UB = XHX.DH;
+			GH.U = TaxApplication.taxFormLanguage == TaxFormLanguage.FRENCH;
+			UB = TaxApplication.taxFormLanguage;
 			EB();
 			for (int i = 0; i < UV.Controls.Count; i++)
 			{
@@ -286,7 +287,7 @@ namespace A
 				GH.SH(true, V);
 			}
 			// Reset after every branch, including FS and HS.
-			global::A.YH.O = -1;
+			ZenleRex.Forms.ZenleRexForm.O = -1;
 		}
 
 		public void MG(object V)
@@ -352,7 +353,7 @@ namespace A
 			PB(this, V, Q);
 		}
 
-		public void YD(string V, string Q, EKQ D)
+		public void YD(string V, string Q, TaxEngineSeverity D)
 		{
 			YD(this, V, Q, D);
 		}
@@ -378,9 +379,9 @@ namespace A
 			if (global::A.DC.WH)
 			{
 				global::A.DC.QQ();
-				if (TD.YQ.Equals(IT.D(2520)))
+				if (TD.ProvSymbol.Equals(IT.D(2520)))
 				{
-					if (XHX.DH == OFX.D)
+					if (TaxApplication.taxFormLanguage == TaxFormLanguage.FRENCH)
 					{
 						((Control)QH).Text = IT.D(200937);
 						W.Text = IT.D(200968);
@@ -396,7 +397,7 @@ namespace A
 				}
 				else
 				{
-					if (XHX.DH == OFX.D)
+					if (TaxApplication.taxFormLanguage == TaxFormLanguage.FRENCH)
 					{
 						((Control)QH).Text = IT.D(197532);
 						W.Text = IT.D(170039);
@@ -416,9 +417,9 @@ namespace A
 			Cursor = Cursors.WaitCursor;
 			PJ();
 			K = D;
-			HH = TD.QX(Q);
+			HH = TD.Activate(Q);
 			// When TD.UV is false, both commands are disabled. Otherwise exactly one of them is
-			// enabled, chosen by TD.FQ.
+			// enabled, chosen by TD.IsLinkedReturns.
 			if (!TD.UV)
 			{
 				PH.Enabled = false;
@@ -426,7 +427,7 @@ namespace A
 			}
 			else
 			{
-				bool flag = TD.FQ;
+				bool flag = TD.IsLinkedReturns;
 				if (MH != null)
 				{
 					MH.Enabled = flag;
@@ -437,10 +438,10 @@ namespace A
 				}
 			}
 			MJ();
-			TD.LX(IT.D(72));
-			string text = TD.HD(IT.D(72), IT.D(16214)).ToString();
-			string text2 = TD.HD(IT.D(72), IT.D(16236)).ToString();
-			string gV = TD.GV;
+			TD.RefreshTable(IT.D(72));
+			string text = TD.GetData(IT.D(72), IT.D(16214)).ToString();
+			string text2 = TD.GetData(IT.D(72), IT.D(16236)).ToString();
+			string gV = TD.ReturnName;
 			if (global::A.DC.WH)
 			{
 				global::A.DC.QQ();
@@ -463,7 +464,7 @@ namespace A
 			NH.ZH(ZH, UH);
 			TY(true);
 			// A stored value of 0 means no theme colour, so LightSkyBlue is used instead.
-			int num = TD.FD(IT.D(72), IT.D(112324));
+			int num = TD.GetInt(IT.D(72), IT.D(112324));
 			if (num != 0)
 			{
 				Crownwood.Magic.Controls.TabControl.ThemeColor = Color.FromArgb(num);
@@ -526,7 +527,7 @@ namespace A
 				EX(IT.D(146559));
 				NH.WH(IT.D(146559));
 			}
-			XQ.Visible = TD.YQ.Equals(IT.D(2520));
+			XQ.Visible = TD.ProvSymbol.Equals(IT.D(2520));
 			try
 			{
 				System.GC.Collect();
@@ -550,7 +551,7 @@ namespace A
 		{
 			if (OR() != DialogResult.Cancel)
 			{
-				global::A.SH.XD();
+				global::A.SH.ClearFormsCache();
 				KR(Q);
 			}
 		}
@@ -561,20 +562,20 @@ namespace A
 			// to the saved entry whenever that one is not null. K stays on the new entry only when
 			// no entry was saved.
 			HW hW = K;
-			int num = TD.FD(IT.D(72), IT.D(42570));
-			int num2 = TD.FD(IT.D(72), IT.D(105281));
+			int num = TD.GetInt(IT.D(72), IT.D(42570));
+			int num2 = TD.GetInt(IT.D(72), IT.D(105281));
 			HW hW2 = NH.BH(num2);
 			if (hW2 != null)
 			{
 				K = hW2;
-				HH = TD.QX(num2);
-				TD.LX(IT.D(11020));
+				HH = TD.Activate(num2);
+				TD.RefreshTable(IT.D(11020));
 			}
 			if (hW != null)
 			{
 				K = hW;
-				HH = TD.QX(num);
-				TD.LX(IT.D(11020));
+				HH = TD.Activate(num);
+				TD.RefreshTable(IT.D(11020));
 			}
 		}
 
@@ -606,23 +607,23 @@ namespace A
 		{
 			try
 			{
-				string text = TD.IG(IT.D(72), IT.D(33838));
-				string text2 = TD.IG(IT.D(72), IT.D(33863));
+				string text = TD.GetString(IT.D(72), IT.D(33838));
+				string text2 = TD.GetString(IT.D(72), IT.D(33863));
 				if (global::A.DC.WH)
 				{
-					text = TD.IG(IT.D(33880), IT.D(33838));
+					text = TD.GetString(IT.D(33880), IT.D(33838));
 					// A value of exactly 8 characters from this source is treated as empty.
 					if (text.Length == 8)
 					{
 						text = "";
 					}
-					text2 = TD.IG(IT.D(33880), IT.D(33899));
+					text2 = TD.GetString(IT.D(33880), IT.D(33899));
 				}
 				if (JH)
 				{
 					if (global::A.DC.WH)
 					{
-						if (XHX.DH == OFX.D)
+						if (TaxApplication.taxFormLanguage == TaxFormLanguage.FRENCH)
 						{
 							IH.Text = IT.D(198610);
 						}
@@ -636,7 +637,7 @@ namespace A
 						IH.Text = "";
 					}
 					int num = XS() - CH;
-					if (XHX.DH == OFX.D)
+					if (TaxApplication.taxFormLanguage == TaxFormLanguage.FRENCH)
 					{
 						IH.Text += IT.D(198668) + num.ToString();
 					}
@@ -656,7 +657,7 @@ namespace A
 				// state.
 				if (text.Length < 4)
 				{
-					if (XHX.DH == OFX.D)
+					if (TaxApplication.taxFormLanguage == TaxFormLanguage.FRENCH)
 					{
 						text = IT.D(198806);
 						text2 = IT.D(198841);
@@ -668,13 +669,13 @@ namespace A
 					}
 					flag = false;
 				}
-				if (TD.YQ.Equals(IT.D(2520)))
+				if (TD.ProvSymbol.Equals(IT.D(2520)))
 				{
-					string text3 = TD.IG(IT.D(33880), IT.D(184538));
-					string text4 = TD.IG(IT.D(33880), IT.D(192545));
+					string text3 = TD.GetString(IT.D(33880), IT.D(184538));
+					string text4 = TD.GetString(IT.D(33880), IT.D(192545));
 					if (text3.Length < 4)
 					{
-						if (XHX.DH == OFX.D)
+						if (TaxApplication.taxFormLanguage == TaxFormLanguage.FRENCH)
 						{
 							text3 = IT.D(198806);
 							text4 = IT.D(198841);
@@ -686,7 +687,7 @@ namespace A
 						}
 						flag2 = false;
 					}
-					if (XHX.DH == OFX.D)
+					if (TaxApplication.taxFormLanguage == TaxFormLanguage.FRENCH)
 					{
 						IH.Text += string.Format(IT.D(198873), new object[4] { text, text2, text3, text4 });
 					}
@@ -695,7 +696,7 @@ namespace A
 						IH.Text += string.Format(IT.D(199071), new object[4] { text, text2, text3, text4 });
 					}
 				}
-				else if (XHX.DH == OFX.D)
+				else if (TaxApplication.taxFormLanguage == TaxFormLanguage.FRENCH)
 				{
 					IH.Text += string.Format(IT.D(199265), text, text2);
 				}
@@ -705,10 +706,10 @@ namespace A
 				}
 				if (global::A.DC.WH)
 				{
-					string text5 = TD.IG(IT.D(33880), IT.D(199497));
+					string text5 = TD.GetString(IT.D(33880), IT.D(199497));
 					if (text5.Length > 1)
 					{
-						if (XHX.DH == OFX.D)
+						if (TaxApplication.taxFormLanguage == TaxFormLanguage.FRENCH)
 						{
 							IH.Text += IT.D(199508) + text5;
 						}
@@ -720,7 +721,7 @@ namespace A
 				}
 				else if (T[7] != null)
 				{
-					if (XHX.DH == OFX.D)
+					if (TaxApplication.taxFormLanguage == TaxFormLanguage.FRENCH)
 					{
 						((Control)T[7]).Text = ((flag & flag2) ? IT.D(31305) : IT.D(159660));
 						T[7].YV = ((flag && flag2) ? IT.D(199638) : IT.D(197559));
@@ -799,7 +800,7 @@ namespace A
 		{
 			if (!global::A.NR.DV)
 			{
-				DialogResult dialogResult = MessageBox.Show(this, OKQ.C(UKQ.O), IT.D(19007), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+				DialogResult dialogResult = MessageBox.Show(this, TaxEngineNLS.ErrorMessage(MSGID.O), IT.D(19007), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				return;
 			}
 			NR nR = new NR();

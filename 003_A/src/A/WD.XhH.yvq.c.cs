@@ -2,6 +2,9 @@ using System;
 using System.Security;
 using System.Drawing;
 using System.Windows.Forms;
+using ZenleRex;
+using ZenleRex.TaxEngine;
+using ZenleRex.Forms;
 
 namespace A
 {
@@ -79,7 +82,7 @@ namespace A
 					// For this case both the altered id and the original id are passed to EX.
 					if (index != 18)
 					{
-						if (TD.YQ.Equals(IT.D(2520)))
+						if (TD.ProvSymbol.Equals(IT.D(2520)))
 						{
 							string scheduleID = v.NV;
 							scheduleID = scheduleID.Replace (IT.D(12164), IT.D(177235));
@@ -139,7 +142,7 @@ namespace A
 		/// </summary>
 		public void GG(EY action, string tableValue, string filter, int formID)
 		{
-			if (action==EY.Q) {
+			if (action==global::A.EY.Q) {
 				ZD zDC = new ZD (tableValue, filter, formID);			
 				DialogResult zd = zDC.ShowDialog (this);
 				zDC.Dispose ();
@@ -152,7 +155,7 @@ namespace A
 		}
 		public void DG()
 		{	KR kRC=new KR();
-			string str=string.Format("{0}",TD.HD(IT.D(72), IT.D(89)));
+			string str=string.Format("{0}",TD.GetData(IT.D(72), IT.D(89)));
 			if (str.Equals(IT.D(17884)) || str.Equals(IT.D(17887)))
 			{
 				kRC.P='M';
@@ -169,14 +172,14 @@ namespace A
 			// The dialog may change P, so the value is read again after it closes.
 			if (kRC.P=='S')
 			{
-				if (TD.IV(IT.D(116),IT.D(131)))
+				if (TD.IsChecked(IT.D(116),IT.D(131)))
 				{
                     ZenleRex.T1AdditionalInputManager.Show_SpouceInc ();
 					// The spouse input is shown again until the condition ends. The message
 					// explains why the spouse cannot be assigned as primary.
-					while (GS(TD.WG(IT.D(72),IT.D(105702))) && !string.Format("{0}",TD.HD(IT.D(72), IT.D(105903))).StartsWith(IT.D(16468)))
+					while (GS(TD.GetValue(IT.D(72),IT.D(105702))) && !string.Format("{0}",TD.GetData(IT.D(72), IT.D(105903))).StartsWith(IT.D(16468)))
 					{
-						YG(OKQ.C(UKQ.Cannot_assign_spouse_as_primary));
+						YG(TaxEngineNLS.ErrorMessage(MSGID.Cannot_assign_spouse_as_primary));
                         ZenleRex.T1AdditionalInputManager.Show_SpouceInc ();
 					}
 				}
@@ -198,7 +201,7 @@ namespace A
 			pNC.Dispose();
 		}
 
-		public void YG(string strC, string strQ, EKQ ekqC)
+		public void YG(string strC, string strQ, TaxEngineSeverity ekqC)
 		{
 			YD(this, strC,  strQ,  ekqC);
 		}
@@ -254,7 +257,7 @@ namespace A
 		public void KG()
 		{
 			// Any language other than English gets the French help page.
-			if ( XHX.DH == OFX.English )
+			if ( TaxApplication.taxFormLanguage == TaxFormLanguage.ENGLISH )
 				Help.ShowHelp (this, IT.D(177244));
 			else
 				Help.ShowHelp (this, IT.D(177376));
@@ -272,7 +275,7 @@ namespace A
 		public void WG()
 		{
 			string path=ZenleRex.TaxEngine.ApplicationStorage.InstallDir;
-			if ( XHX.DH == OFX.English )
+			if ( TaxApplication.taxFormLanguage == TaxFormLanguage.ENGLISH )
 				path += IT.D(73242);
 			else
 				path += IT.D(73291);
@@ -325,19 +328,19 @@ namespace A
 		/// Show a message in the current language
 		/// </summary>
 
-		private void YD(object sender, string engMessage, string frenMessage, EKQ ekqMessageType)
+		private void YD(object sender, string engMessage, string frenMessage, TaxEngineSeverity ekqMessageType)
 		{
 			System.Drawing.Icon i = System.Drawing.SystemIcons.Error;
 			string sType = IT.D(177526);
 			string sType_F = IT.D(177539);
 			switch (ekqMessageType)
 			{
-				case EKQ.Information_icon:
+				case TaxEngineSeverity.INFO:
 					i = System.Drawing.SystemIcons.Information;
 					sType = IT.D(177554);
 					sType_F = IT.D(177554);
 					break;
-				case EKQ.Warning_icon:
+				case TaxEngineSeverity.WARNING:
 					i = System.Drawing.SystemIcons.Warning;
 					sType = IT.D(177579);
 					sType_F = IT.D(177596);
@@ -346,7 +349,7 @@ namespace A
 
 			LY dD;
 			// Any language other than English gets the French message.
-			if ( XHX.DH == OFX.English )
+			if ( TaxApplication.taxFormLanguage == TaxFormLanguage.ENGLISH )
 				dD=new LY(engMessage, IT.D(19007)+sType, i);
 			else
 				dD=new LY(frenMessage, IT.D(19007)+sType_F, i);
@@ -357,23 +360,23 @@ namespace A
 		/// Show a message
 		/// </summary>
 
-		private void YD(object sender, string frenMessage, EKQ ekqMessageType)
+		private void YD(object sender, string frenMessage, TaxEngineSeverity ekqMessageType)
 		{
 			System.Drawing.Icon i = System.Drawing.SystemIcons.Error;
 			string sType = IT.D(177526);
 
 			// For information and warning messages, the French type text set here is replaced by
 			// the same text the English path uses.
-			if ( XHX.DH == OFX.French )
+			if ( TaxApplication.taxFormLanguage == TaxFormLanguage.FRENCH )
 				sType = IT.D(177539);
 
 			switch (ekqMessageType)
 			{
-			case EKQ.Information_icon:
+			case TaxEngineSeverity.INFO:
 				i = System.Drawing.SystemIcons.Information;
 				sType = IT.D(177554);
 				break;
-			case EKQ.Warning_icon:
+			case TaxEngineSeverity.WARNING:
 				i = System.Drawing.SystemIcons.Warning;
 				sType = IT.D(177554);
 				break;
@@ -392,50 +395,50 @@ namespace A
 			bool bShowMessage = false;
 			string activeTable = "";
 
-			CC cC=new CC(this.ZH, this.UH);
+			CC cC=new CC(this.ZH, (EH)this.UH);
 			if (cC.ShowDialog(this)==DialogResult.OK)
 			{
 				// Tables flagged W are enabled when CH is false and disabled otherwise. The last
 				// one enabled becomes the active table.
-				foreach (YH obj in this.ZH.VG) {
-					if (obj.W)
+				foreach (ZenleRexForm obj in this.ZH.AllForms) {
+					if (obj.changed)
 					{
-						if (!obj.CH)
+						if (!obj.loaded)
 						{
-							this.ZH.ED (obj.K);
-							activeTable = obj.K;
+							this.ZH.ED (obj.name);
+							activeTable = obj.name;
 						}
 						else
 						{
-							this.ZH.UD (obj.K);
+							this.ZH.UD (obj.name);
 
-							if (obj.K.Equals (IT.D(177189)))
+							if (obj.name.Equals (IT.D(177189)))
 							{
-                                TD.VG (IT.D(106211), IT.D(106222), (object)IT.D(122529));
+                                TD.SetData (IT.D(106211), IT.D(106222), (object)IT.D(122529));
 							}
 
 						}
 							
 						// W is cleared so the same change is not applied again on the next run.
-						obj.W = false;
+						obj.changed = false;
 						bShowMessage = true;
 					}
 				}
 
 				EH sk;
 				sk=(EH)this.UH;
-				foreach (YH obj in sk.VG) 
+				foreach (ZenleRexForm obj in sk.AllForms) 
 				{
-					if (obj.W)
+					if (obj.changed)
 					{
-						if (!obj.CH)
+						if (!obj.loaded)
 						{
-							sk.ED(obj.K);
-							activeTable=obj.K;
+							sk.ED(obj.name);
+							activeTable=obj.name;
 						}
 						else
-							sk.UD(obj.K);
-						obj.W = false;
+							sk.UD(obj.name);
+						obj.changed = false;
 						bShowMessage = true;
 					}
 
@@ -456,16 +459,16 @@ namespace A
 		/// </summary>
 		private bool JS(int xpath_map_id)
 		{
-			if(DC.KH == null){
+			if(global::A.DC.KH == null){
 				return false;
 			}
-			foreach(BFX d in DC.KH.L(null))
+			foreach(UserId d in global::A.DC.KH.ListUsers(null))
 			{
-				if(d.E == xpath_map_id)
+				if(d.SIN == xpath_map_id)
 				{
 					// The store is searched in full. The first match is reported, and nothing
 					// further is checked.
-					this.TD.MD(EKQ.Error_icon, UKQ.Return_already_in_database, Convert.ToString(xpath_map_id));
+					this.TD.ReportError1(TaxEngineSeverity.ERROR, MSGID.Return_already_in_database, Convert.ToString(xpath_map_id));
 					return true;
 				}
 			}
@@ -485,42 +488,42 @@ namespace A
 			try
 			{
 				this.DD(true);
-				if(DC.AH)
+				if(global::A.DC.AH)
 				{					
 					bool getLocalDB = false;
 					bool canEditTable = false;
-					if(this.TD.IH == null){
-						if(DC.KH == null){
-							this.YD(this, IT.D(177625), IT.D(177771), EKQ.Error_icon);
+					if(this.TD.Driver == null){
+						if(global::A.DC.KH == null){
+							this.YD(this, IT.D(177625), IT.D(177771), TaxEngineSeverity.ERROR);
 							return;
 						}
 						getLocalDB = true;
-						this.TD.IH = DC.KH;
+						this.TD.Driver = global::A.DC.KH;
 					}
 
 					if(K.ZBH || K.KBH)
 					{
-						if(TD.FQ)
+						if(TD.IsLinkedReturns)
 						{
-							p2 = NH.BH(this.TD.VQ.MH);
+							p2 = NH.BH(this.TD.SpouseEngineMgr.SIN);
 						}
 						// The duplicate check is skipped when the linked return is also pending
 						// insertion. The two are then inserted together below.
 						if(p2 == null || !p2.ZBH)
 						{
-							if(this.JS(this.TD.MH))
+							if(this.JS(this.TD.SIN))
 							{
 								return;
 							}
 						}
 						if(K.ZBH)
 						{
-							DC.KH.SH(K.OBH);
+							global::A.DC.KH.SH(K.OBH);
 
 							// canEditTable records that SH has already run for the linked record,
 							// so the linked-return block below does not call it a second time.
 							if(p2 != null && p2.ZBH){
-								DC.KH.SH(p2.OBH);
+								global::A.DC.KH.SH(p2.OBH);
 								canEditTable = true;
 							}
 						}
@@ -534,42 +537,42 @@ namespace A
 						{
 							this.CH = available;
 							this.YC( );
-							string eng = OKQ.E(UKQ.Schedule_limit_reached, Convert.ToString(available));
+							string eng = TaxEngineNLS.ErrorMessage1(MSGID.Schedule_limit_reached, Convert.ToString(available));
 							string fre = "";
-							// OKQ returns a single text in the active language. It is moved into
+							// TaxEngineNLS returns a single text in the active language. It is moved into
 							// the French slot so that YD shows it when French is active.
-							if (XHX.DH == OFX.French)
+							if (TaxApplication.taxFormLanguage == TaxFormLanguage.FRENCH)
 							{
 								fre = eng;
 								eng="";
 							}
-							this.YD(this, eng, fre, EKQ.Error_icon);	
+							this.YD(this, eng, fre, TaxEngineSeverity.ERROR);	
 							return;
 						}
 					}
 					if(K.ZBH){
-						this.TD.AQ(DC.KH);
+						this.TD.AQ(global::A.DC.KH);
 					}
 					else{
 						this.TD.MQ();
 					}
 
-					if(TD.FQ)
+					if(TD.IsLinkedReturns)
 					{
-						int k = this.TD.HQ;
+						int k = this.TD.SpouseReturnId;
 						if(k != -1)
 						{
-							OHX linkedReturn = XHX.KV(k);
-							if(linkedReturn.IH == null)
+							TaxEngineManager linkedReturn = TaxApplication.EngineForId(k);
+							if(linkedReturn.Driver == null)
 							{
-								linkedReturn.IH = DC.KH;
+								linkedReturn.Driver = global::A.DC.KH;
 							}
-							HW l = NH.BH(linkedReturn.MH);
+							HW l = NH.BH(linkedReturn.SIN);
 							if(l != null)
 							{
 								if(l.ZBH || l.KBH)
 								{
-									if(this.JS(linkedReturn.MH))
+									if(this.JS(linkedReturn.SIN))
 									{
 										return;
 									}
@@ -578,9 +581,9 @@ namespace A
 							if(l != null && l.ZBH)
 							{
 								if(!canEditTable){
-									DC.KH.SH(l.OBH);
+									global::A.DC.KH.SH(l.OBH);
 								}
-								linkedReturn.AQ(DC.KH);
+								linkedReturn.AQ(global::A.DC.KH);
 							}
 								else
 								{
@@ -591,7 +594,7 @@ namespace A
 							// is incremented.
 							if(l != null && (l.KBH || l.ZBH))
 							{
-								if(!DC.WH || ZenleRex.TaxEngine.ApplicationStorage.QH())
+								if(!global::A.DC.WH || ZenleRex.TaxEngine.ApplicationStorage.QH())
 								{
 									this.CH++;
 								}
@@ -606,7 +609,7 @@ namespace A
 					}
 					if(K.ZBH || K.KBH)
 					{
-						if(!DC.WH || ZenleRex.TaxEngine.ApplicationStorage.QH())
+						if(!global::A.DC.WH || ZenleRex.TaxEngine.ApplicationStorage.QH())
 						{
 							this.CH++;
 							isScheduleModified = true;
@@ -617,18 +620,18 @@ namespace A
 					this.K.KBH = false;
 					this.K.ZBH = false;
 					this.K.OBH = -1;
-					// The local store is released only when this method borrowed it for TD.IH
+					// The local store is released only when this method borrowed it for TD.Driver
 					// above.
 					if(getLocalDB){
-						DC.TH();
+						global::A.DC.TH();
 					}
 					if(this.JH & isScheduleModified)
 					{
 						int maxAvailable = this.XS();
 						int remaining = maxAvailable - this.CH;
-						string eng = OKQ.U(UKQ.Schedule_remaining_of_total, Convert.ToString(maxAvailable), Convert.ToString(remaining));
+						string eng = TaxEngineNLS.ErrorMessage2(MSGID.Schedule_remaining_of_total, Convert.ToString(maxAvailable), Convert.ToString(remaining));
 						string fre = "";
-						if (XHX.DH == OFX.French)
+						if (TaxApplication.taxFormLanguage == TaxFormLanguage.FRENCH)
 						{
 							fre = eng;
 							eng="";
@@ -636,20 +639,20 @@ namespace A
 						// The message appears only after at least one save has been counted.
 						// Example: with a limit of 20 and CH at 3, it reports 17 remaining.
 						if(this.JH && remaining < maxAvailable){
-							this.YD(this, eng, fre, EKQ.Information_icon);
+							this.YD(this, eng, fre, TaxEngineSeverity.INFO);
 						}
 					}
 					this.YC( );
 					return;
 				}
-				this.TD.VG(IT.D(116),IT.D(177973), (object)FW.GYH);
+				this.TD.SetData(IT.D(116),IT.D(177973), (object)FW.GYH);
 				if(this.DH != null && this.DH.Length != 0)
 				{
 					isScheduleModified=false;
 					p2 = null;
-					if(this.TD.FQ)
+					if(this.TD.IsLinkedReturns)
 					{
-						p2 = NH.BH(this.TD.VQ.MH);
+						p2 = NH.BH(this.TD.SpouseEngineMgr.SIN);
 					}
 					if(K.ZBH)
 					{
@@ -666,14 +669,14 @@ namespace A
 								}
 								if(ratio >= available || CH >= available)
 								{
-									string eng = OKQ.E(UKQ.This_edition_is_limited, Convert.ToString(available));
+									string eng = TaxEngineNLS.ErrorMessage1(MSGID.This_edition_is_limited, Convert.ToString(available));
 									string fre = "";
-									if (XHX.DH == OFX.French)
+									if (TaxApplication.taxFormLanguage == TaxFormLanguage.FRENCH)
 									{
 										fre = eng;
 										eng="";
 									}
-									this.YD(this, eng, fre, EKQ.Error_icon);	
+									this.YD(this, eng, fre, TaxEngineSeverity.ERROR);	
 									return;
 								}
 							}
@@ -699,7 +702,7 @@ namespace A
 					}
 					// fillData forces a full rewrite through BS even when nothing is pending
 					// insertion.
-					bool fillData = LQ && string.IsNullOrEmpty(TD.IG(IT.D(72), IT.D(33838))) && string.IsNullOrEmpty(TD.IG(IT.D(33880), IT.D(33838)));
+					bool fillData = LQ && string.IsNullOrEmpty(TD.GetString(IT.D(72), IT.D(33838))) && string.IsNullOrEmpty(TD.GetString(IT.D(33880), IT.D(33838)));
 					if(K.ZBH || fillData)
 					{
 						if (!BS())
@@ -713,7 +716,7 @@ namespace A
 					}
 					if(K.ZBH)
 					{
-						if(!DC.WH || ZenleRex.TaxEngine.ApplicationStorage.QH())
+						if(!global::A.DC.WH || ZenleRex.TaxEngine.ApplicationStorage.QH())
 						{
 							this.CH++;
 							this.P = true;
@@ -722,25 +725,25 @@ namespace A
 						this.K.ZBH = false;
 						this.K.OBH = -1;
 					}
-					if(this.TD.FQ && !fillData)
+					if(this.TD.IsLinkedReturns && !fillData)
 					{
-						int k = this.TD.HQ;
+						int k = this.TD.SpouseReturnId;
 						if(k != -1)
 						{
-							XHX.KV(k).MQ();
+							TaxApplication.EngineForId(k).MQ();
 						}
 					}
 					if(isScheduleModified && this.JH)
 					{
 						int remaining = this.XS() - this.CH;
-						string eng = OKQ.E(UKQ.Schedule_remaining, Convert.ToString(remaining));
+						string eng = TaxEngineNLS.ErrorMessage1(MSGID.Schedule_remaining, Convert.ToString(remaining));
 						string fre = "";
-						if (XHX.DH == OFX.French)
+						if (TaxApplication.taxFormLanguage == TaxFormLanguage.FRENCH)
 						{
 							fre = eng;
 							eng="";
 						}
-						this.YD(this, eng, fre, EKQ.Information_icon);
+						this.YD(this, eng, fre, TaxEngineSeverity.INFO);
 						this.YC( );
 					}
 				}
@@ -764,7 +767,7 @@ namespace A
 		private void SS(string aMessage)
 		{
 			string text = IT.D(177989) + aMessage + IT.D(178183);
-			if (XHX.DH == OFX.French)
+			if (TaxApplication.taxFormLanguage == TaxFormLanguage.FRENCH)
 			{
 				text = IT.D(178773) + aMessage + IT.D(179065);
 			}
@@ -772,7 +775,7 @@ namespace A
 				MessageBoxButtons.YesNo,MessageBoxIcon.Hand);
 			if(dr == DialogResult.Yes)
 			{
-				Help.ShowHelp(this, XHX.DH == OFX.French ? IT.D(179837) : IT.D(179647));
+				Help.ShowHelp(this, TaxApplication.taxFormLanguage == TaxFormLanguage.FRENCH ? IT.D(179837) : IT.D(179647));
 			}
 		}
 		/// <summary>
@@ -787,22 +790,22 @@ namespace A
 			string text = this.DH+ IT.D(180027);
 			try
 			{
-				this.TD.KQ();
+				this.TD.CloseDb();
 				System.IO.File.Copy(this.DH,text, true);
 				System.IO.File.Delete(this.DH);
-				SFX sk=new SFX(this.DH, this.TD.NQ);
-				sk.BH();
-				// The linked return below is written through the same SFX instance, so both
+				SQLiteDbDriver sk=new SQLiteDbDriver(this.DH, this.TD.Password);
+				sk.Open();
+				// The linked return below is written through the same file, so both
 				// returns end up in one file.
 				this.TD.AQ(sk);
-				if(this.TD.FQ)
+				if(this.TD.IsLinkedReturns)
 				{
-					int j=this.TD.HQ;
+					int j=this.TD.SpouseReturnId;
 					if(j != -1)
 					{
-						OHX jx=XHX.KV(j);
+						TaxEngineManager jx=TaxApplication.EngineForId(j);
 						jx.AQ(sk);
-						jx.NQ=this.TD.NQ;
+						jx.Password=this.TD.Password;
 					}
 				}
 				return true;
@@ -818,7 +821,7 @@ namespace A
 						System.IO.File.Copy(text,this.DH,true);
 					}
 				}
-				this.YD(this, IT.D(180036), IT.D(180250), EKQ.Error_icon);
+				this.YD(this, IT.D(180036), IT.D(180250), TaxEngineSeverity.ERROR);
 				return false;
 			}
 			finally
@@ -845,8 +848,8 @@ namespace A
 		protected void CS(object sender, System.EventArgs e)
 		{
 			NH.CH();
-			this.TD.XQ();
-			this.TD.LX(IT.D(11020));
+			this.TD.UnlinkReturns();
+			this.TD.RefreshTable(IT.D(11020));
 			this.DH = "";
 		}
 		/// <summary>
@@ -862,42 +865,42 @@ namespace A
 			{
 				return;
 			}
-			if(Convert.ToInt32(this.TD.HD(IT.D(72),IT.D(105281))) == 0)
+			if(Convert.ToInt32(this.TD.GetData(IT.D(72),IT.D(105281))) == 0)
 			{
 				return;
 			}
-			OHX jyh=XHX.TV(Convert.ToInt32(this.TD.HD(IT.D(72),IT.D(105281))));
-			if(jyh == null || jyh.PH == -1)
+			TaxEngineManager jyh=TaxApplication.EngineForSin(Convert.ToInt32(this.TD.GetData(IT.D(72),IT.D(105281))));
+			if(jyh == null || jyh.ReturnId == -1)
 			{
-				this.YD(this, OKQ.C(UKQ.Unable_to_find_backup), EKQ.Error_icon);
+				this.YD(this, TaxEngineNLS.ErrorMessage(MSGID.Unable_to_find_backup), TaxEngineSeverity.ERROR);
 				return;
 			}
-			if(!this.TD.YQ.Equals(jyh.YQ))
+			if(!this.TD.ProvSymbol.Equals(jyh.ProvSymbol))
 			{
-				this.YD(this, OKQ.C(UKQ.can_only_revert_your_tax_return), EKQ.Error_icon);
+				this.YD(this, TaxEngineNLS.ErrorMessage(MSGID.can_only_revert_your_tax_return), TaxEngineSeverity.ERROR);
 				return;
 			}
 			// The backup must still point back to this return. Otherwise it has been reused since
 			// it was made.
-			if(!jyh.UV || jyh.FD(IT.D(72),IT.D(105281)) != this.TD.MH)
+			if(!jyh.UV || jyh.GetInt(IT.D(72),IT.D(105281)) != this.TD.SIN)
 			{
-				this.YD (this, OKQ.C(UKQ.last_tax_return_has_been_modified), EKQ.Error_icon);
+				this.YD (this, TaxEngineNLS.ErrorMessage(MSGID.last_tax_return_has_been_modified), TaxEngineSeverity.ERROR);
 				return;
 			}
-			this.TD.QQ(Convert.ToInt32(this.TD.HD(IT.D(72),IT.D(105281))));
-			jyh.QQ(this.TD.MH);
-			NH.FH(jyh.GV, Convert.ToInt32(this.TD.HD(IT.D(72),IT.D(105281))));
-			jyh.LX(IT.D(11020));
-			this.TD.LX(IT.D(11020));
+			this.TD.LinkReturns(Convert.ToInt32(this.TD.GetData(IT.D(72),IT.D(105281))));
+			jyh.LinkReturns(this.TD.SIN);
+			NH.FH(jyh.ReturnName, Convert.ToInt32(this.TD.GetData(IT.D(72),IT.D(105281))));
+			jyh.RefreshTable(IT.D(11020));
+			this.TD.RefreshTable(IT.D(11020));
 			this.DH = "";
 			
-			int zOH=jyh.XG(IT.D(180582));
-			int xOH=this.TD.XG(IT.D(180582));
+			int zOH=jyh.RowCount(IT.D(180582));
+			int xOH=this.TD.RowCount(IT.D(180582));
 			// A nonzero result from either return means another application still holds it. The
 			// user is told, but the revert is not undone.
 			if (zOH != 0 || xOH != 0)
 			{
-				DialogResult dr = MessageBox.Show(OKQ.C(UKQ.Another_application_is_editing));
+				DialogResult dr = MessageBox.Show(TaxEngineNLS.ErrorMessage(MSGID.Another_application_is_editing));
 			}
 		}
 		/// <summary>
@@ -918,15 +921,15 @@ namespace A
 		{
 			get
 			{
-				string xpathdata_formyear=string.Format("{0}",(object)this.TD.HD(IT.D(72), IT.D(16214))) ;
-				string freeformat_taxpayerid=string.Format("{0}",(object)this.TD.HD(IT.D(72), IT.D(16236))) ;	
-				if (this.TD.FQ)
+				string xpathdata_formyear=string.Format("{0}",(object)this.TD.GetData(IT.D(72), IT.D(16214))) ;
+				string freeformat_taxpayerid=string.Format("{0}",(object)this.TD.GetData(IT.D(72), IT.D(16236))) ;	
+				if (this.TD.IsLinkedReturns)
 				{
-					freeformat_taxpayerid=TD.IG(IT.D(72), IT.D(105300));
+					freeformat_taxpayerid=TD.GetString(IT.D(72), IT.D(105300));
 				}
 				// The extension depends on DC.WH, and TS and WS use the same rule, so the
 				// suggested name matches the dialog filter.
-				string text2 = DC.WH ? string.Format(IT.D(180612),IT.D(23087).Substring(2)) : string.Format(IT.D(180601),IT.D(23087).Substring(2));
+				string text2 = global::A.DC.WH ? string.Format(IT.D(180612),IT.D(23087).Substring(2)) : string.Format(IT.D(180601),IT.D(23087).Substring(2));
 
 				string text=xpathdata_formyear + freeformat_taxpayerid + text2;
 				
@@ -977,7 +980,7 @@ namespace A
 			// The busy state is turned off before the file dialog opens. It is turned back on only
 			// once the write starts.
 			this.DD(false);
-			if( DC.AH)
+			if( global::A.DC.AH)
 			{
 				WS();
 				return;
@@ -987,10 +990,10 @@ namespace A
 			string text=IT.D(180628);
 			try
 			{
-				string text2 = DC.WH ?
+				string text2 = global::A.DC.WH ?
 					string.Format(IT.D(180612),IT.D(23087).Substring(2)) :
 					string.Format(IT.D(180601),IT.D(23087).Substring(2));
-				this.SV.Filter=DC.WH ?
+				this.SV.Filter=global::A.DC.WH ?
 					string.Format(IT.D(180643),IT.D(23087).Substring(2)) :
 					string.Format(IT.D(112524),IT.D(23087).Substring(2));
 							
@@ -1021,7 +1024,7 @@ namespace A
 								this.YD (this, 
 									IT.D(180683) + text2 + IT.D(180999),
 									IT.D(181359) + text2 + IT.D(181741),
-									EKQ.Error_icon);
+									TaxEngineSeverity.ERROR);
 								this.SV.Dispose();
 								return;
 							}
@@ -1029,7 +1032,7 @@ namespace A
 							// check for network drive and removable drive save
 							System.IO.DriveType dt = KS(text3);
 							string warning_message = "";
-							bool bEnglish = XHX.DH == OFX.English;
+							bool bEnglish = TaxApplication.taxFormLanguage == TaxFormLanguage.ENGLISH;
 							if (dt == System.IO.DriveType.Network) {
 								warning_message = bEnglish ? IT.D(181968) : IT.D(181935);
 							}
@@ -1071,14 +1074,14 @@ namespace A
 									{
 										this.CH = n;
 										this.YC();
-										string eng = OKQ.E(UKQ.This_edition_is_limited, Convert.ToString(n));
+										string eng = TaxEngineNLS.ErrorMessage1(MSGID.This_edition_is_limited, Convert.ToString(n));
 										string fre = "";
-										if (XHX.DH == OFX.French)
+										if (TaxApplication.taxFormLanguage == TaxFormLanguage.FRENCH)
 										{
 											fre = eng;
 											eng="";
 										}
-										this.YD(this, eng, fre, EKQ.Error_icon);	
+										this.YD(this, eng, fre, TaxEngineSeverity.ERROR);	
 										this.SV.Dispose();
 										return;
 									}
@@ -1092,17 +1095,17 @@ namespace A
 								System.IO.File.Delete(text3);
 							}
 							this.DD(true);
-							SFX sk=new SFX(text3, this.TD.NQ);
-							sk.BH();
+							SQLiteDbDriver sk=new SQLiteDbDriver(text3, this.TD.Password);
+							sk.Open();
 							this.TD.AQ(sk);
 							if(this.DH == null || this.K.ZBH)
 							{
-								if(!DC.WH || ZenleRex.TaxEngine.ApplicationStorage.QH())
+								if(!global::A.DC.WH || ZenleRex.TaxEngine.ApplicationStorage.QH())
 								{
 									this.CH++;
 									// A return with a linked return uses two saves, one for each
 									// return.
-									if (this.TD.FQ) this.CH ++;
+									if (this.TD.IsLinkedReturns) this.CH ++;
 									this.P = true;
 									SaveFileCallApplyTaxtFile = true;
 								}
@@ -1110,12 +1113,12 @@ namespace A
 								this.K.OBH = -1;
 							}
 							this.DH=text3;
-							if(this.TD.FQ)
+							if(this.TD.IsLinkedReturns)
 							{
-								int j=this.TD.HQ;
+								int j=this.TD.SpouseReturnId;
 								if(j != -1)
 								{
-									XHX.KV(j).AQ(sk);
+									TaxApplication.EngineForId(j).AQ(sk);
 								}
 							}
 							if(this.IQ == null)
@@ -1126,24 +1129,24 @@ namespace A
 							// Later saves default to the directory of this file, through OS.
 							ZenleRex.TaxEngine.ApplicationStorage.TaxFileSaveDir = this.DH.Substring(0, this.DH.LastIndexOf(System.IO.Path.DirectorySeparatorChar));
 
-							string text5=string.Format("{0}",this.TD.HD(IT.D(72), IT.D(16214)));
-							string text6=string.Format("{0}",this.TD.HD(IT.D(72), IT.D(16236)));
-							this.Text=(DC.WH ? IT.D(105132): IT.D(105111)) + IT.D(183398) + text5 + IT.D(16233) + text6 + IT.D(183413) + this.DH;
-							this.TD.QV(this.DH);
+							string text5=string.Format("{0}",this.TD.GetData(IT.D(72), IT.D(16214)));
+							string text6=string.Format("{0}",this.TD.GetData(IT.D(72), IT.D(16236)));
+							this.Text=(global::A.DC.WH ? IT.D(105132): IT.D(105111)) + IT.D(183398) + text5 + IT.D(16233) + text6 + IT.D(183413) + this.DH;
+							this.TD.AddFileToHistory(this.DH);
 							if (SaveFileCallApplyTaxtFile)
 							{
 								int maxAvailable = this.XS();
 								int remaining = maxAvailable - this.CH;
-								string eng = OKQ.E(UKQ.Schedule_remaining, Convert.ToString(remaining));
+								string eng = TaxEngineNLS.ErrorMessage1(MSGID.Schedule_remaining, Convert.ToString(remaining));
 								string fre = "";
-								if (XHX.DH == OFX.French)
+								if (TaxApplication.taxFormLanguage == TaxFormLanguage.FRENCH)
 								{
 									fre = eng;
 									eng="";
 								}
 								if(this.JH)
 								{
-									this.YD(this, eng, fre, EKQ.Information_icon);
+									this.YD(this, eng, fre, TaxEngineSeverity.INFO);
 									this.YC();
 								}
 							}
@@ -1162,7 +1165,7 @@ namespace A
 						FW.B + IT.D(183559) + System.Environment.Version.ToString(), IT.D(183610) + text +
 						IY.Z(ex) + IT.D(183691) + FW.GYH + IT.D(183542) + FW.B + IT.D(183559) +
 						System.Environment.Version.ToString(), 
-						EKQ.Error_icon
+						TaxEngineSeverity.ERROR
 						);
 				}
 				else if(ex.Message.Contains(IT.D(183732)))
@@ -1170,14 +1173,14 @@ namespace A
 					this.YD(this, IT.D(183765) + text + IT.D(183802) + FW.GYH + IT.D(183542) +
 						FW.B + IT.D(183559) + System.Environment.Version.ToString(), IT.D(183610)
 						+ text + IT.D(184054) + FW.GYH + IT.D(183542) + FW.B + IT.D(183559) +
-						System.Environment.Version.ToString(), EKQ.Error_icon);
+						System.Environment.Version.ToString(), TaxEngineSeverity.ERROR);
 				}
 				else
 				{
 					this.YD (this, IT.D(183420) + text + IT.D(184364) + ex.Message + IT.D(183691) +
 						FW.GYH+IT.D(183542)+FW.B+IT.D(183559)+System.Environment.Version.ToString(),
 						IT.D(183610)+text+IT.D(184399)+ex.Message+IT.D(183691)+FW.GYH+IT.D(183542)+FW.B+
-						IT.D(183559)+System.Environment.Version.ToString(), EKQ.Error_icon);
+						IT.D(183559)+System.Environment.Version.ToString(), TaxEngineSeverity.ERROR);
 				}
 			}
 			finally
@@ -1190,7 +1193,7 @@ namespace A
 		protected void WS()
 		{
 			// Runs only when both DC.WH and DC.AH are set.
-			if (!DC.WH || !DC.AH)
+			if (!global::A.DC.WH || !global::A.DC.AH)
 				return;
 			
 			string text=IT.D(180628);
@@ -1232,14 +1235,14 @@ namespace A
 									// not consulted.
 									if(this.CH >= n)
 									{
-										string eng = OKQ.E(UKQ.This_edition_is_limited, Convert.ToString(n));
+										string eng = TaxEngineNLS.ErrorMessage1(MSGID.This_edition_is_limited, Convert.ToString(n));
 										string fre = "";
-										if (XHX.DH == OFX.French)
+										if (TaxApplication.taxFormLanguage == TaxFormLanguage.FRENCH)
 										{
 											fre = eng;
 											eng="";
 										}
-										this.YD(this, eng, fre, EKQ.Error_icon);	
+										this.YD(this, eng, fre, TaxEngineSeverity.ERROR);	
 										this.SV.Dispose();
 										return;
 									}
@@ -1251,27 +1254,26 @@ namespace A
 								System.IO.File.Delete(text3);
 							}
 							
-							SFX sk=new SFX(text3);
-							// SFX writes both returns between A() and P(). The linked return must
+							SQLiteDbDriver sk=new SQLiteDbDriver(text3);
+							// Both returns are written between Open() and Close(). The linked return must
 							// be added before P() is called.
-							sk.BH(true);
-							sk.A();
-							this.TD.OQ(sk);
-							if(this.TD.FQ)
+							sk.Open();
+							this.TD.AQ(sk);
+							if(this.TD.IsLinkedReturns)
 							{
-								int j=this.TD.HQ;
+								int j=this.TD.SpouseReturnId;
 								if(j != -1)
 								{
-									XHX.KV(j).OQ(sk);
+									TaxApplication.EngineForId(j).AQ(sk);
 								}
 							}
-							sk.P();
+							sk.Close();
 							if(this.DH == null || this.K.ZBH)
 							{
-								if(!DC.WH || ZenleRex.TaxEngine.ApplicationStorage.QH())
+								if(!global::A.DC.WH || ZenleRex.TaxEngine.ApplicationStorage.QH())
 								{
 									this.CH++;
-									if (this.TD.FQ) this.CH ++;
+									if (this.TD.IsLinkedReturns) this.CH ++;
 									this.P = true;
 									flag = true;
 								}
@@ -1279,16 +1281,16 @@ namespace A
 							if(flag)
 							{
 								int remaining = this.XS() - this.CH;
-								string eng = OKQ.E(UKQ.Schedule_remaining, Convert.ToString(remaining));
+								string eng = TaxEngineNLS.ErrorMessage1(MSGID.Schedule_remaining, Convert.ToString(remaining));
 								string fre = "";
-								if (XHX.DH == OFX.French)
+								if (TaxApplication.taxFormLanguage == TaxFormLanguage.FRENCH)
 								{
 									fre = eng;
 									eng="";
 								}
 								if(this.JH)
 								{
-									this.YD(this, eng, fre, EKQ.Information_icon);
+									this.YD(this, eng, fre, TaxEngineSeverity.INFO);
 									this.YC();
 								}
 							}
@@ -1302,7 +1304,7 @@ namespace A
 				this.YD (this, IT.D(184418) + text + IT.D(184364) + ex.Message + IT.D(183691) +
 					FW.GYH + IT.D(183542) + FW.B + IT.D(183559) + System.Environment.Version.ToString(),
 					IT.D(183610) + text + IT.D(184399) + ex.Message + IT.D(183691) + FW.GYH + IT.D(183542) +
-					FW.B + IT.D(183559) + System.Environment.Version.ToString(), EKQ.Error_icon);
+					FW.B + IT.D(183559) + System.Environment.Version.ToString(), TaxEngineSeverity.ERROR);
 			}
 		}
 

@@ -114,7 +114,7 @@ namespace A
         public WD(string[] args)
         {
             int margin = 4;
-            XHX.DH = UB;
+            TaxApplication.taxFormLanguage = UB;
             this.EH = new AE();
             this.GN();
             t();
@@ -200,9 +200,9 @@ namespace A
             {
                 this.FV.TabPages.AddRange(new Crownwood.Magic.Controls.TabPage[] { this.UV });
             }
-            XHX.A += new XHX.AFX(this.QS);
-            XHX.P += new XHX.MFX(this.YD);
-            XHX.FH += new XHX.IFX(this.XC);
+            TaxApplication.W += new TaxApplication.MJY(this.QS);
+            TaxApplication.Message += new TaxApplication.MessageHandler(this.YD);
+            TaxApplication.FH += new TaxApplication.IFX(this.XC);
             ZenleRex.T1AdditionalInputManager.ProcessShowInfo += new ZenleRex.T1AdditionalInputManager.ProcessShowInfoEventHandler(this.DY);
             ZenleRex.T1AdditionalInputManager.ProcessShowInfo2 += new ZenleRex.T1AdditionalInputManager.ProcessShowInfo2EventHandler(this.YY);
             Graphics graphics = this.CreateGraphics();
@@ -215,7 +215,7 @@ namespace A
             // is still computed from the actual DPI.
             if ((graphics != null) && (96 != ((int) graphics.DpiX)))
             {
-                this.YD(this, IT.D(201290), IT.D(201496), EKQ.Information);
+                this.YD(this, IT.D(201290), IT.D(201496), TaxEngineSeverity.INFO);
             }
             this.L = ApplicationStorage.InstallDir + IT.D(146570);
             this.UV.Controls.Add(pane);
@@ -289,7 +289,7 @@ namespace A
                         {
                             if (global::A.B.A(this.FH, parts[1]).Length == 0)
                             {
-                                MessageBox.Show((XHX.DH == OFX.English) ? IT.D(202025) : IT.D(201889), IT.D(19007), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                                MessageBox.Show((TaxApplication.taxFormLanguage == TaxFormLanguage.ENGLISH) ? IT.D(202025) : IT.D(201889), IT.D(19007), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                             }
                             handled = true;
                         }
@@ -311,7 +311,7 @@ namespace A
             }
             catch (Exception exception)
             {
-                this.YD(this, IT.D(202171) + exception.Message, IT.D(202399) + exception.Message, EKQ.Error);
+                this.YD(this, IT.D(202171) + exception.Message, IT.D(202399) + exception.Message, TaxEngineSeverity.ERROR);
             }
             try
             {
@@ -324,7 +324,7 @@ namespace A
                 string year = FW.B.Substring(6, 4);
                 if (DateTime.Now < new DateTime(Convert.ToInt32(year), Convert.ToInt32(month), Convert.ToInt32(day)))
                 {
-                    if (XHX.DH == OFX.English)
+                    if (TaxApplication.taxFormLanguage == TaxFormLanguage.ENGLISH)
                     {
                         MessageBox.Show(IT.D(202625), IT.D(19007), MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     }
@@ -357,7 +357,7 @@ namespace A
                 DateTime now = DateTime.Now;
                 if (now > new DateTime(2022, 3, 5))
                 {
-                    if (XHX.DH == OFX.English)
+                    if (TaxApplication.taxFormLanguage == TaxFormLanguage.ENGLISH)
                     {
                         MessageBox.Show(IT.D(203282), IT.D(19007), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     }
@@ -373,7 +373,7 @@ namespace A
                 string setting = ApplicationStorage.HH(IT.D(204416));
                 if ((setting == null) || !setting.Equals(IT.D(28368)))
                 {
-                    if (XHX.TH())
+                    if (TaxApplication.TH())
                     {
                         new CR().ShowDialog(this);
                     }
@@ -398,15 +398,15 @@ namespace A
             }
         }
 
-        public static OFX ZD
+        public static TaxFormLanguage ZD
         {
             get
             {
-                return XHX.DH;
+                return TaxApplication.taxFormLanguage;
             }
             set
             {
-                XHX.DH = value;
+                TaxApplication.taxFormLanguage = value;
             }
         }
 
@@ -438,13 +438,13 @@ namespace A
         }
 
         /// <summary>
-        /// TD re-reads XHX.BV on every access.
+        /// TD re-reads TaxApplication.CurrentEngineManager on every access.
         /// </summary>
-        private OHX TD
+        private TaxEngineManager TD
         {
             get
             {
-                return XHX.BV;
+                return TaxApplication.CurrentEngineManager;
             }
         }
 
@@ -479,7 +479,7 @@ namespace A
                     this.PV.SelectionFont = new Font(IT.D(9365), 9f, FontStyle.Bold);
                     // After each insertion SelectedText is empty, so each assignment inserts at
                     // the caret and appends to the text.
-                    this.PV.SelectedText = this.PV.SelectedText + IT.D(30548) + OKQ.C(UKQ.NoMessages);
+                    this.PV.SelectedText = this.PV.SelectedText + IT.D(30548) + TaxEngineNLS.ErrorMessage(MSGID.NoMessages);
                     return;
                 }
                 this.PV.SelectionFont = new Font(IT.D(9365), 9f, FontStyle.Bold);
@@ -488,17 +488,17 @@ namespace A
                     this.PV.SelectionColor = Color.Red;
                     if (global::A.DC.WH)
                     {
-                        this.PV.SelectedText = this.PV.SelectedText + OKQ.C(UKQ.ErrorsFound).Replace(IT.D(116), IT.D(159649)).Replace(IT.D(159660), IT.D(159677));
+                        this.PV.SelectedText = this.PV.SelectedText + TaxEngineNLS.ErrorMessage(MSGID.ErrorsFound).Replace(IT.D(116), IT.D(159649)).Replace(IT.D(159660), IT.D(159677));
                     }
                     else
                     {
-                        this.PV.SelectedText = this.PV.SelectedText + OKQ.C(UKQ.ErrorsFound);
+                        this.PV.SelectedText = this.PV.SelectedText + TaxEngineNLS.ErrorMessage(MSGID.ErrorsFound);
                     }
                 }
                 else
                 {
                     this.PV.SelectionColor = Color.Blue;
-                    this.PV.SelectedText = this.PV.SelectedText + OKQ.C(UKQ.WarningsFound);
+                    this.PV.SelectedText = this.PV.SelectedText + TaxEngineNLS.ErrorMessage(MSGID.WarningsFound);
                 }
                 Font font = new Font(IT.D(9365), 9f, FontStyle.Regular);
                 this.PV.SelectionColor = Color.Black;
@@ -539,7 +539,7 @@ namespace A
                 string shownSetting = ApplicationStorage.HH(IT.D(159816));
                 if (string.IsNullOrEmpty(shownSetting) || shownSetting.StartsWith(IT.D(16468)))
                 {
-                    string notice = VY((XHX.DH == OFX.French) ? IT.D(159944) : IT.D(159837));
+                    string notice = VY((TaxApplication.taxFormLanguage == TaxFormLanguage.FRENCH) ? IT.D(159944) : IT.D(159837));
                     if (!string.IsNullOrEmpty(notice))
                     {
                         ApplicationStorage.VH(IT.D(159816), IT.D(77525));
@@ -553,7 +553,7 @@ namespace A
 
         public void PD()
         {
-            bool english = XHX.DH == OFX.English;
+            bool english = TaxApplication.taxFormLanguage == TaxFormLanguage.ENGLISH;
             // This stops at the first process whose name contains the text, so at most one message
             // is shown.
             foreach (Process process in Process.GetProcesses())
@@ -597,7 +597,7 @@ namespace A
         {
             try
             {
-                string content = VY((XHX.DH != OFX.French) ? IT.D(161194) : IT.D(161285));
+                string content = VY((TaxApplication.taxFormLanguage != TaxFormLanguage.FRENCH) ? IT.D(161194) : IT.D(161285));
                 if (!string.IsNullOrEmpty(content))
                 {
                     new GY(content).ShowDialog();
@@ -612,7 +612,7 @@ namespace A
         {
             try
             {
-                string uriString = (XHX.DH != OFX.French) ? IT.D(161382) : IT.D(161479);
+                string uriString = (TaxApplication.taxFormLanguage != TaxFormLanguage.FRENCH) ? IT.D(161382) : IT.D(161479);
                 string version = VY(IT.D(161582));
                 if (string.IsNullOrEmpty(version))
                 {
@@ -716,15 +716,15 @@ namespace A
         {
             // Nothing happens when TD.VX() is 0. Exceptions are swallowed, and the cursor is
             // restored in finally even if closing throws.
-            if (this.TD.VX() != 0)
+            if (TaxApplication.EV() != 0)
             {
                 this.Cursor = Cursors.WaitCursor;
                 try
                 {
-                    OHX taxReturn = XHX.TV(id);
+                    TaxEngineManager taxReturn = TaxApplication.EngineForSin(id);
                     if (taxReturn != null)
                     {
-                        taxReturn.FX();
+                        taxReturn.Close();
                         if (this.NH != null)
                         {
                             this.NH.UH(id);
@@ -779,32 +779,32 @@ namespace A
             if (this.JH && (this.CH >= limit))
             {
                 string limitText = Convert.ToString(limit);
-                this.YD(this, IT.D(161846) + limitText + IT.D(161923), IT.D(161948) + limitText + IT.D(162019), EKQ.Error);
+                this.YD(this, IT.D(161846) + limitText + IT.D(161923), IT.D(161948) + limitText + IT.D(162019), TaxEngineSeverity.ERROR);
                 return;
             }
-            global::A.SH.XD();
+            global::A.SH.ClearFormsCache();
             int previousIndex = -1;
             int previousId = 0;
             // The current return's index and id are saved before NV(true) replaces HH, so that
             // cancelling the dialog can restore them.
-            if (this.TD.VX() != 0)
+            if (TaxApplication.EV() != 0)
             {
                 previousIndex = this.HH;
-                previousId = Convert.ToInt32(this.TD.HD(IT.D(72), IT.D(42570)));
+                previousId = Convert.ToInt32(this.TD.GetData(IT.D(72), IT.D(42570)));
             }
-            this.HH = XHX.NV(true).PH;
+            this.HH = TaxApplication.RV(true).ReturnId;
             IG dialog = new IG(true);
             dialog.ShowDialog(this);
             // On cancel, FX runs and the previous return is restored only when both its id and
             // index were saved.
             if (dialog.CW)
             {
-                this.TD.FX();
+                this.TD.Close();
                 if ((previousId != 0) && (previousIndex != -1))
                 {
-                    this.TD.QX(previousId);
+                    this.TD.Activate(previousId);
                     this.HH = previousIndex;
-                    if (((this.TD.VX() != 0) && (this.NH != null)) && (this.NH.HH > 0))
+                    if (((TaxApplication.EV() != 0) && (this.NH != null)) && (this.NH.HH > 0))
                     {
                         this.NH.VH(0);
                     }
@@ -816,14 +816,14 @@ namespace A
             StringCollection selectedItems = dialog.DM;
             dialog.Dispose();
             System.GC.Collect();
-            int returnId = Convert.ToInt32(this.TD.HD(IT.D(72), IT.D(42570)));
+            int returnId = Convert.ToInt32(this.TD.GetData(IT.D(72), IT.D(42570)));
             // Both name fields and a nonzero id are required. This return comes before the try, so
             // the cursor, RB and BY steps in finally do not run.
-            if ((this.TD.HD(IT.D(72), IT.D(16214)).ToString().Length == 0) || (this.TD.HD(IT.D(72), IT.D(16236)).ToString().Length == 0) || (returnId == 0))
+            if ((this.TD.GetData(IT.D(72), IT.D(16214)).ToString().Length == 0) || (this.TD.GetData(IT.D(72), IT.D(16236)).ToString().Length == 0) || (returnId == 0))
             {
                 return;
             }
-            this.TD.IH = kind;
+            this.TD.Driver = kind;
             try
             {
                 this.Cursor = Cursors.WaitCursor;
@@ -831,15 +831,15 @@ namespace A
                 double previousValue = 0.0;
                 // With FQ, the partner return is loaded first so that its value can be copied into
                 // the new return at 772. The selected items are applied to both returns.
-                if (this.TD.FQ)
+                if (this.TD.IsLinkedReturns)
                 {
-                    int partnerIndex = this.TD.HQ;
-                    string partnerName = this.TD.HD(partnerIndex, IT.D(72), IT.D(16214))?.ToString() + IT.D(16233) + this.TD.HD(partnerIndex, IT.D(72), IT.D(16236))?.ToString();
-                    int partnerId = Convert.ToInt32(this.TD.HD(partnerIndex, IT.D(72), IT.D(42570)));
-                    this.TD.QX(partnerId);
-                    this.TD.IH = kind;
+                    int partnerIndex = this.TD.SpouseReturnId;
+                    string partnerName = this.TD.GetData(partnerIndex, IT.D(72), IT.D(16214))?.ToString() + IT.D(16233) + this.TD.GetData(partnerIndex, IT.D(72), IT.D(16236))?.ToString();
+                    int partnerId = Convert.ToInt32(this.TD.GetData(partnerIndex, IT.D(72), IT.D(42570)));
+                    this.TD.Activate(partnerId);
+                    this.TD.Driver = kind;
                     this.NH.L(partnerName, partnerId, this.BR(true, partnerIndex, false));
-                    previousValue = this.TD.WG(IT.D(32798), IT.D(162046));
+                    previousValue = this.TD.GetValue(IT.D(32798), IT.D(162046));
                     this.K.RHH(true);
                     this.K.KBH = true;
                     if (global::A.DC.WH && (this.ZH != null))
@@ -850,23 +850,23 @@ namespace A
                     {
                         foreach (string item in selectedItems)
                         {
-                            this.TD.LX(item);
+                            this.TD.RefreshTable(item);
                         }
                     }
                 }
-                this.TD.QX(returnId);
-                if (this.TD.FQ)
+                this.TD.Activate(returnId);
+                if (this.TD.IsLinkedReturns)
                 {
-                    this.TD.VG(IT.D(72), IT.D(105702), previousValue);
+                    this.TD.SetData(IT.D(72), IT.D(105702), previousValue);
                 }
                 this.NR(true, false);
-                string name = this.TD.HD(IT.D(72), IT.D(16214))?.ToString() + IT.D(16233) + this.TD.HD(IT.D(72), IT.D(16236))?.ToString();
+                string name = this.TD.GetData(IT.D(72), IT.D(16214))?.ToString() + IT.D(16233) + this.TD.GetData(IT.D(72), IT.D(16236))?.ToString();
                 this.Text = (global::A.DC.WH ? IT.D(162109) : IT.D(162074)) + name;
-                this.TD.XV();
-                if (this.TD.FQ)
+                this.TD.Data.AcceptChanges();
+                if (this.TD.IsLinkedReturns)
                 {
-                    this.TD.VQ.XV();
-                    this.NH.FH(this.TD.GV, name, returnId, this.K);
+                    this.TD.SpouseEngineMgr.Data.AcceptChanges();
+                    this.NH.FH(this.TD.ReturnName, name, returnId, this.K);
                 }
                 else
                 {
@@ -880,33 +880,33 @@ namespace A
                 {
                     foreach (string item in selectedItems)
                     {
-                        this.TD.LX(item);
+                        this.TD.RefreshTable(item);
                     }
                 }
                 this.K.KBH = true;
                 this.CV.Enabled = true;
                 this.TY(true);
                 this.DH = null;
-                if (this.TD.FQ)
+                if (this.TD.IsLinkedReturns)
                 {
-                    double currentValue = this.TD.WG(IT.D(32798), IT.D(162046));
+                    double currentValue = this.TD.GetValue(IT.D(32798), IT.D(162046));
                     // The partner's field then receives previousValue, and RHH(true) runs again
                     // only when the new return's value exceeds it.
-                    this.TD.VG(this.TD.HQ, IT.D(72), IT.D(105702), previousValue);
+                    this.TD.SetData(this.TD.SpouseReturnId, IT.D(72), IT.D(105702), previousValue);
                     if (currentValue > previousValue)
                     {
                         this.K.RHH(true);
                     }
                 }
-                if ((this.TD.ND(IT.D(13541), IT.D(162166)) > 0.0) || (this.TD.ND(IT.D(13541), IT.D(162179)) > 0.0) || (this.TD.ND(IT.D(13541), IT.D(162192)) > 0.0) || (this.TD.ND(IT.D(106367), IT.D(162207)) > 0.0))
+                if ((this.TD.GetMultiValue(IT.D(13541), IT.D(162166)) > 0.0) || (this.TD.GetMultiValue(IT.D(13541), IT.D(162179)) > 0.0) || (this.TD.GetMultiValue(IT.D(13541), IT.D(162192)) > 0.0) || (this.TD.GetMultiValue(IT.D(106367), IT.D(162207)) > 0.0))
                 {
-                    this.TD.LX(IT.D(13541));
+                    this.TD.RefreshTable(IT.D(13541));
                 }
                 if (global::A.DC.WH && (this.ZH != null))
                 {
                     this.ZH.ED(IT.D(162061));
                 }
-                if (MessageBox.Show(this, OKQ.C(UKQ.OpenInterviewQuestion), IT.D(19007), MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
+                if (MessageBox.Show(this, TaxEngineNLS.ErrorMessage(MSGID.OpenInterviewQuestion), IT.D(19007), MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
                 {
                     this.RS(null, null);
                 }
@@ -924,31 +924,31 @@ namespace A
 
         private void BY()
         {
-            // The warning appears only on a 32-bit OS when TD.YQ equals the given code. Answering
+            // The warning appears only on a 32-bit OS when TD.ProvSymbol equals the given code. Answering
             // Yes opens help.
-            if (!(Environment.Is64BitOperatingSystem || !this.TD.YQ.Equals(IT.D(2520))))
+            if (!(Environment.Is64BitOperatingSystem || !this.TD.ProvSymbol.Equals(IT.D(2520))))
             {
                 string message = IT.D(162220);
-                if (XHX.DH == OFX.French)
+                if (TaxApplication.taxFormLanguage == TaxFormLanguage.FRENCH)
                 {
                     message = IT.D(163092);
                 }
                 if (MessageBox.Show(this, message, IT.D(19007), MessageBoxButtons.YesNo, MessageBoxIcon.Hand) == DialogResult.Yes)
                 {
-                    Help.ShowHelp(this, (XHX.DH == OFX.French) ? IT.D(164295) : IT.D(164190));
+                    Help.ShowHelp(this, (TaxApplication.taxFormLanguage == TaxFormLanguage.FRENCH) ? IT.D(164295) : IT.D(164190));
                 }
             }
         }
 
         private void CY()
         {
-            string province = this.TD.YQ;
+            string province = this.TD.ProvSymbol;
             // This is shown once. It needs an empty setting and one of four YQ values, and the
             // setting is written straight after the message.
             if (string.IsNullOrEmpty(ApplicationStorage.HH(IT.D(164404))) && (province.Equals(IT.D(2470)) || (province.Equals(IT.D(2480)) || (province.Equals(IT.D(2530)) || province.Equals(IT.D(2475))))))
             {
-                string message = (XHX.DH == OFX.English) ? IT.D(165207) : IT.D(164427);
-                MessageBox.Show(this, message, (XHX.DH == OFX.English) ? IT.D(165928) : IT.D(165843), MessageBoxButtons.OK);
+                string message = (TaxApplication.taxFormLanguage == TaxFormLanguage.ENGLISH) ? IT.D(165207) : IT.D(164427);
+                MessageBox.Show(this, message, (TaxApplication.taxFormLanguage == TaxFormLanguage.ENGLISH) ? IT.D(165928) : IT.D(165843), MessageBoxButtons.OK);
                 ApplicationStorage.VH(IT.D(164404), IT.D(28368));
             }
         }

@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.Drawing;
+using ZenleRex.TaxEngine;
 
 namespace A {
 public class WG : Form {
@@ -19,7 +20,7 @@ public class WG : Form {
         // CenterParent only takes effect when the form is shown with an owner.
         StartPosition = FormStartPosition.CenterParent;
         // Only SP replaces the texts. Every other value keeps the designer captions.
-        if (XHX.DH == OFX.SP) {
+        if (TaxApplication.taxFormLanguage == TaxFormLanguage.FRENCH) {
             label9.Text = "Imprima e Revise";
             printButton.Text = IT.D(42397);
             backButton.Text = IT.D(42414);

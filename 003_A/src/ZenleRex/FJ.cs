@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using Microsoft.Win32;
 
 using ZenleRex.TaxEngine;
+using A;
 
 namespace ZenleRex
 {
@@ -50,7 +51,7 @@ namespace ZenleRex
 			try
 			{
 				string startUpPath = ApplicationStorage.InstallDir;
-				if (XHX.DH == OFX.English)
+				if (TaxApplication.taxFormLanguage == TaxFormLanguage.ENGLISH)
 				{
 					// The file name is appended directly, so InstallDir must end with a separator.
 					// Any language other than English gets the Russian page.
@@ -148,8 +149,8 @@ namespace ZenleRex
 		private void InitializeComponent()
 		{
 			this.pageBrowser = new System.Windows.Forms.WebBrowser();
-			this.closeBtn3 = new ZenleRex.YNY();
-			this.printButton = new ZenleRex.YNY();
+			this.closeBtn3 = new YNY();
+			this.printButton = new YNY();
 			this.SuspendLayout();
 			// 
 			// webBrowser1

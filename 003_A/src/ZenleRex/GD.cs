@@ -10,8 +10,9 @@ namespace ZenleRex {
     using PdfSharp.Drawing;
     using PdfSharp.Pdf;
 
-    using TaxFormGraphics;
+    using Crownwood.Magic.Controls;
     using ZenleRex.TaxEngine;
+    using A;
 
     public class GD : Form {
         // if set to true, the approved message is displayed on every printed copy or electronic form.
@@ -33,7 +34,7 @@ namespace ZenleRex {
         // Required designer variable.
         private System.ComponentModel.IContainer components;
 
-        private OkCancelBar okCancelBar;
+        private C okCancelBar;
         private GroupBox outputGroupBox;
         private TextBox saveFileName;
         private RadioButton sendOutputToPrinterOptionButton;
@@ -58,7 +59,7 @@ namespace ZenleRex {
             //
             InitializeComponent();
             ShowInTaskbar = false;
-            okCancelBar.ShowCancel = true;
+            okCancelBar.T = false;
             string mac = App.ds.GetSystemValue("SystemInfo", "NetworkInterface").ToString();
             string cpuid = App.ds.GetSystemValue("SystemInfo", "ProcessorID").ToString();
             // At most 8 characters of each value are used, and shorter values are used whole. Both
@@ -71,9 +72,9 @@ namespace ZenleRex {
             idTag = idTag.Replace("-","8");
             saveFileName.Text = ApplicationStorage.NetFileSaveDir + idTag.ToUpper() + ".pdf";
             FillApprovalNo();
-            // Canada switches the labels to French. Other text picks its language through separate
-            // country checks.
-            if (App.Country == CountryDefs.Canada) {
+            // French switches the labels. Other text picks its language through separate
+            // language checks.
+            if (TaxApplication.taxFormLanguage == TaxFormLanguage.FRENCH) {
                 FillInTranslatables();
             }
             // This subscribes to a static event, which then holds a reference to this form. The OK
@@ -84,12 +85,12 @@ namespace ZenleRex {
 
 
         private void FillApprovalNo() {
-            bool isFrench = App.Country == CountryDefs.Canada;
+            bool isFrench = TaxApplication.taxFormLanguage == TaxFormLanguage.FRENCH;
             string approvalNo = App.ds.GetOption("DynamicEngineSetting", "ApprovalNo");
 
             string approvaldate = App.ds.GetOption("DynamicEngineSetting", "ApprovalDate");
             // Fewer than 4 characters, including an empty value, counts as no approval on file.
-            // The label text changes only for Canada.
+            // The label text changes only in French.
             if (approvalNo.Length < 4) {
                 if (isFrench) {
                     approvalNumberLabel.Text = "Server status:";
@@ -129,15 +130,15 @@ namespace ZenleRex {
             }
         }
 
-        static PointF PointToPoint(PointF point) {
-            return point;
+        static XPoint PointToPoint(PointF point) {
+            return new XPoint(point.X, point.Y);
         }
        
         static private void AddWaterMark(XGraphics g, string txt, float size, PointF position) {
            
                 XBrush brush;
-                brush = new XSolidBrush(Color.Black);
-                XFont drawFont = new XFont("Arial", size, XFontStyle.Regular, new XPdfFontOptions(PdfFontEncoding.WinAnsi));
+                brush = new XSolidBrush(XColor.FromArgb(Color.Black.ToArgb()));
+                XFont drawFont = new XFont("Arial", size, XFontStyleEx.Regular, new XPdfFontOptions(PdfFontEncoding.WinAnsi));
 
                 g.DrawString(txt, drawFont, brush, PointToPoint(position));
            
@@ -154,7 +155,7 @@ namespace ZenleRex {
             // The origin is moved toward the bottom of the page before the -50 degree rotation, so
             // the stamp runs diagonally upward. These offsets (600/650) differ from the printer
             // overload's (800/850), so moving the stamp means editing both.
-            if (App.Country == CountryDefs.America) {
+            if (TaxApplication.taxFormLanguage == TaxFormLanguage.ENGLISH) {
                 g.TranslateTransform(50, 600);
             }
             else {
@@ -178,9 +179,9 @@ namespace ZenleRex {
             string approvaldate = App.ds.GetOption("DynamicEngineSetting", "ApprovalDate");
             // WinAnsi encoding covers the accented letters and the ° sign used in the French
             // stamps.
-            XFont drawFont = new XFont("Arial", 35, XFontStyle.Bold, new XPdfFontOptions(PdfFontEncoding.WinAnsi));
-            XBrush brush = new XSolidBrush(Color.LightGray);
-            if (App.Country == CountryDefs.America) {
+            XFont drawFont = new XFont("Arial", 35, XFontStyleEx.Bold, new XPdfFontOptions(PdfFontEncoding.WinAnsi));
+            XBrush brush = new XSolidBrush(XColor.FromArgb(Color.LightGray.ToArgb()));
+            if (TaxApplication.taxFormLanguage == TaxFormLanguage.ENGLISH) {
                 switch (msgType) {
                     case "TEN48High":
                         position = new PointF(0f, pcc + 90);
@@ -195,7 +196,7 @@ namespace ZenleRex {
                         break;
                     case "Unapproved":
                          // The multi-line stamps drop to 30 pt, with lines placed 50 units apart.
-                         drawFont = new XFont("Arial", 30, XFontStyle.Bold, new XPdfFontOptions(PdfFontEncoding.WinAnsi));
+                         drawFont = new XFont("Arial", 30, XFontStyleEx.Bold, new XPdfFontOptions(PdfFontEncoding.WinAnsi));
                          position = new PointF(0f, pcc + 60);
                         g.DrawString("BROUILLON", drawFont, brush, PointToPoint(position));
 
@@ -216,7 +217,7 @@ namespace ZenleRex {
 
                         break;
                     case "Unapproved":
-                        drawFont = new XFont("Arial", 30, XFontStyle.Bold, new XPdfFontOptions(PdfFontEncoding.WinAnsi));
+                        drawFont = new XFont("Arial", 30, XFontStyleEx.Bold, new XPdfFontOptions(PdfFontEncoding.WinAnsi));
                         position = new PointF(30, pcc + 90);
                         g.DrawString("INTERNE", drawFont, brush, PointToPoint(position));
 
@@ -237,7 +238,7 @@ namespace ZenleRex {
         private static void FillinLowerPrintReport(System.Drawing.Graphics g) {
             if (!stampApprovalWMark) return;
             PointF position = new PointF(0, 0);
-            if (App.Country == CountryDefs.America) {
+            if (TaxApplication.taxFormLanguage == TaxFormLanguage.ENGLISH) {
                 g.TranslateTransform(50, 800);
             }
             else {
@@ -258,7 +259,7 @@ namespace ZenleRex {
             string approvaldate = App.ds.GetOption("DynamicEngineSetting", "ApprovalDate");
             System.Drawing.Font drawFont = new System.Drawing.Font("Arial", 35, FontStyle.Bold, GraphicsUnit.Point);
             System.Drawing.SolidBrush brush = new System.Drawing.SolidBrush(System.Drawing.Color.LightGray);
-            if (App.Country == CountryDefs.America) {
+            if (TaxApplication.taxFormLanguage == TaxFormLanguage.ENGLISH) {
                 switch (msgType) {
                     case "TEN48High":
                         position = new PointF(0f, 90f);
@@ -323,7 +324,7 @@ namespace ZenleRex {
         static int[] fileOffset;
 
         static void MakePDF(String fileName) {
-            bool isEnglish = App.Country == CountryDefs.America;
+            bool isEnglish = TaxApplication.taxFormLanguage == TaxFormLanguage.ENGLISH;
             PdfDocument document = new PdfDocument();
             XGraphics gfx = null;
             int page_Number = 1;
@@ -359,7 +360,7 @@ namespace ZenleRex {
             if (approvalNo.Length < 4 || approvalRevisionNo.Equals("1.0")) return false;
             string str = "";
             string boxTitle = "";
-            if (App.Country == CountryDefs.Canada) {
+            if (TaxApplication.taxFormLanguage == TaxFormLanguage.FRENCH) {
                 boxTitle = @"AVIS IMPORTANT CARACTÉRISTIQUE CUMULEE EST IMPLEMENTEE";
                 str += @" 
 La présente version du ( FP 2020 ) est approuvée pour l’envoi par Internet.  Date d’approbation : " + approvalDate + "\n\n" + @"Numéro(s) de référence " + approvalNo;
@@ -408,7 +409,7 @@ La présente version du ( FP 2020 ) est approuvée pour l’envoi par Internet. 
             catch (Exception er) {
                 Cursor = Cursors.Default;
                 string digest = "Encountered a problem printing, please report the following to SYNOVEX Software.\n\nDetail:" + er.Message;
-                if (App.Country == CountryDefs.Canada) {
+                if (TaxApplication.taxFormLanguage == TaxFormLanguage.FRENCH) {
                     digest = "Nous avons rencontré un problème d’impression, svp rapportez ce qui suit au fournisseur Logiciel SYNOVEX.\n\nDétail:" + er.Message;
                 }
                 MessageBox.Show(digest,
@@ -420,7 +421,7 @@ La présente version du ( FP 2020 ) est approuvée pour l’envoi par Internet. 
 
 
         private void helpButton_Click(object sender,EventArgs e) {
-            bool isEnglish = App.Country == CountryDefs.America;
+            bool isEnglish = TaxApplication.taxFormLanguage == TaxFormLanguage.ENGLISH;
             // The message is shown only when the return passes the error check; otherwise the
             // error list is shown instead.
             if (ApplyExporters()) {
@@ -489,12 +490,12 @@ La présente version du ( FP 2020 ) est approuvée pour l’envoi par Internet. 
         /// <summary>
         /// The total is preparedFiles.Length, so call this only after the arrays are built. The
         /// count is 1-based: count 2 with 7 entries gives "Page: 2 of 7", or "Page: 2 de 7" outside
-        /// America.
+        /// English.
         /// </summary>
         static string FormatedPageName(int count) {
             int destinationLength = preparedFiles.Length;
 
-            string retval = App.Country == CountryDefs.America ?
+            string retval = TaxApplication.taxFormLanguage == TaxFormLanguage.ENGLISH ?
                String.Format("Page: {0} of {1}", count, destinationLength) :
             String.Format("Page: {0} de {1}", count, destinationLength)
             ;
@@ -502,7 +503,7 @@ La présente version du ( FP 2020 ) est approuvée pour l’envoi par Internet. 
             return retval;
         }
         private void printReportButton_Click(object sender,EventArgs e) {
-            bool isEnglish = App.Country == CountryDefs.America;            
+            bool isEnglish = TaxApplication.taxFormLanguage == TaxFormLanguage.ENGLISH;            
             if (!ApplyExporters()) return;
            
             // This is reassigned on every print click and kept in a static, so it holds for every
@@ -653,7 +654,7 @@ La présente version du ( FP 2020 ) est approuvée pour l’envoi par Internet. 
             if (ec.Count == 0) {
                 return true;
             }
-            bool isEnglish = App.Country == CountryDefs.America;
+            bool isEnglish = TaxApplication.taxFormLanguage == TaxFormLanguage.ENGLISH;
 
 
 
@@ -703,7 +704,7 @@ La présente version du ( FP 2020 ) est approuvée pour l’envoi par Internet. 
 
         private void openHelp(object sender, LinkLabelLinkClickedEventArgs e) {
             string helpFile = "indexfile.htm";
-            if (App.Country == CountryDefs.Canada)
+            if (TaxApplication.taxFormLanguage == TaxFormLanguage.FRENCH)
                 helpFile = "indexfrench.htm";
             openedHelpPage = true;
             Help.ShowHelp(this, helpFile);
@@ -753,7 +754,7 @@ La présente version du ( FP 2020 ) est approuvée pour l’envoi par Internet. 
             this.viewOnScreenOptionButton = new System.Windows.Forms.RadioButton();
             this.saveFilePDF = new System.Windows.Forms.SaveFileDialog();
             this.mainPanel = new System.Windows.Forms.Panel();
-            this.okCancelBar = new OkCancelBar();
+            this.okCancelBar = new C();
             this.reportGroupBox.SuspendLayout();
             this.outputGroupBox.SuspendLayout();
             this.mainPanel.SuspendLayout();
@@ -966,8 +967,8 @@ La présente version du ( FP 2020 ) est approuvée pour l’envoi par Internet. 
             this.okCancelBar.Name = "okCancelBar";
             this.okCancelBar.Size = new System.Drawing.Size(648, 46);
             this.okCancelBar.TabIndex = 2;
-            this.okCancelBar.OkClick += new System.EventHandler(this.applicationOKButton_Click);
-            this.okCancelBar.CancelClick += new System.EventHandler(this.applicationCancelButton_Click);
+            this.okCancelBar.W += new System.EventHandler(this.applicationOKButton_Click);
+            this.okCancelBar.A += new System.EventHandler(this.applicationCancelButton_Click);
             // 
             // GD
             // 

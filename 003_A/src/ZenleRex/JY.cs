@@ -4,6 +4,8 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using ZenleRex;
+using ZenleRex.TaxEngine;
+using A;
 
 namespace ZenleRex
 {
@@ -17,7 +19,7 @@ namespace ZenleRex
         private System.Windows.Forms.SplitContainer splitContainer1;
         private System.Windows.Forms.TreeView TreeView1;
         private TaxSlipSetControl taxSlipSet;
-        private StyledButton btnClose;
+        private YNY btnClose;
 
         public JY()
         {
@@ -28,7 +30,7 @@ namespace ZenleRex
             // Expanded so every slip is visible without opening the parent nodes.
             TreeView1.ExpandAll();
 
-            UIStyle.prApplyStyle(btnClose);
+            AE.R(btnClose);
         }
 
         /// <summary>
@@ -150,7 +152,7 @@ namespace ZenleRex
             catch (Exception err)
             {
                 MessageBoxIcon msgIcon = MessageBoxIcon.Hand;
-                DialogResult userResponse = MessageBox.Show(((AppGlobals.CurrentMode == AppMode.Quebec) ? "Exception updSlipSet: " : "Exception updSlipSet: ") + err.Message, "Studio Software", MessageBoxButtons.OK, msgIcon);
+                DialogResult userResponse = MessageBox.Show(((TaxApplication.taxFormLanguage == TaxFormLanguage.FRENCH) ? "Exception updSlipSet: " : "Exception updSlipSet: ") + err.Message, "Studio Software", MessageBoxButtons.OK, msgIcon);
             }
         }
 
@@ -185,7 +187,7 @@ namespace ZenleRex
                 TreeView1.SelectedNode = TreeView1.Nodes["TaxSlipNode"].Nodes[preStr];
             }
 
-            if (AppGlobals.CurrentMode == AppMode.Quebec)
+            if (TaxApplication.taxFormLanguage == TaxFormLanguage.FRENCH)
             {
                 btnClose.Text = "Fermer";
                 this.Text = "Définitions des feuillets fiscaux";
@@ -252,7 +254,7 @@ namespace ZenleRex
             this.splitContainer1 = new System.Windows.Forms.SplitContainer();
             this.TreeView1 = new System.Windows.Forms.TreeView();
             this.taxSlipSet = new TaxSlipSetControl();
-            this.btnClose = new StyledButton();
+            this.btnClose = new YNY();
             ((System.ComponentModel.ISupportInitialize)(this.splitContainer1)).BeginInit();
             this.splitContainer1.Panel1.SuspendLayout();
             this.splitContainer1.Panel2.SuspendLayout();

@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using A;
 
 namespace ZenleRex
 {
@@ -70,7 +71,7 @@ namespace ZenleRex
         private void InitializeComponent()
         {
             this.messagesRTextBox = new System.Windows.Forms.RichTextBox();
-            this.BottomControlBar = new ZenleRex.C();
+            this.BottomControlBar = new C();
             this.SuspendLayout();
             // 
             // messagesRTextBox

@@ -78,7 +78,7 @@ namespace Crownwood.Magic.Controls
     /// A control showing groups of tab pages. With <see cref="AtLeastOneLeaf"/> (the default) the
     /// root sequence always holds a leaf, so RootSequence[0] is a <see cref="TabGroupLeaf"/>.
     /// </summary>
-    public class TabbedGroups : Control
+    public class TabbedGroups : Control, System.ComponentModel.ISupportInitialize
     {
         private const int ResizeBarWidth = 4;
 
@@ -94,6 +94,15 @@ namespace Crownwood.Magic.Controls
             rootSequence = new TabGroupSequence(this);
             BackColor = resizeBarColor;
             rootSequence.AddLeaf();
+        }
+
+        // The designer code brackets its settings with these; the groups lay out as they change.
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
         }
 
         public TabGroupSequence RootSequence

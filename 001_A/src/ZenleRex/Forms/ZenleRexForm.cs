@@ -17,6 +17,8 @@ namespace ZenleRex.Forms
 		public bool optional;
 		public bool loaded;
 		public bool changed;
+		/// <summary>The main window's section navigator sets this back to -1 after each choice (WD.WB).</summary>
+		public static int O = -1;
 		private int id;
 		private string[] formFiles;
 		private string enDesc;

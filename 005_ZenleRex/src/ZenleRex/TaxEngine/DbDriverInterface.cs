@@ -12,6 +12,8 @@ namespace ZenleRex.TaxEngine
         List<UserId> ListUsers(object filter);
         /// <summary>Fills the data set with the user's return.</summary>
         void Load(UserId user, DataSet data);
+        /// <summary>Writes the user's return into the store (replacing what it held for that user).</summary>
+        void Save(UserId user, DataSet data, string productType);
         void Close();
     }
 

@@ -50,6 +50,11 @@ namespace ZenleRex.TaxEngine
         CPT30DatesAgeError, QCLine476_Line474,
         // 006 TaxFormPage (a form's page file is missing); checks before NetFile (TaxFormProcessor.NetfileBlockingErrors).
         MSGAS_CANNOT_FIND_FORM_CONFIGURATION, LEFT_CANADA, NETFILE_DEAD, NETFILE_BANKRUP, EFILE_DEAD_BANKRUP, EFILE_BANKRUP_JAN1,
+        // 003_A WD, the main window (UKQ there; SaveChangesBeforeClose is MainForm's MessageId).
+        OpenInterviewQuestion, NoMessages, ErrorsFound, WarningsFound, O, Cannot_assign_spouse_as_primary,
+        Return_already_in_database, Schedule_limit_reached, Schedule_remaining_of_total, This_edition_is_limited,
+        Schedule_remaining, Unable_to_find_backup, can_only_revert_your_tax_return, last_tax_return_has_been_modified,
+        Another_application_is_editing, SaveChangesBeforeClose,
         // TaxFormProcessor.NetfileText: the text form of a return has no writer in this source.
         NETFILE_TEXT_UNAVAILABLE,
     }

@@ -9,7 +9,7 @@ namespace ZenleRex.TaxEngine
     public partial class TaxEngineManager
     {
         /// <summary>The store the return was loaded from (TaxApplication.Load), or null.</summary>
-        public DbDriverInterface Driver { get; internal set; }
+        public DbDriverInterface Driver { get; set; }
 
         string historyFile;
 

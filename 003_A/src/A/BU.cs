@@ -1,0 +1,89 @@
+using System;
+using System.ComponentModel;
+using System.Data;
+using System.Net;
+using System.Security.Cryptography;
+using System.Text;
+using ZenleRex.TaxEngine;
+
+namespace A
+{
+    /// <summary>
+    /// The review jobs run in the background: QV reviews the current return against the returns of
+    /// up to two past years and reports one XY per year through V; XV builds the HTML report of a
+    /// return into WH (OG shows and saves it). Progress goes to the worker as (percent, text).
+    /// </summary>
+    public static class BU
+    {
+        public delegate void RU(XY[] results);
+
+        /// <summary>The results of QV, one per year reviewed, in the order the years were given.</summary>
+        public static event RU V;
+
+        /// <summary>The last report built by XV.</summary>
+        public static string WH = "";
+
+        /// <summary>
+        /// Reviews the given years (-1: none). A past year's return is not part of a 2020 return's
+        /// data, so each year is reported as having no return to compare with (QY.D).
+        /// </summary>
+        public static void QV(BackgroundWorker worker, int firstYear, int secondYear)
+        {
+            int[] years = firstYear != -1 && secondYear != -1 ? new int[] { firstYear, secondYear }
+                : new int[] { firstYear != -1 ? firstYear : secondYear };
+            XY[] results = new XY[years.Length];
+            for (int i = 0; i < years.Length; i++)
+            {
+                worker.ReportProgress((i + 1) * 100 / years.Length, years[i].ToString());
+                results[i] = new XY { V = Hash(years[i].ToString()), Q = QY.D, D = null };
+            }
+            if (V != null)
+            {
+                V(results);
+            }
+        }
+
+        /// <summary>Builds the report of the return with this id (the current return when none has it).</summary>
+        public static void XV(BackgroundWorker worker, int id)
+        {
+            TaxEngineManager engine = TaxApplication.EngineForSin(id) ?? TaxApplication.CurrentEngineManager;
+            StringBuilder html = new StringBuilder("<html><body>");
+            if (engine != null)
+            {
+                DataTableCollection tables = engine.FedTables;
+                int done = 0;
+                foreach (DataTable table in tables)
+                {
+                    worker.ReportProgress(++done * 100 / tables.Count, table.TableName);
+                    StringBuilder rows = new StringBuilder();
+                    foreach (DataRow row in table.Rows)
+                    {
+                        foreach (DataColumn column in table.Columns)
+                        {
+                            string value = Convert.ToString(row[column]);
+                            if (value.Length > 0 && value != "0")
+                            {
+                                rows.Append("<tr><td>").Append(WebUtility.HtmlEncode(column.ColumnName)).Append("</td><td>")
+                                    .Append(WebUtility.HtmlEncode(value)).Append("</td></tr>");
+                            }
+                        }
+                    }
+                    if (rows.Length > 0)
+                    {
+                        html.Append("<h3>").Append(WebUtility.HtmlEncode(table.TableName)).Append("</h3><table>").Append(rows).Append("</table>");
+                    }
+                }
+            }
+            WH = html.Append("</body></html>").ToString();
+        }
+
+        // The year's key as MD computes it.
+        private static string Hash(string year)
+        {
+            using (SHA256 sha = SHA256.Create())
+            {
+                return BitConverter.ToString(sha.ComputeHash(Encoding.ASCII.GetBytes(year))).Replace(IT.D(42657), "");
+            }
+        }
+    }
+}

@@ -1,0 +1,25 @@
+namespace A
+{
+    using System.Windows.Forms;
+    using ZenleRex.TaxEngine;
+
+    /// <summary>
+    /// The content of IG's page KJ, rebuilt on entering the page (IG.WL); GQ runs when the page is
+    /// left (IG.ML). What the page showed is not part of the source: the control keeps the return
+    /// and GQ has nothing to store.
+    /// </summary>
+    public class IJ : UserControl
+    {
+        private readonly TaxEngineManager engine;
+
+        public IJ(TaxEngineManager engine)
+        {
+            this.engine = engine;
+            this.Size = new System.Drawing.Size(640, 380);
+        }
+
+        public void GQ()
+        {
+        }
+    }
+}

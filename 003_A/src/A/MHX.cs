@@ -1,0 +1,11 @@
+namespace A
+{
+    /// <summary>
+    /// A row of the e-file wizard's missing-information page (AN, MN). P() tells whether the row is
+    /// complete; the wizard enables Next only when every row is (UJ.IR).
+    /// </summary>
+    public interface MHX
+    {
+        bool P();
+    }
+}

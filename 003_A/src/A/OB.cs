@@ -1,0 +1,21 @@
+namespace A
+{
+    /// <summary>
+    /// Application-wide events that WD handles: V (WD.EY), Q asks for a new return of the given
+    /// kind (WD.NY), D asks to close the return with the given id (WD.SY).
+    /// </summary>
+    public static class OB
+    {
+        public delegate void EB(object sender);
+
+        public delegate void UB(UFX kind);
+
+        public delegate void ZB(UFX kind, int id);
+
+        public static event EB V;
+
+        public static event UB Q;
+
+        public static event ZB D;
+    }
+}

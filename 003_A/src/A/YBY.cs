@@ -1,0 +1,10 @@
+namespace A
+{
+    /// <summary>
+    /// Holds the zoom of the form pages in percent (WD.OD reads and writes it); 100 is normal size.
+    /// </summary>
+    public static class YBY
+    {
+        public static int QD = 100;
+    }
+}
