@@ -66,7 +66,7 @@ namespace Tests
         /// Windows Forms under Mono needs an X display; without one a private Xvfb is started, which
         /// is stopped once the test run has ended.
         /// </summary>
-        static void EnsureDisplay()
+        internal static void EnsureDisplay()
         {
             if (Environment.OSVersion.Platform != PlatformID.Unix || !string.IsNullOrEmpty(Environment.GetEnvironmentVariable("DISPLAY"))) return;
             string run = "Xvfb -displayfd 1 -nolisten tcp & x=$!; while kill -0 " + Process.GetCurrentProcess().Id + " 2>/dev/null; do sleep 2; done; kill $x";
@@ -94,10 +94,12 @@ namespace Tests
             ZenleRexFedForms ontario = new ZenleRexFedForms(NewReturn("ON"), new Tabs(), 850, 1100);
             ZenleRexForm federal = ontario.FindForm("#1523");
             Assert.Null(ontario.FindForm("#985"));
+            Assert.DoesNotContain(null, ontario.AllForms);   // the window's loops over it take every entry
 
             ZenleRexFedForms quebec = new ZenleRexFedForms(NewReturn("#980"), new Tabs(), 850, 1100);
             ZenleRexForm variant = quebec.FindForm("#1523");
             Assert.NotNull(quebec.FindForm("#985"));
+            Assert.DoesNotContain(null, quebec.AllForms);
             Assert.Equal(ZenleRexForms.fedFrmPath + "#12878", federal.FormFiles[0]);
             Assert.StartsWith("#9185", variant.FormFiles[0]);
             Assert.Equal(federal.ID, variant.ID);

@@ -11,9 +11,11 @@ namespace Tests
     // before filing (NetfileErrors), and the CRA T1 and T1135 XML checked against their schemas.
     public class QuebecTests
     {
-        // A single filer in Quebec whose return has nothing a check before filing reports.
+        // A single filer in Quebec whose return has nothing a check before filing reports, saved
+        // and opened as the window opens a file: TaxReturnsMgr builds the province's processor.
         static TaxEngineManager QuebecReturn()
         {
+            TaxApplication.Engine(527000145)?.Close();
             var mgr = new TaxEngineManager();
             new QuebecTaxProcessor(mgr, mgr.ReturnId, false);
             mgr.SuspendProcessing();
@@ -26,8 +28,9 @@ namespace Tests
             mgr.SetData("UserInfo", "SIN", 527000145);
             mgr.SetData("TP_D", "Sex", "F");
             mgr.SetData("TP_D", "Line275", 30000.0);
-            mgr.ResumeProcessing();
-            return mgr;
+            Assert.True(new ZenleRex.TaxReturnsMgr(new ReturnFilesTests.Window()).OpenFile(ReturnFilesTests.Save(".zrx", mgr)));
+            Assert.IsType<QuebecTaxProcessor>(TaxApplication.CurrentEngineManager.Processor);
+            return TaxApplication.CurrentEngineManager;
         }
 
         // A cell or text the code names through the hidden-string table: its stand-in gives "#" + number.

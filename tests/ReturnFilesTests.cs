@@ -15,7 +15,7 @@ namespace Tests
     // The returns are TaxApplication's (static), so each test uses SINs of its own.
     public class ReturnFilesTests
     {
-        class Window : ITaxReturnsMgr, IMedicalOptimizerMgr, IDonationOptimizerMgr
+        internal class Window : ITaxReturnsMgr, IMedicalOptimizerMgr, IDonationOptimizerMgr, IPensionOptimizerManager, ITaxFileExplorer
         {
             public List<string> Errors = new List<string>();
             public Queue<Tuple<string, int>> Answers = new Queue<Tuple<string, int>>();
@@ -34,7 +34,12 @@ namespace Tests
                 choice = a.Item2;
                 return a.Item1;
             }
-            public ITaxFileExplorer TaxFileExplorer { get { return null; } }
+            // The window's list of open returns (WD's FD); none unless a test gives one.
+            public List<int> Listed;
+            public ITaxFileExplorer TaxFileExplorer { get { return Listed == null ? null : this; } }
+            public bool SinExists(int sin) { return Listed.Contains(sin); }
+            public void AddReturn(string name, int sin, TaxProcessor processor) { Listed.Add(sin); }
+            public void LinkReturn(string returnName, string name, int sin, TaxProcessor processor) { Listed.Add(sin); }
             public void ReturnSelected(int sin, TaxProcessor processor) { }
             public void CreateReturnUI() { }
             public void SetTitle(string title) { }
@@ -58,7 +63,7 @@ namespace Tests
             return e;
         }
 
-        static string Save(string name, params TaxEngineManager[] returns)
+        internal static string Save(string name, params TaxEngineManager[] returns)
         {
             string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + name);
             SQLiteDbDriver driver = new SQLiteDbDriver(path);
@@ -91,6 +96,8 @@ namespace Tests
             Assert.Equal(20000.0, opened.SpouseEngineMgr.GetValue("UserIncome", "Line101"));
             Assert.True(File.Exists(path + Resources.GetString("$STR_BACKUP_FILE_EXT")));
             Assert.False(mgr.OpenFile(path));
+            // The window opens each file with a manager of its own: its list of open returns refuses.
+            Assert.False(new TaxReturnsMgr(new Window { Listed = new List<int> { 100000001 } }).OpenFile(path));
         }
 
         [Fact]
@@ -163,6 +170,46 @@ namespace Tests
             Assert.True(opt.BestGain > before + 10, before + " -> " + opt.BestGain);
         }
 
+        static double Couple(TaxEngineManager a, TaxEngineManager b)
+        {
+            return a.GetValue("UserTaxResult", "Line484") - a.GetValue("UserTaxResult", "Line485")
+                + b.GetValue("UserTaxResult", "Line484") - b.GetValue("UserTaxResult", "Line485");
+        }
+
+        [Fact]
+        public void PensionOptimiserFindsTheBestSplitAppliesItAndCancelKeepsTheOldValues()
+        {
+            TaxEngineManager hal = Return(100000041, "Hal", 70000, 15000), ivy = Return(100000042, "Ivy", 30000, 4000);
+            hal.LinkReturns(ivy.SIN);
+            ivy.LinkReturns(hal.SIN);
+            hal.SetData("T1032", "T1032WhoDesignated_EQUALS_MainReturn", "True");
+            ivy.SetData("T1032", "T1033WhoDesignated_EQUALS_Main", "True");
+            hal.SetData("T1032", "L_C", 40000.0);   // the election is both returns'
+            hal.SetData("T1032", "L_E", 1000.0);
+            ivy.RefreshReturn();
+            double before = Couple(hal, ivy), bestOnGrid = before;
+            TaxApplication.Activate(hal.SIN);
+            TaxPensionOptimizer opt = new TaxPensionOptimizer(new Window());
+            opt.Optimize();
+            Assert.Equal(TaxPensionOptimizer.OptimizeResult.Yes, opt.IntializeData(true));
+            for (double x = 0; x <= 20000; x += 500)
+            {
+                hal.SetData("T1032", "L_E", x);
+                ivy.RefreshReturn();
+                bestOnGrid = Math.Max(bestOnGrid, Couple(hal, ivy));
+            }
+
+            opt.SetAfter();
+            ivy.RefreshReturn();
+            Assert.Equal(opt.after_l_E, ivy.GetValue("UserIncome", "Line116"), 2);
+            Assert.True(Couple(hal, ivy) > bestOnGrid - 0.005, before + " -> " + Couple(hal, ivy) + ", grid " + bestOnGrid);
+            Assert.True(bestOnGrid > before + 500);
+
+            opt.RestoreBack();
+            Assert.Equal(1000.0, hal.Data.T1032[0].L_E);
+            Assert.Equal(1000.0, ivy.Data.T1032[0].L_E);
+        }
+
         [Fact]
         public void LicenceActivationIsRefusedWithoutARequestLeavingTheMachine()
         {
@@ -195,7 +242,7 @@ namespace Tests
         }
 
         [Fact]
-        public void LocalServerAnswersARequestWithThePendingPage()
+        public void LocalServerKeepsNoTokenUnderThePlaceholderMarkerAndAnswersWithThePendingPage()
         {
             int port = new Random().Next(20000, 60000);
             LocalHTTPServer server = new LocalHTTPServer("http://127.0.0.1:" + port + "/", true);
@@ -204,7 +251,9 @@ namespace Tests
             {
                 using (TcpClient c = new TcpClient("127.0.0.1", port))
                 {
-                    byte[] req = Encoding.ASCII.GetBytes("GET /?code=1 HTTP/1.1\r\nHost: 127.0.0.1\r\nConnection: close\r\n\r\n");
+                    // The token marker is a hidden string, here "#88819": sent raw, '#' starts the
+                    // fragment, which Request.Url drops; sent as %23 it stays escaped in AbsoluteUri.
+                    byte[] req = Encoding.ASCII.GetBytes("GET /?%2388819=tok HTTP/1.1\r\nHost: 127.0.0.1\r\nConnection: close\r\n\r\n");
                     c.GetStream().Write(req, 0, req.Length);
                     string reply = new StreamReader(c.GetStream()).ReadToEnd();
                     // The page is a hidden string: its placeholder here.

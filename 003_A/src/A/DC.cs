@@ -89,13 +89,12 @@ namespace A
             this.PerformLayout();
         }
 
-        /// <summary>Sets the pane's texts for the current language.</summary>
+        /// <summary>Sets the pane's texts (ZB runs it again after a language switch).</summary>
         public void DV()
         {
-            bool french = TaxApplication.taxFormLanguage == TaxFormLanguage.FRENCH;
             this.titleLabel.Text = IT.D(19007);
             this.commandLink.Text = IT.D(173319);
-            this.openLink.Text = french ? "Ouvrir une déclaration..." : "Open a return...";
+            this.openLink.Text = IT.D(173328);
             this.helperLink.Text = IT.D(172779);
         }
 

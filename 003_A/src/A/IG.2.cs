@@ -27,7 +27,7 @@ namespace A
 			{
                 // An entry equal to the client's stored number skips the partner comparison
                 // entirely.
-                var _client_pin_cod = Convert.ToInt32(NW.GetData(StringTable.D(72), StringTable.D(42570)));
+                var _client_pin_cod = NW.GetInt(StringTable.D(72), StringTable.D(42570));
                 var pincode = 0;
                 // The three boxes form one nine-digit number, e.g. "123","456","789" gives
                 // 123456789, which fits in an int. If parsing fails, pincode stays 0 and is

@@ -227,7 +227,7 @@ namespace A
       }
       // A stored value missing from BG's list gives index -1, and YA then skips writing BG.
       this.BG.SelectedIndex = this.BG.Items.IndexOf(this.NW.GetData(global::A.IT.D(72), global::A.IT.D(105067)));
-      int idNumber = Convert.ToInt32(this.NW.GetData(global::A.IT.D(72), global::A.IT.D(42570)));
+      int idNumber = this.NW.GetInt(global::A.IT.D(72), global::A.IT.D(42570));
       string birthDate = this.NW.GetData(global::A.IT.D(72), global::A.IT.D(105078)).ToString();
       // Both values count as no ID and leave the three boxes empty.
       if (idNumber == 555555555 || idNumber == 0)

@@ -72,7 +72,7 @@ namespace A
                 // This is the ID already saved under IT.D(105281), the same key YL writes to.
                 // Re-entering the saved ID therefore does not trip the "already used by another
                 // taxer" check.
-                int value = System.Convert.ToInt32(NW.GetData(IT.D(72), IT.D(105281)));
+                int value = NW.GetInt(IT.D(72), IT.D(105281));
                 int num2 = System.Convert.ToInt32(this.UY.Text + this.EY.Text + this.CY.Text);
                 bool isError2 = false;
                 if (num2 == 0 || !MBY.GE(num2))

@@ -487,9 +487,9 @@ namespace A
                 dateTimePicker.Format = DateTimePickerFormat.Custom;
                 dateTimePicker.CustomFormat = global::A.IT.D(124271);
             }
-            // Edition switch: when TaxApplication.EH is set, SS is removed; otherwise XO and CO are removed.
+            // Edition switch: when TaxApplication.EH is not YRY.Q, SS is removed; otherwise XO and CO are removed.
             // Each run therefore shows either SS or the XO/CO pair, never both.
-            if (TaxApplication.EH)
+            if (TaxApplication.EH != YRY.Q)
             {
                 this.W.WizardPages.Remove(this.SS);
             }

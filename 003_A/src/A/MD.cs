@@ -109,7 +109,7 @@ namespace A
                 MessageBox.Show(this, IT.D(205215), IT.D(189856), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
-            if (TaxApplication.TH())
+            if (TaxApplication.IsDemo)
             {
                 WD.VJ(this);
                 return;

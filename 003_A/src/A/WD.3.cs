@@ -13,7 +13,7 @@ namespace A
 		private void QJ(object sender, System.EventArgs e)
 		{
 			// In demo mode the notice is shown instead of the dialog.
-			if (TaxApplication.TH())
+			if (TaxApplication.IsDemo)
 			{
 				WD.VJ(this);
 				return;
@@ -49,7 +49,7 @@ namespace A
 				this.KN(IT.D(172291), IT.D(172348));
 				return;
 			}
-			if (TaxApplication.TH())
+			if (TaxApplication.IsDemo)
 			{
 				WD.VJ(this);
 				return;

@@ -1,6 +1,7 @@
 namespace A
 {
     using System;
+    using System.Collections.Generic;
     using System.Windows.Forms;
     using ZenleRex.TaxEngine;
 
@@ -11,20 +12,38 @@ namespace A
 
         /// <summary>
         /// Builds the menus, the toolbar and the docked return list. The File menu comes first
-        /// (JY swaps its items): VQ is the full set, QQ the set without the save commands. Then
-        /// the View (YJ) and Help (JJ) menus, the full toolbar (EJ) and the return list (RJ).
+        /// (JY swaps its items): VQ is the full set, QQ the set without the save commands. New,
+        /// open and save carry their toolbar captions (T0-T2). PH links the return with the
+        /// spouse's return (ES), MH unlinks them (CS), XQ is the Quebec filing (MN) and W the
+        /// QH button's command (ZJ, database edition only); PB and ED set their state. Then the
+        /// View (YJ) and Help (JJ) menus, the full toolbar (EJ) and the return list (RJ).
         /// </summary>
         private void KY()
         {
             ToolStripMenuItem fileMenu = this.FileMenuItem("File", "Fichier", null);
-            ToolStripMenuItem saveItem = this.FileMenuItem("Save", "Enregistrer", new EventHandler(this.RS));
+            ToolStripMenuItem newItem = new ToolStripMenuItem(IT.D(173239), null, new EventHandler(this.CR));
+            ToolStripMenuItem openItem = new ToolStripMenuItem(IT.D(173319), null, new EventHandler(this.AR));
+            ToolStripMenuItem saveItem = new ToolStripMenuItem(IT.D(173409), null, new EventHandler(this.RS));
             ToolStripMenuItem saveAsItem = this.FileMenuItem("Save As...", "Enregistrer sous...", new EventHandler(this.TS));
+            this.PH = this.FileMenuItem("Link spouse", "Lier le conjoint", new EventHandler(this.ES));
+            this.MH = this.FileMenuItem("Unlink spouse", "Délier le conjoint", new EventHandler(this.CS));
+            this.XQ = this.FileMenuItem(IT.D(190388), IT.D(189895), new EventHandler(this.MN));
+            this.PH.Enabled = false;
+            this.MH.Enabled = false;
+            this.XQ.Visible = false;
             ToolStripMenuItem closeItem = this.FileMenuItem("Close", "Fermer", new EventHandler(this.KC));
             ToolStripMenuItem exitItem = this.FileMenuItem("Exit", "Quitter", new EventHandler(this.MS));
-            this.returnFileItems = new ToolStripMenuItem[] { saveItem, saveAsItem, closeItem };
-            ToolStripSeparator separator = new ToolStripSeparator();
-            this.VQ = new ToolStripItem[] { saveItem, saveAsItem, closeItem, separator, exitItem };
-            this.QQ = new ToolStripItem[] { closeItem, separator, exitItem };
+            this.returnFileItems = new ToolStripMenuItem[] { saveItem, saveAsItem };
+            List<ToolStripItem> items = new List<ToolStripItem> { newItem, openItem, new ToolStripSeparator(), saveItem, saveAsItem, new ToolStripSeparator(), this.PH, this.MH, this.XQ };
+            if (global::A.DC.WH)
+            {
+                this.W = this.FileMenuItem(IT.D(170010), IT.D(170039), new EventHandler(this.ZJ));
+                items.Add(this.W);
+            }
+            items.AddRange(new ToolStripItem[] { new ToolStripSeparator(), closeItem, exitItem });
+            this.VQ = items.ToArray();
+            items.RemoveRange(3, 3);
+            this.QQ = items.ToArray();
             fileMenu.DropDownItems.AddRange(this.VQ);
             this.OH.Items.AddRange(new ToolStripItem[] { fileMenu, this.YJ(), this.JJ() });
             this.EJ(false);
@@ -32,9 +51,9 @@ namespace A
         }
 
         /// <summary>
-        /// Enables or disables what needs an open return: the File menu's save and close
-        /// commands, and the toolbar buttons between the first two (T0, T1) and the last two
-        /// (T10, VH), which stay usable without a return.
+        /// Enables or disables what needs an open return: the File menu's save commands (and,
+        /// when disabling, the spouse commands that PB sets), and the toolbar buttons between the
+        /// first two (T0, T1) and the last two (T10, VH), which stay usable without a return.
         /// </summary>
         private void TY(bool enable)
         {
@@ -44,6 +63,10 @@ namespace A
                 {
                     item.Enabled = enable;
                 }
+            }
+            if (!enable && this.PH != null)
+            {
+                this.PH.Enabled = this.MH.Enabled = false;
             }
             for (int i = 2; i < this.CV.Controls.Count - 2; i++)
             {
@@ -91,7 +114,7 @@ namespace A
         }
 
         // ITaxReturnsMgr and ITaxFileExplorer are 004's names for PY and MY: each member hands on
-        // to the window's PY member or to the return list NH.
+        // to the window's PY member or to the return list NH, which lists returns by SIN (PB, VC, IR).
         void ZenleRex.ITaxReturnsMgr.ReportError(string title, string msg, TaxEngineSeverity severity) { this.YD(msg, msg, severity); }
         void ZenleRex.ITaxReturnsMgr.SetCursor(bool wait) { this.DD(wait); }
         bool ZenleRex.ITaxReturnsMgr.Enterprise { get { return this.HD; } }
@@ -101,14 +124,14 @@ namespace A
         bool ZenleRex.ITaxReturnsMgr.OpeningBackupFile { get { return this.GD; } set { this.GD = value; } }
         string ZenleRex.ITaxReturnsMgr.GetPassword(string message, string backupPath, out int choice) { return this.RD(message, backupPath, out choice); }
         ZenleRex.ITaxFileExplorer ZenleRex.ITaxReturnsMgr.TaxFileExplorer { get { return this.FD == null ? null : this; } }
-        void ZenleRex.ITaxReturnsMgr.ReturnSelected(int sin, TaxProcessor processor) { this.CD(TaxApplication.Engine(sin).ReturnId, this.BR(false, TaxApplication.Engine(sin).ReturnId, false)); }
+        void ZenleRex.ITaxReturnsMgr.ReturnSelected(int sin, TaxProcessor processor) { this.CD(sin, this.BR(false, TaxApplication.Engine(sin).ReturnId, false)); }
         void ZenleRex.ITaxReturnsMgr.CreateReturnUI() { this.SD(); }
         void ZenleRex.ITaxReturnsMgr.SetTitle(string title) { this.ND(title); }
-        void ZenleRex.ITaxReturnsMgr.ReturnLoaded(bool newReturn) { this.NR(false, false); this.BD(newReturn); this.PB(this, this.TD.ReturnId, this.K); }
+        void ZenleRex.ITaxReturnsMgr.ReturnLoaded(bool newReturn) { this.NR(false, false); this.BD(newReturn); this.PB(this, this.TD.SIN, this.K); }
         void ZenleRex.ITaxReturnsMgr.InitT183() { }
-        bool ZenleRex.ITaxFileExplorer.SinExists(int sin) { return TaxApplication.EngineForSin(sin) != null && this.FD.P(TaxApplication.EngineForSin(sin).ReturnId); }
-        void ZenleRex.ITaxFileExplorer.AddReturn(string name, int sin, TaxProcessor processor) { int id = TaxApplication.Engine(sin).ReturnId; this.FD.L(name, id, this.BR(false, id, false)); }
-        void ZenleRex.ITaxFileExplorer.LinkReturn(string returnName, string name, int sin, TaxProcessor processor) { int id = TaxApplication.Engine(sin).ReturnId; this.FD.FH(returnName, name, id, this.BR(false, id, false)); }
+        bool ZenleRex.ITaxFileExplorer.SinExists(int sin) { return this.FD.P(sin); }
+        void ZenleRex.ITaxFileExplorer.AddReturn(string name, int sin, TaxProcessor processor) { this.FD.L(name, sin, this.BR(false, TaxApplication.Engine(sin).ReturnId, false)); }
+        void ZenleRex.ITaxFileExplorer.LinkReturn(string returnName, string name, int sin, TaxProcessor processor) { this.FD.FH(returnName, name, sin, this.BR(false, TaxApplication.Engine(sin).ReturnId, false)); }
 
         // A menu item whose Tag keeps its English and French captions (as JJ's items do).
         private ToolStripMenuItem FileMenuItem(string english, string french, EventHandler onClick)

@@ -201,8 +201,8 @@ namespace A
                 this.FV.TabPages.AddRange(new Crownwood.Magic.Controls.TabPage[] { this.UV });
             }
             TaxApplication.W += new TaxApplication.MJY(this.QS);
-            TaxApplication.Message += new TaxApplication.MessageHandler(this.YD);
-            TaxApplication.FH += new TaxApplication.IFX(this.XC);
+            TaxApplication.M += new TaxApplication.PJY(this.YD);
+            TaxApplication.FH += new TaxApplication.FRY(this.XC);
             ZenleRex.T1AdditionalInputManager.ProcessShowInfo += new ZenleRex.T1AdditionalInputManager.ProcessShowInfoEventHandler(this.DY);
             ZenleRex.T1AdditionalInputManager.ProcessShowInfo2 += new ZenleRex.T1AdditionalInputManager.ProcessShowInfo2EventHandler(this.YY);
             Graphics graphics = this.CreateGraphics();
@@ -373,7 +373,7 @@ namespace A
                 string setting = ApplicationStorage.HH(IT.D(204416));
                 if ((setting == null) || !setting.Equals(IT.D(28368)))
                 {
-                    if (TaxApplication.TH())
+                    if (TaxApplication.IsDemo)
                     {
                         new CR().ShowDialog(this);
                     }

@@ -159,6 +159,8 @@ namespace A
             bool click = this.pressed && (e.Button == MouseButtons.Left) && this.ClientRectangle.Contains(e.Location);
             this.pressed = false;
             this.Invalidate();
+            // Released first: Mono's ButtonBase would otherwise raise a second Click of its own.
+            this.Capture = false;
             base.OnMouseUp(e);
             if (click)
             {
@@ -169,7 +171,8 @@ namespace A
         protected override void OnKeyUp(KeyEventArgs e)
         {
             base.OnKeyUp(e);
-            if ((e.KeyCode == Keys.Space) || (e.KeyCode == Keys.Enter))
+            // ButtonBase itself clicks on Space.
+            if (e.KeyCode == Keys.Enter)
             {
                 this.OnClick(EventArgs.Empty);
             }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Globalization;
+using System.Linq;
 using Mono.Data.Sqlite;
 using ZenleRex.TaxEngine;
 
@@ -105,7 +106,7 @@ namespace ZenleRex
         }
 
         /// <summary>
-        /// Writes the user's return into the file (replacing what it held for that SIN) and marks
+        /// Writes the user's return, with its provincial data set, into the file (replacing what it held for that SIN) and marks
         /// the file as written by productType with the current schema.
         /// </summary>
         public void Save(UserId user, DataSet data, string productType)
@@ -123,7 +124,8 @@ namespace ZenleRex
                 cmd = Command("DELETE FROM ReturnData WHERE SIN = @sin");
                 cmd.Parameters.AddWithValue("@sin", user.SIN);
                 cmd.ExecuteNonQuery();
-                foreach (DataTable t in data.Tables)
+                DataSet prov = data is TaxDatabase ? ((TaxDatabase)data).ProvincialDataDb : null;
+                foreach (DataTable t in prov == null ? data.Tables.Cast<DataTable>() : data.Tables.Cast<DataTable>().Concat(prov.Tables.Cast<DataTable>()))
                     for (int row = 0; row < t.Rows.Count; row++)
                         foreach (DataColumn c in t.Columns)
                         {

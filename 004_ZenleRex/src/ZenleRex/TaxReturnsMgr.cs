@@ -168,7 +168,7 @@ namespace ZenleRex
                 // refreshed below, so that the refresh recomputes them.
                 currentProcessor.ClearInputFields();
             }
-            TaxApplication.InitListOfdependants(CurrEngMgr);
+            TaxApplication.MV(CurrEngMgr);
             CurrEngMgr.RefreshTable(TaxFormTags.ADDR);
 
             CurrEngMgr.RefreshReturn();

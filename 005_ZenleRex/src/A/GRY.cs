@@ -3,10 +3,34 @@ using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.Data;
 using ZenleRex.TaxEngine;
+using A;
+// GRY is the other build of the hub TaxApplication and is one of its parts; the names of its build
+// stand here for the readable types they are.
+using GRY = ZenleRex.TaxEngine.TaxApplication;
+using TRY = ZenleRex.TaxEngine.TaxEngineManager;
+using QQX = ZenleRex.TaxEngine.TaxProcessor;
+using XQX = ZenleRex.TaxEngine.QuebecTaxProcessor;
+using XCD = ZenleRex.TaxEngine.TaxEngineSeverity;
+using GCD = ZenleRex.TaxEngine.MSGID;
+using ZJY = ZenleRex.TaxEngine.DbDriverInterface;
+using CJY = ZenleRex.TaxEngine.UserId;
+// The province calculators in the order of TaxReturnsMgr.CreateTaxProcessor.
+using PCD = ZenleRex.TaxEngine.OntarioTaxProcessor;
+using ECD = ZenleRex.TaxEngine.AlbertaTaxProcessor;
+using UCD = ZenleRex.TaxEngine.BCTaxProcessor;
+using KCD = ZenleRex.TaxEngine.NewfoundlandTaxProcessor;
+using ICD = ZenleRex.TaxEngine.PEITaxProcessor;
+using WCD = ZenleRex.TaxEngine.NovascotiaTaxProcessor;
+using OCD = ZenleRex.TaxEngine.NewBrunswickTaxProcessor;
+using ZCD = ZenleRex.TaxEngine.ManitobaTaxProcessor;
+using GJY = ZenleRex.TaxEngine.SaskatchewanTaxProcessor;
+using MCD = ZenleRex.TaxEngine.NWTTaxProcessor;
+using DJY = ZenleRex.TaxEngine.YukonTaxProcessor;
+using ACD = ZenleRex.TaxEngine.NunavutTaxProcessor;
 
-namespace A
+namespace ZenleRex.TaxEngine
 {
-	public static class GRY
+	public static partial class TaxApplication
 	{
 		public static bool GH
 		{
@@ -132,7 +156,7 @@ namespace A
 				{
 					return YRY.V;
 				}
-				if (VQX.IGH)
+				if (ProductVersion == ProductVersionType.EFILE)
 				{
 					return YRY.D;
 				}
@@ -143,10 +167,10 @@ namespace A
 		{
 			get
 			{
-				string text = ApplicationStorage.FH(VNY.D(402145));
+				string text = ApplicationStorage.HH(VNY.D(402145));
 				if (string.IsNullOrEmpty(text))
 				{
-					text = Convert.ToString(SV.WH) + DateTime.Now.ToString(VNY.D(445));
+					text = Convert.ToString(CurrentEngineManager.ReturnId) + DateTime.Now.ToString(VNY.D(445));
 					// String.GetHashCode can differ between processes and runtimes, so it is only
 					// fit for this one-time value that gets stored. Negating int.MinValue stays
 					// negative, so the digits can begin with '-'.
@@ -172,7 +196,7 @@ namespace A
 					{
 						text = text.PadRight(13, '0');
 					}
-					ApplicationStorage.HH(VNY.D(402145), text);
+					ApplicationStorage.VH(VNY.D(402145), text);
 				}
 				return text;
 			}
@@ -343,7 +367,7 @@ namespace A
 		}
 		public static void XV(XCD severity, GCD code)
 		{
-			string text = YCD.C(code);
+			string text = TaxEngineNLS.ErrorMessage(code);
 			// A selects the channel: when it is false only M gets the message, and when it is true
 			// only P does. If the selected event has no handler, the message is dropped.
 			if (GRY.M != null && !GRY.A)
@@ -386,8 +410,8 @@ namespace A
 					// parts are present, so the list may have gaps closed up or be empty.
 					for (int i = 1; i < 5; i++)
 					{
-						string text = ApplicationStorage.FH(VNY.D(413680), VNY.D(22547) + Convert.ToString(i));
-						string text2 = ApplicationStorage.FH(VNY.D(413680), VNY.D(413695) + Convert.ToString(i));
+						string text = ApplicationStorage.HH(VNY.D(413680), VNY.D(22547) + Convert.ToString(i));
+						string text2 = ApplicationStorage.HH(VNY.D(413680), VNY.D(413695) + Convert.ToString(i));
 						if (text != null && text.Length > 0 && text2 != null && text2.Length > 0)
 						{
 							GRY.recentEntries.Add(text + VNY.D(413704) + text2);
@@ -422,8 +446,8 @@ namespace A
 					// malformed entry throws, and the catch below stops the save at that entry.
 					string value = text.Substring(0, text.IndexOf(VNY.D(413704)));
 					string value2 = text.Substring(text.IndexOf(VNY.D(413704)) + 1);
-					ApplicationStorage.HH(VNY.D(413680), VNY.D(22547) + Convert.ToString(num + 1), value);
-					ApplicationStorage.HH(VNY.D(413680), VNY.D(413695) + Convert.ToString(num + 1), value2);
+					ApplicationStorage.VH(VNY.D(413680), VNY.D(22547) + Convert.ToString(num + 1), value);
+					ApplicationStorage.VH(VNY.D(413680), VNY.D(413695) + Convert.ToString(num + 1), value2);
 					num++;
 				}
 			}
@@ -437,14 +461,14 @@ namespace A
 			GRY.returns.Add(taxReturn);
 			// IndexOf returns the first match, which is the new return only while the same
 			// instance is not already in the list.
-			taxReturn.AH = GRY.returns.IndexOf(taxReturn);
+			taxReturn.ReturnId = GRY.returns.IndexOf(taxReturn);
 			if (makeActive)
 			{
 				GRY.activeReturn = taxReturn;
 			}
 			return taxReturn;
 		}
-		public static TRY SV
+		public static TRY CurrentEngineManager
 		{
 			get
 			{
@@ -462,21 +486,21 @@ namespace A
 		internal static int NV(TRY taxReturn)
 		{
 			GRY.returns.Add(taxReturn);
-			taxReturn.AH = GRY.returns.IndexOf(taxReturn);
-			return taxReturn.AH;
+			taxReturn.ReturnId = GRY.returns.IndexOf(taxReturn);
+			return taxReturn.ReturnId;
 		}
 		public static void BV(int id)
 		{
 			foreach (TRY taxReturn in GRY.returns)
 			{
-				if (taxReturn.WH == id)
+				if (taxReturn.ReturnId == id)
 				{
-					if (taxReturn.AH >= 0)
+					if (taxReturn.ReturnId >= 0)
 					{
 						// A closed return is replaced with the shared emptyReturn, not removed, so
-						// the indexes that other returns keep in AH stay valid. WV later fills
+						// the indexes that other returns keep in ReturnId stay valid. Load later fills
 						// these slots again.
-						GRY.returns[taxReturn.AH] = GRY.emptyReturn;
+						GRY.returns[taxReturn.ReturnId] = GRY.emptyReturn;
 					}
 					break;
 				}
@@ -494,9 +518,9 @@ namespace A
 			int num = 0;
 			foreach (TRY taxReturn in GRY.returns)
 			{
-				// Slots holding emptyReturn are expected to report WH of -1, so they are not
+				// Slots holding emptyReturn report a ReturnId of -1, so they are not
 				// counted as open returns.
-				if (taxReturn.WH != -1)
+				if (taxReturn.ReturnId != -1)
 				{
 					num++;
 				}
@@ -507,7 +531,7 @@ namespace A
 		{
 			foreach (TRY taxReturn in GRY.returns)
 			{
-				if (id == taxReturn.WH)
+				if (id == taxReturn.ReturnId)
 				{
 					return true;
 				}
@@ -526,11 +550,15 @@ namespace A
 			}
 			return GRY.returns[index];
 		}
-		public static TRY OV(int id)
+		public static TRY EngineForId(int id)
 		{
+			if (id < 0)
+			{
+				return null;
+			}
 			foreach (TRY taxReturn in GRY.returns)
 			{
-				if (taxReturn.WH == id)
+				if (taxReturn.ReturnId == id)
 				{
 					return taxReturn;
 				}
@@ -539,25 +567,25 @@ namespace A
 		}
 		public static int KV(int id)
 		{
-			TRY taxReturn = GRY.OV(id);
+			TRY taxReturn = GRY.EngineForId(id);
 			if (taxReturn == null)
 			{
 				return -1;
 			}
-			GRY.SV = taxReturn;
+			GRY.CurrentEngineManager = taxReturn;
 			GRY.PH(taxReturn);
-			taxReturn.SQ();
-			return taxReturn.AH;
+			taxReturn.RefreshReturn();
+			return taxReturn.ReturnId;
 		}
 		public static int TV(int index)
 		{
 			// Unlike ZV, an index outside the list throws here.
 			TRY taxReturn = GRY.returns[index];
-			GRY.SV = taxReturn;
+			GRY.CurrentEngineManager = taxReturn;
 			GRY.PH(taxReturn);
-			return taxReturn.AH;
+			return taxReturn.ReturnId;
 		}
-		public static int WV(ZJY kind, CJY option)
+		public static int Load(ZJY kind, CJY option)
 		{
 			TRY taxReturn = new TRY(kind, option);
 			int num = 0;
@@ -568,22 +596,22 @@ namespace A
 				if ((object)GRY.returns[num] == (object)GRY.emptyReturn)
 				{
 					GRY.returns[num] = taxReturn;
-					taxReturn.AH = num;
-					return taxReturn.AH;
+					taxReturn.ReturnId = num;
+					return taxReturn.ReturnId;
 				}
 				num++;
 			}
 			GRY.returns.Add(taxReturn);
-			taxReturn.AH = GRY.returns.IndexOf(taxReturn);
-			return taxReturn.AH;
+			taxReturn.ReturnId = GRY.returns.IndexOf(taxReturn);
+			return taxReturn.ReturnId;
 		}
 		public static QQX AV(TRY taxReturn, int index)
 		{
-			string text = taxReturn.WG(VNY.D(923), VNY.D(7653)).ToString();
+			string text = taxReturn.GetData(VNY.D(923), VNY.D(7653)).ToString();
 			QQX form = null;
-			// VX stays true while the calculator is built and filled. An exception thrown along
+			// Loading stays true while the calculator is built and filled. An exception thrown along
 			// the way leaves it true.
-			taxReturn.VX = true;
+			taxReturn.Loading = true;
 			if (text == VNY.D(413707))
 			{
 				form = new PCD(taxReturn, index);
@@ -646,48 +674,47 @@ namespace A
 			}
 			// The child-care list is rebuilt before the calculator reads the return.
 			GRY.MV(taxReturn);
-			taxReturn.TX(VNY.D(6938));
-			taxReturn.WX();
-			taxReturn.TX(VNY.D(8268));
-			form.QOH(taxReturn);
-			taxReturn.VX = false;
-			taxReturn.TX(VNY.D(6938));
+			taxReturn.RefreshTable(VNY.D(6938));
+			taxReturn.RefreshReturn();
+			taxReturn.RefreshTable(VNY.D(8268));
+			taxReturn.Loading = false;
+			taxReturn.RefreshTable(VNY.D(6938));
 			return form;
 		}
 		public static void MV()
 		{
-			TRY sv = GRY.SV;
+			TRY sv = GRY.CurrentEngineManager;
 			GRY.MV(sv);
-			if (sv.PV)
+			if (sv.IsLinkedReturns)
 			{
-				GRY.MV(sv.FQ);
+				GRY.MV(sv.SpouseEngineMgr);
 			}
 		}
 		public static double PV(TRY taxReturn, string name, bool remaining)
 		{
 			double num = 0.0;
 			double num2 = 0.0;
-			foreach (DataRow dataRow in taxReturn.QX.DependExp.Rows)
+			foreach (DataRow dataRow in taxReturn.DataCache.DependExp.Rows)
 			{
-				TaxDataRep.GPG expense = dataRow as TaxDataRep.GPG;
+				TaxDataRep.DependExpRow expense = dataRow as TaxDataRep.DependExpRow;
 				if (expense != null)
 				{
-					if (expense.P() || expense.VH())
+					if (expense.IslnameNull() || expense.IsAmountNull())
 					{
 						continue;
 					}
-					if (name.Equals(expense.R))
+					if (name.Equals(expense.lname))
 					{
-						num += expense.N;
-						// The remaining amount, N minus B, is written back to the row and never
+						num += expense.Amount;
+						// The remaining amount, Amount minus Claimed, is written back to the row and never
 						// goes below zero. For example, 500 and 650 give 0, and 800 and 650 give
 						// 150.
-						expense.E = expense.N - expense.B;
-						if (expense.E < 0.0)
+						expense.Remaining = expense.Amount - expense.Claimed;
+						if (expense.Remaining < 0.0)
 						{
-							expense.E = 0.0;
+							expense.Remaining = 0.0;
 						}
-						num2 += expense.E;
+						num2 += expense.Remaining;
 					}
 				}
 			}
@@ -699,45 +726,45 @@ namespace A
 		}
 		public static void MV(TRY taxReturn)
 		{
-			foreach (DataRow dataRow in taxReturn.QX.T778List.Rows)
+			foreach (DataRow dataRow in taxReturn.DataCache.T778List.Rows)
 			{
-				TaxDataRep.QQD row = dataRow as TaxDataRep.QQD;
+				TaxDataRep.T778ListRow row = dataRow as TaxDataRep.T778ListRow;
 				// Every row that is kept is cleared first, so rows left over from dependants who
-				// no longer qualify stay empty. Field E is not reset in this loop.
-				if (row != null && !row.T())
+				// no longer qualify stay empty. careWeeks is not reset in this loop.
+				if (row != null && !row.IsnameNull())
 				{
-					row.R = "";
-					row.N = "";
-					row.S = "";
-					row.B = "";
-					row.C = 0.0;
+					row.name = "";
+					row.dob = "";
+					row.fullName = "";
+					row.relat = "";
+					row.careExp = 0.0;
 				}
 			}
 			int num = 0;
-			bool flag = taxReturn.GQ.Equals(VNY.D(1269));
-			foreach (DataRow dataRow in taxReturn.QX.Dependant.Rows)
+			bool flag = taxReturn.ProvSymbol.Equals(VNY.D(1269));
+			foreach (DataRow dataRow in taxReturn.DataCache.Dependant.Rows)
 			{
-				TaxDataRep.XPG dependant = dataRow as TaxDataRep.XPG;
-				if (dependant != null && !dependant.SV() && !dependant.BV())
+				TaxDataRep.DependantRow dependant = dataRow as TaxDataRep.DependantRow;
+				if (dependant != null && !dependant.IsdobNull() && !dependant.IslnameNull())
 				{
-					string s = dependant.S;
+					string s = dependant.dob;
 					double num2 = 0.0;
 					if (flag)
 					{
-						// The remaining expense is looked up only when GQ matches VNY.D(1269).
+						// The remaining expense is looked up only when ProvSymbol matches VNY.D(1269).
 						// Otherwise num2 stays 0, and the expense columns are written empty.
-						num2 = GRY.PV(taxReturn, dependant.N, true);
+						num2 = GRY.PV(taxReturn, dependant.lname, true);
 					}
 					if (s.Length != 0)
 					{
-						// The age is taken from the first four characters of S, used as a year,
+						// The age is taken from the first four characters of dob, used as a year,
 						// counted against the fixed year 2020. Text that is not a number throws
 						// here.
 						int num3 = 2020 - Convert.ToInt32(s.Substring(0, 4));
 						bool flag2 = false;
-						if (num3 >= 0 && !dependant.IV() && dependant.O.Equals(VNY.D(501)))
+						if (num3 >= 0 && !dependant.IsinfirmNull() && dependant.infirm.Equals(VNY.D(501)))
 						{
-							if (dependant.QQ() || !(dependant.T.Equals(VNY.D(15910)) || dependant.T.Equals(VNY.D(15932)) || dependant.T.Equals(VNY.D(16105)) || dependant.T.Equals(VNY.D(16128)) || dependant.T.Equals(VNY.D(15923)) || dependant.T.Equals(VNY.D(15945)) || dependant.T.Equals(VNY.D(16084)) || dependant.T.Equals(VNY.D(16151))))
+							if (dependant.IsrelatNull() || !(dependant.relat.Equals(VNY.D(15910)) || dependant.relat.Equals(VNY.D(15932)) || dependant.relat.Equals(VNY.D(16105)) || dependant.relat.Equals(VNY.D(16128)) || dependant.relat.Equals(VNY.D(15923)) || dependant.relat.Equals(VNY.D(15945)) || dependant.relat.Equals(VNY.D(16084)) || dependant.relat.Equals(VNY.D(16151))))
 							{
 								flag2 = true;
 							}
@@ -746,9 +773,9 @@ namespace A
 						{
 							flag2 = true;
 						}
-						else if (num3 <= 16 && num3 > 6 || num3 <= 17 && !dependant.IV() && dependant.O.Equals(VNY.D(498)))
+						else if (num3 <= 16 && num3 > 6 || num3 <= 17 && !dependant.IsinfirmNull() && dependant.infirm.Equals(VNY.D(498)))
 						{
-							if (dependant.QQ() || !(dependant.T.Equals(VNY.D(15910)) || dependant.T.Equals(VNY.D(15932)) || dependant.T.Equals(VNY.D(16105)) || dependant.T.Equals(VNY.D(16128)) || dependant.T.Equals(VNY.D(15923)) || dependant.T.Equals(VNY.D(15945)) || dependant.T.Equals(VNY.D(16084)) || dependant.T.Equals(VNY.D(16151))))
+							if (dependant.IsrelatNull() || !(dependant.relat.Equals(VNY.D(15910)) || dependant.relat.Equals(VNY.D(15932)) || dependant.relat.Equals(VNY.D(16105)) || dependant.relat.Equals(VNY.D(16128)) || dependant.relat.Equals(VNY.D(15923)) || dependant.relat.Equals(VNY.D(15945)) || dependant.relat.Equals(VNY.D(16084)) || dependant.relat.Equals(VNY.D(16151))))
 							{
 								flag2 = true;
 							}
@@ -756,80 +783,80 @@ namespace A
 						if (flag2)
 						{
 							string text = "";
-							if (!dependant.EV())
+							if (!dependant.IsfnameNull())
 							{
-								text += dependant.B;
+								text += dependant.fname;
 								text += VNY.D(224);
 							}
-							if (!dependant.BV())
+							if (!dependant.IslnameNull())
 							{
-								text += dependant.N;
+								text += dependant.lname;
 							}
-							// A row is appended through MX when the list is shorter than num.
+							// A row is appended through SetData when the list is shorter than num.
 							// Otherwise the existing row at position num is overwritten, so the
 							// list order follows the order of the qualifying dependants.
-							if (taxReturn.QX.T778List.Rows.Count <= num)
+							if (taxReturn.DataCache.T778List.Rows.Count <= num)
 							{
-								taxReturn.MX(VNY.D(21370), VNY.D(414370), num, dependant.R);
-								if (!dependant.SV())
+								taxReturn.SetData(VNY.D(21370), VNY.D(414370), num, dependant.name);
+								if (!dependant.IsdobNull())
 								{
-									taxReturn.MX(VNY.D(21370), VNY.D(7066), num, dependant.S);
+									taxReturn.SetData(VNY.D(21370), VNY.D(7066), num, dependant.dob);
 								}
 								// Amounts of 0.001 or less are treated as zero, to allow for
 								// floating-point leftovers.
 								if (num2 > 0.001)
 								{
-									taxReturn.MX(VNY.D(21370), VNY.D(21387), num, text);
-									if (!dependant.QQ())
+									taxReturn.SetData(VNY.D(21370), VNY.D(21387), num, text);
+									if (!dependant.IsrelatNull())
 									{
-										taxReturn.MX(VNY.D(21370), VNY.D(21402), num, dependant.T);
+										taxReturn.SetData(VNY.D(21370), VNY.D(21402), num, dependant.relat);
 									}
-									if (!dependant.IQ())
+									if (!dependant.IscareExpNull())
 									{
-										taxReturn.MX(VNY.D(21370), VNY.D(21409), num, dependant.XH);
+										taxReturn.SetData(VNY.D(21370), VNY.D(21409), num, dependant.careExp);
 									}
-									if (!dependant.VX())
+									if (!dependant.IscareWeeksNull())
 									{
-										taxReturn.MX(VNY.D(21370), VNY.D(414381), num, dependant.DH);
+										taxReturn.SetData(VNY.D(21370), VNY.D(414381), num, dependant.careWeeks);
 									}
 								}
 								else
 								{
-									taxReturn.MX(VNY.D(21370), VNY.D(21387), num, "");
-									taxReturn.MX(VNY.D(21370), VNY.D(21402), num, "");
-									taxReturn.MX(VNY.D(21370), VNY.D(21409), num, 0.0);
-									taxReturn.MX(VNY.D(21370), VNY.D(414381), num, 0.0);
+									taxReturn.SetData(VNY.D(21370), VNY.D(21387), num, "");
+									taxReturn.SetData(VNY.D(21370), VNY.D(21402), num, "");
+									taxReturn.SetData(VNY.D(21370), VNY.D(21409), num, 0.0);
+									taxReturn.SetData(VNY.D(21370), VNY.D(414381), num, 0.0);
 								}
 							}
 							else
 							{
-								TaxDataRep.QQD listRow = taxReturn.QX.T778List.Rows[num] as TaxDataRep.QQD;
-								listRow.R = dependant.R;
-								if (!dependant.SV())
+								TaxDataRep.T778ListRow listRow = taxReturn.DataCache.T778List.Rows[num] as TaxDataRep.T778ListRow;
+								listRow.name = dependant.name;
+								if (!dependant.IsdobNull())
 								{
-									listRow.N = dependant.S;
+									listRow.dob = dependant.dob;
 								}
 								if (num2 > 0.001)
 								{
-									listRow.S = text;
-									if (!dependant.QQ())
+									listRow.fullName = text;
+									if (!dependant.IsrelatNull())
 									{
-										listRow.B = dependant.T;
+										listRow.relat = dependant.relat;
 									}
-									if (!dependant.IQ())
+									if (!dependant.IscareExpNull())
 									{
-										listRow.C = dependant.XH;
+										listRow.careExp = dependant.careExp;
 									}
-									if (!dependant.VX())
+									if (!dependant.IscareWeeksNull())
 									{
-										listRow.E = dependant.DH;
+										listRow.careWeeks = dependant.careWeeks;
 									}
 								}
 								else
 								{
-									listRow.S = "";
-									listRow.B = "";
-									listRow.C = (listRow.E = 0.0);
+									listRow.fullName = "";
+									listRow.relat = "";
+									listRow.careExp = (listRow.careWeeks = 0.0);
 								}
 							}
 							num++;
@@ -845,7 +872,7 @@ namespace A
 
 		private static List<TRY> returns = new List<TRY>();
 
-		private static TRY emptyReturn = TRY.TH();
+		private static TRY emptyReturn = new TRY(false);
 
 		private static StringCollection recentEntries = null;
 
@@ -853,7 +880,7 @@ namespace A
 		
 		public static WJY N = null;
 		
-		public static KJY B = KJY.V;
+		public static TaxFormLanguage taxFormLanguage = TaxFormLanguage.ENGLISH;
 		
 		private static bool flagValue = false;
 

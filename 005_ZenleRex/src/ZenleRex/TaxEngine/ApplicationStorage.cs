@@ -48,6 +48,24 @@ namespace ZenleRex.TaxEngine
             }
         }
 
+        /// <summary>Reads a setting kept in a section of its own (a subkey); null when it was never stored.</summary>
+        public static string HH(string section, string name)
+        {
+            using (RegistryKey key = Registry.CurrentUser.OpenSubKey(StoreKey + @"\" + section))
+            {
+                return (key == null) ? null : key.GetValue(name) as string;
+            }
+        }
+
+        /// <summary>Stores a setting in a section of its own (a subkey).</summary>
+        public static void VH(string section, string name, string value)
+        {
+            using (RegistryKey key = Registry.CurrentUser.CreateSubKey(StoreKey + @"\" + section))
+            {
+                key.SetValue(name, value ?? "");
+            }
+        }
+
         /// <summary>Removes a setting; a setting that is not there is no error.</summary>
         public static void AH(string name)
         {

@@ -60,7 +60,8 @@ namespace ZenleRex.TaxEngine
     {
         /// <summary>
         /// The Quebec data set lives in the return's TaxDatabase.ProvincialDataDb; a return that has
-        /// none gets a new one (as XQX's constructor does).
+        /// none gets a new one (as XQX's constructor does), holding the Quebec cells read from the
+        /// return's file, which came in as tables of their own (SQLiteDbDriver.Load).
         /// </summary>
         public QuebecTaxProcessor(TaxEngineManager mgr, int returnId, bool showAlert) : base(mgr, returnId)
         {
@@ -68,6 +69,18 @@ namespace ZenleRex.TaxEngine
             {
                 TaxQCDataRep qc = new TaxQCDataRep();
                 qc.NewReturn();
+                foreach (DataTable t in qc.Tables)
+                {
+                    DataTable read = mgr.Data.Tables[t.TableName];
+                    for (int r = 0; read != null && r < read.Rows.Count; r++)
+                    {
+                        while (t.Rows.Count <= r) t.Rows.Add(t.NewRow());
+                        foreach (DataColumn c in read.Columns)
+                            if (t.Columns.Contains(c.ColumnName) && read.Rows[r][c] != DBNull.Value)
+                                t.Rows[r][c.ColumnName] = Convert.ChangeType(read.Rows[r][c], t.Columns[c.ColumnName].DataType, CultureInfo.InvariantCulture);
+                    }
+                    if (read != null) mgr.Data.Tables.Remove(read);
+                }
                 mgr.Data.ProvincialDataDb = qc;
             }
         }

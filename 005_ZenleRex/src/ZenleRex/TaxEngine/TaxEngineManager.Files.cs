@@ -1,4 +1,5 @@
 using System.Data;
+using A;
 
 namespace ZenleRex.TaxEngine
 {
@@ -12,6 +13,18 @@ namespace ZenleRex.TaxEngine
         public DbDriverInterface Driver { get; set; }
 
         string historyFile;
+        string historyEntry;
+
+        /// <summary>
+        /// A return loaded from the user's return in a store (GRY's TRY(file, document));
+        /// TaxApplication.Load places it among the open returns.
+        /// </summary>
+        internal TaxEngineManager(DbDriverInterface driver, UserId user) : this(false)
+        {
+            driver.Load(user, data);
+            data.NewReturn();
+            Driver = driver;
+        }
 
         /// <summary>The password of the encrypted file the return was opened from ("" for none).</summary>
         public string Password { get; set; }
@@ -45,19 +58,25 @@ namespace ZenleRex.TaxEngine
         /// <summary>Closes the return: it is no longer open in TaxApplication.</summary>
         public void Close()
         {
-            TaxApplication.Close(this);
+            TaxApplication.BV(ReturnId);
         }
 
+        /// <summary>
+        /// Puts the file first in the list of files opened (TaxApplication.DV) as the return's name,
+        /// the list's separator and the path, and stores the list (TaxApplication.JV).
+        /// </summary>
         public void AddFileToHistory(string file)
         {
             RemoveFileFromHistory();
             historyFile = file;
-            TaxApplication.FileHistory.Remove(file);
-            TaxApplication.FileHistory.Insert(0, file);
-            while (TaxApplication.FileHistory.Count > 4)
+            historyEntry = ReturnName + VNY.D(413704) + file;
+            TaxApplication.DV.Remove(historyEntry);
+            TaxApplication.DV.Insert(0, historyEntry);
+            while (TaxApplication.DV.Count > 4)
             {
-                TaxApplication.FileHistory.RemoveAt(4);
+                TaxApplication.DV.RemoveAt(4);
             }
+            TaxApplication.JV();
         }
 
         /// <summary>Takes the return's file, if any, off the list of files opened.</summary>
@@ -65,7 +84,8 @@ namespace ZenleRex.TaxEngine
         {
             if (historyFile != null)
             {
-                TaxApplication.FileHistory.Remove(historyFile);
+                TaxApplication.DV.Remove(historyEntry);
+                TaxApplication.JV();
             }
             historyFile = null;
         }

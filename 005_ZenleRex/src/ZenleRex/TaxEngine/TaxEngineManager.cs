@@ -30,7 +30,7 @@ namespace ZenleRex.TaxEngine
             }
             // Tables added later (a name the UI writes that the data set lacks) are watched too.
             data.Tables.CollectionChanged += OnTablesChanged;
-            ReturnId = register ? TaxApplication.Register(this) : -1;
+            ReturnId = register ? TaxApplication.NV(this) : -1;
             EnableInMemDbNotification = true;
         }
 
@@ -59,7 +59,7 @@ namespace ZenleRex.TaxEngine
         public DataTableCollection FedTables { get { return data.GetFedTables(); } }
         public DataTable this[string table] { get { return data.FindTable(table); } }
 
-        public int ReturnId { get; private set; }
+        public int ReturnId { get; internal set; }
         /// <summary>The return's calculator; it sets itself here when built.</summary>
         public TaxProcessor Processor { get; set; }
         public bool Loading { get; set; }
@@ -366,12 +366,12 @@ namespace ZenleRex.TaxEngine
 
         public void ReportError(TaxEngineSeverity severity, MSGID id)
         {
-            TaxApplication.ReportMessage(this, TaxEngineNLS.ErrorMessage(id), severity);
+            TaxApplication.XV(severity, id);
         }
 
         public void ReportError1(TaxEngineSeverity severity, MSGID id, string arg)
         {
-            TaxApplication.ReportMessage(this, TaxEngineNLS.ErrorMessage1(id, arg), severity);
+            TaxApplication.XV(TaxEngineNLS.ErrorMessage1(id, arg), severity);
         }
     }
 }
