@@ -45,10 +45,10 @@ namespace Tests
                 wndProc.Invoke(control, new object[] { Message.Create(control.Handle, message, (IntPtr)(message == 0x201 ? 1 : 0), (IntPtr)((10 << 16) | 10)) });
         }
 
-        static void WithWindow(Action<WD> test)
+        static void WithWindow(Action<WD> test, params string[] args)
         {
             FormsTests.EnsureDisplay();
-            WD window = new WD(new string[0]);
+            WD window = new WD(args);
             try { test(window); }
             finally { Unhook(window); window.Dispose(); }
         }
@@ -107,6 +107,36 @@ namespace Tests
                     ApplicationStorage.Language = TaxApplication.taxFormLanguage = language;
                 }
             });
+        }
+
+        [Fact]
+        public void ChoosingAReturnInTheListSwitchesToItAndItsSpouseCommands()
+        {
+            TaxEngineManager ann = ReturnFilesTests.Return(100000001, "Ann", 45000, 5000), bob = ReturnFilesTests.Return(100000002, "Bob", 20000, 0);
+            ann.SetData("UserInfo", "Married", "true");
+            ann.SetData("UserInfo", "LinkedReturn", "Unlinked");
+            ann.SetData("UserInfo", "SpouseSIN", "100000002");
+            string path = ReturnFilesTests.Save(".zrx", ann, bob);
+            WithWindow(window =>
+            {
+                try
+                {
+                    AS list = All(window).OfType<AS>().Single();
+                    ToolStripItemCollection file = Item(window.MainMenuStrip.Items, 0).DropDownItems;
+                    list.VH(0);
+                    Assert.Equal("Bob", TaxApplication.CurrentEngineManager.GetData("UserInfo", "FirstName"));
+                    Assert.False(file[6].Enabled || file[7].Enabled);
+                    list.VH(1);
+                    Assert.Equal("Ann", TaxApplication.CurrentEngineManager.GetData("UserInfo", "FirstName"));
+                    // Linked with the spouse's return: unlinking is offered, linking is not.
+                    Assert.True(file[7].Enabled && !file[6].Enabled);
+                }
+                finally
+                {
+                    TaxApplication.EngineForSin(100000001)?.Close();
+                    TaxApplication.EngineForSin(100000002)?.Close();
+                }
+            }, path);
         }
 
         [Fact]

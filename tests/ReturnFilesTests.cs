@@ -50,7 +50,7 @@ namespace Tests
             public void UpdateProgress(int x) { }
         }
 
-        static TaxEngineManager Return(int sin, string first, double income, double taxDeducted)
+        internal static TaxEngineManager Return(int sin, string first, double income, double taxDeducted)
         {
             TaxEngineManager e = new TaxEngineManager();
             e.SetData("UserInfo", "SIN", sin.ToString());

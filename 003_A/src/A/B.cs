@@ -4,9 +4,11 @@ namespace A
     using ZenleRex.TaxEngine;
 
     /// <summary>
-    /// The client of the licence server (LicenseManager in 004 is the readable build of the same
-    /// client). The licence server is not part of this program: it has no address here, so every
-    /// request is refused and only the local key checks run.
+    /// The client of the licence server. LicenseManager in 004 is the readable build of the same
+    /// client: the requests that need no key check go to it (Z, JH, HH, QH), and every one of them
+    /// fails there. A and O check keys with this program's validator (SeriousBit.Licensing), which
+    /// LicenseManager's own validator (ZenleRex.SerialsManager) is not, so they stay here; the
+    /// licence server is not part of this program, so O's request is refused.
     /// </summary>
     public static class B
     {
@@ -30,8 +32,7 @@ namespace A
         /// <summary>Asks the server for a payment reference. Returns "" on success, otherwise the error.</summary>
         public static string Z(ref string reference)
         {
-            string reply;
-            return Request(out reply);
+            return ZenleRex.LicenseManager.GetPaymentID(out reference);
         }
 
         /// <summary>
@@ -57,30 +58,22 @@ namespace A
         /// <summary>The count of returns the server holds for this licence; 0 when it cannot say.</summary>
         public static int JH()
         {
-            string reply;
-            int count;
-            if ((Request(out reply).Length == 0) && int.TryParse(reply, out count))
-            {
-                return count;
-            }
-            return 0;
+            return ZenleRex.LicenseManager.CurrentCount();
         }
 
         /// <summary>Reports a filed return to the server; a refusal is ignored.</summary>
         public static void HH()
         {
-            string reply;
-            Request(out reply);
+            ZenleRex.LicenseManager.NewFiling();
         }
 
         /// <summary>Reports a filed return that is counted as free; a refusal is ignored.</summary>
         public static void QH()
         {
-            string reply;
-            Request(out reply);
+            ZenleRex.LicenseManager.NewFreeFiling();
         }
 
-        // Every request goes here; with no licence server it is refused.
+        // O's request; with no licence server it is refused.
         private static string Request(out string reply)
         {
             reply = "";

@@ -40,7 +40,7 @@ namespace A
             TaxApplication.CurrentEngineManager.SetData(IT.D(0x6E9D), IT.D(0x6EB2), this.textBox.Text);
             TaxApplication.CurrentEngineManager.SetData(IT.D(0x6E9D), IT.D(0x6EC1), IT.D(0x6ED0));
             this.SaveLines(this.textBox.Text);
-            this.Hide();
+            this.DialogResult = DialogResult.OK;
         }
 
         private void textBox_TextChanged(object sender, EventArgs e)

@@ -80,9 +80,10 @@ namespace A
             set { D.Text = value; }
         }
 
-        protected override void OnResize(EventArgs e)
+        // After the base layout: the form's scaling and the anchors have moved the buttons by then.
+        protected override void OnLayout(LayoutEventArgs e)
         {
-            base.OnResize(e);
+            base.OnLayout(e);
             Z();
         }
 

@@ -60,7 +60,8 @@ public class CC : System.Windows.Forms.Form
         // The entry whose UH equals IT.D(253238) is left out of the available lists unless the
         // selected set has at least two entries and the first one's UH contains one of these four
         // texts.
-        if (selected.AllForms.Length > 1) {
+        // Without a provincial view (the main window has none to give) the selected lists stay empty.
+        if (selected != null && selected.AllForms.Length > 1) {
             String firstCode = selected.AllForms[0].ShortDesc;
             if (firstCode.IndexOf(IT.D(281586)) != -1 ||
                     firstCode.IndexOf(IT.D(476512)) != -1 ||
@@ -80,7 +81,7 @@ public class CC : System.Windows.Forms.Form
                 }
             }
 
-        ZenleRexForm[] selectedEntries = selected.AllForms;
+        ZenleRexForm[] selectedEntries = selected == null ? new ZenleRexForm[0] : selected.AllForms;
         int count = selectedEntries.Length;
         // HV.BQ then replaces the array length as the loop bound, so it must not exceed
         // selectedEntries.Length.

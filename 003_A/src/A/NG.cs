@@ -152,7 +152,7 @@ namespace A
             progressDialog.ShowDialog(this);
             if (completed)
             {
-                this.Hide();
+                this.DialogResult = DialogResult.OK;
             }
         }
 

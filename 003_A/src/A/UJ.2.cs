@@ -393,7 +393,7 @@ namespace A {
                 B = false;
                 Q.Loading = false;
     		}
-            Hide();
+            DialogResult = DialogResult.OK;
     	}
     	/// <summary>
     	/// Runs as the wizard leaves a page. The page must validate first, or the move is
@@ -539,7 +539,7 @@ namespace A {
             }
             // TY takes WY here, so ZR reports it after the form is hidden.
             TY = WY;
-            Hide();
+            DialogResult = DialogResult.Cancel;
     	}
         public bool ZR {
             get { return (TY); }
@@ -648,7 +648,7 @@ namespace A {
             IR();
         }
         private void HS(Object sender, String value) {
-            Hide();
+            DialogResult = DialogResult.Cancel;
             TaxApplication.QV(this, value);
         }
     	private void VS(object sender, EventArgs e) {

@@ -352,7 +352,7 @@ namespace A
 			{
 				if (MessageBox.Show(this, TaxEngineNLS.ErrorMessage((MSGID)499), (TaxApplication.taxFormLanguage == TaxFormLanguage.FRENCH) ? IT.D(335698) : IT.D(335645), MessageBoxButtons.RetryCancel, MessageBoxIcon.Hand) != DialogResult.Retry)
 				{
-					Hide();
+					DialogResult = DialogResult.Cancel;
 				}
 				else
 				{
@@ -644,7 +644,7 @@ namespace A
 			}
 			else
 			{
-				Hide();
+				DialogResult = DialogResult.Cancel;
 			}
 			C = true;
 		}

@@ -207,7 +207,8 @@ namespace A
         /// <summary>
         /// Closes the current return after offering to save it (MainForm.CloseFile): the save count
         /// is written when pending, the linked return's document is released, and the return leaves
-        /// the list, which then shows its first entry or, when empty, the start again as SY does.
+        /// the list (kept by SIN), which then shows its first entry or, when empty, the start again
+        /// as SY does.
         /// False when the user cancels.
         /// </summary>
         private bool IR()
@@ -224,10 +225,10 @@ namespace A
             try
             {
                 this.Cursor = Cursors.WaitCursor;
-                int id = Convert.ToInt32(this.TD.GetData(IT.D(72), IT.D(42570)));
+                int id = this.TD.SIN;
                 if (this.TD.IsLinkedReturns)
                 {
-                    HW partner = this.NH.BH(this.TD.GetInt(IT.D(72), IT.D(105281)));
+                    HW partner = this.NH.BH(this.TD.SpouseEngineMgr.SIN);
                     if (partner != null)
                     {
                         partner.UBH();

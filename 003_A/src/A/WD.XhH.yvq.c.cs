@@ -427,7 +427,8 @@ namespace A
 
 				EH sk;
 				sk=(EH)this.UH;
-				foreach (ZenleRexForm obj in sk.AllForms) 
+				// No provincial view (GR builds none): nothing of it to apply.
+				foreach (ZenleRexForm obj in sk == null ? new ZenleRexForm[0] : sk.AllForms) 
 				{
 					if (obj.changed)
 					{

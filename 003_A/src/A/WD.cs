@@ -795,6 +795,8 @@ namespace A
             this.HH = TaxApplication.RV(true).ReturnId;
             IG dialog = new IG(true);
             dialog.ShowDialog(this);
+            // IG ends by hiding itself (Finish, Cancel); Mono then leaves its owner disabled.
+            this.Enabled = true;
             // On cancel, FX runs and the previous return is restored only when both its id and
             // index were saved.
             if (dialog.CW)
@@ -838,7 +840,7 @@ namespace A
                     int partnerId = Convert.ToInt32(this.TD.GetData(partnerIndex, IT.D(72), IT.D(42570)));
                     this.TD.Activate(partnerId);
                     this.TD.Driver = kind;
-                    this.NH.L(partnerName, partnerId, this.BR(true, partnerIndex, false));
+                    this.NH.L(partnerName, partnerId, this.K = this.BR(true, partnerIndex, false));
                     previousValue = this.TD.GetValue(IT.D(32798), IT.D(162046));
                     this.K.RHH(true);
                     this.K.KBH = true;

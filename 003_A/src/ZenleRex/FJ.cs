@@ -43,7 +43,7 @@ namespace ZenleRex
 
 		private void yielButton_Click(object sender, EventArgs e)
 		{
-			this.Hide();
+			this.Close();
 		}
 
 		private void Form1_Load(object sender, EventArgs e)

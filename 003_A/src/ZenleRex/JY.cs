@@ -197,9 +197,9 @@ namespace ZenleRex
 
         private void closeOpt(object sender, EventArgs e)
         {
-            // Hiding keeps the instance alive. Load runs only before the form is first shown, so
-            // its setup is not repeated when the dialog is shown again.
-            this.Hide();
+            // Ending the dialog keeps the instance alive. Load runs only before the form is first
+            // shown, so its setup is not repeated when the dialog is shown again.
+            this.DialogResult = DialogResult.OK;
         }
 
         protected override void Dispose(bool disposing)

@@ -40,12 +40,13 @@ namespace ZenleRex
         #region Windows Form Designer generated code
 
         /// <summary>
-        /// Hides instead of closing, so the form and its text survive and can be shown again. The
-        /// form is not disposed here.
+        /// Ends the dialog with OK, as the bar itself does for a dialog without this handler; the
+        /// form is not disposed here. (Hiding it instead ends ShowDialog too, but under Mono the
+        /// owner window then stays disabled.)
         /// </summary>
         private void BottomControlBar_W(object sender, EventArgs e)
         {
-            this.Hide();
+            this.DialogResult = DialogResult.OK;
         }
 
         /// <summary>

@@ -250,7 +250,9 @@ namespace Crownwood.Magic.Controls
                 return;
             UpdateHeader();
             UpdateButtons();
-            if (page != null && ContainsFocus && !page.SelectNextControl(null, true, true, true, false))
+            // The page itself takes the focus, not its first control: a radio button that gets the
+            // focus is checked, which would choose for the user.
+            if (page != null && ContainsFocus)
                 page.Focus();
         }
 

@@ -29,8 +29,8 @@ namespace ZenleRex.TaxEngine
         /// <summary>The password of the encrypted file the return was opened from ("" for none).</summary>
         public string Password { get; set; }
 
-        /// <summary>The product type written in the file the return was opened from.</summary>
-        public string ProductType { get; set; }
+        /// <summary>The product type written in the file the return was opened from; "" for a new return (no edition of its own).</summary>
+        public string ProductType { get; set; } = "";
 
         /// <summary>The province's NetFile mapping table of the return (from its processor).</summary>
         public DataTable PrintMappingTable { get; set; }
