@@ -1,4 +1,5 @@
 using System;
+using System.Threading;
 using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.Diagnostics;
@@ -72,6 +73,17 @@ namespace Tests
             string run = "Xvfb -displayfd 1 -nolisten tcp & x=$!; while kill -0 " + Process.GetCurrentProcess().Id + " 2>/dev/null; do sleep 2; done; kill $x";
             Process xvfb = Process.Start(new ProcessStartInfo("sh", "-c \"" + run + "\"") { UseShellExecute = false, RedirectStandardOutput = true });
             Environment.SetEnvironmentVariable("DISPLAY", ":" + xvfb.StandardOutput.ReadLine());
+            // An engine message box (ZenleRex.LY) left to a window of an earlier test would wait for
+            // a click that never comes: one still open after half a minute is closed.
+            new Thread(() =>
+            {
+                for (;;)
+                {
+                    Thread.Sleep(30000);
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                        if (f is ZenleRex.LY && f.IsHandleCreated) f.BeginInvoke((Action)f.Close);
+                }
+            }) { IsBackground = true }.Start();
         }
 
         /// <summary> The header's date varies: a page file's bytes after it. </summary>

@@ -117,6 +117,8 @@ namespace Tests
             ann.SetData("UserInfo", "LinkedReturn", "Unlinked");
             ann.SetData("UserInfo", "SpouseSIN", "100000002");
             string path = ReturnFilesTests.Save(".zrx", ann, bob);
+            ann.Close();
+            bob.Close();
             WithWindow(window =>
             {
                 try
