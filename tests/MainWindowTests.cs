@@ -117,8 +117,8 @@ namespace Tests
             ann.SetData("UserInfo", "LinkedReturn", "Unlinked");
             ann.SetData("UserInfo", "SpouseSIN", "100000002");
             string path = ReturnFilesTests.Save(".zrx", ann, bob);
-            ann.Close();
-            bob.Close();
+            // Returns other tests left open (the hub is static) would answer for the same SINs.
+            for (int i = 0; i < 1000; i++) if (TaxApplication.ZV(i).ReturnId != -1) TaxApplication.ZV(i).Close();
             WithWindow(window =>
             {
                 try
