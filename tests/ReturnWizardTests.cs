@@ -73,6 +73,16 @@ namespace Tests
             Check(ig, "OG");
         }
 
+        static void Address(IG ig, string province)
+        {
+            Type(ig, "BV", "12 Main Street");
+            Type(ig, "EV", "Ottawa");
+            Choose(ig, "ZV", 0);
+            Type(ig, "MQ", "K1A");
+            Type(ig, "IQ", "0B1");
+            Choose(ig, "TQ", ((ComboBox)Get(ig, "TQ")).Items.IndexOf(province));
+        }
+
         /// <summary>
         /// A window as Main builds it, shown; afterwards its returns are closed and its handlers taken
         /// off the engine. An exception in an event handler fails the test (Mono would show its
@@ -129,12 +139,7 @@ namespace Tests
                 IG ig = Interview();
                 Identify(ig, "Marie", "312345671");
                 Press(Wizard(ig).NextButton);
-                Type(ig, "BV", "12 Main Street");
-                Type(ig, "EV", "Ottawa");
-                Choose(ig, "ZV", 0);
-                Type(ig, "MQ", "K1A");
-                Type(ig, "IQ", "0B1");
-                Choose(ig, "TQ", 0);
+                Address(ig, D(2555));
                 Press(Wizard(ig).NextButton);
                 Check(ig, "FN");                               // prepare the spouse's return too
                 Choose(ig, "VN", 0);
@@ -163,6 +168,7 @@ namespace Tests
                 Press(Wizard(ig).FinishButton);
                 Assert.False(ig.CW);
                 Assert.False(ig.Visible);
+                ig.Dispose();
 
                 TaxEngineManager me = TaxApplication.CurrentEngineManager, spouse = me.SpouseEngineMgr;
                 Assert.Equal(312345671, me.SIN);
@@ -231,6 +237,41 @@ namespace Tests
                     Type(ig, "CH", "1980");
                     Press(Wizard(ig).NextButton);
                     Assert.True(On(ig, "P"));
+                }
+                finally
+                {
+                    ig.Dispose();
+                    added.Close();
+                }
+            });
+        }
+
+        [Fact]
+        public void ProvinceWithItsOptionsPageGoesOnOnceItsModeIsChosen()
+        {
+            WithWindow(new string[0], window =>
+            {
+                TaxEngineManager added = TaxApplication.RV(true);
+                IG ig = Interview();
+                try
+                {
+                    Identify(ig, "Luc", "312345671");
+                    Press(Wizard(ig).NextButton);
+                    Address(ig, D(2602));
+                    Press(Wizard(ig).NextButton);
+                    Assert.True(On(ig, "DD"));
+                    Assert.False(Wizard(ig).NextButton.Enabled);
+
+                    OJ options = ((Control)Get(ig, "DD")).Controls.OfType<OJ>().Single();
+                    ButtonBase mode = (ButtonBase)Get(options, "firstModeRadioButton");
+                    Focus(mode);
+                    Call(mode, "OnClick", EventArgs.Empty);
+                    Assert.True(Wizard(ig).NextButton.Enabled);
+                    Press(Wizard(ig).NextButton);
+                    Assert.True(On(ig, "XY"));
+                    Press(Wizard(ig).BackButton);               // the page again: its mode is still chosen
+                    Assert.True(On(ig, "DD"));
+                    Assert.True(Wizard(ig).NextButton.Enabled);
                 }
                 finally
                 {

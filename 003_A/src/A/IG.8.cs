@@ -903,14 +903,15 @@ namespace A
             this.M.Enter += new EventHandler(this.QI);
             this.P.Enter += new EventHandler(this.NA);
             this.P.Leave += new EventHandler(this.JA);
+            // QP turns Next off before TI lays out the page, so that TI's choice of Next stands.
+            this.DD.Enter += new EventHandler(this.QP);
+            this.DD.Leave += new EventHandler(this.XP);
             this.DD.Enter += new EventHandler(this.TI);
             this.DD.Leave += new EventHandler(this.AI);
             this.XY.Enter += new EventHandler(this.VL);
             this.XY.Leave += new EventHandler(this.YL);
             this.L.Enter += new EventHandler(this.AA);
             this.L.Leave += new EventHandler(this.KA);
-            this.DD.Enter += new EventHandler(this.QP);
-            this.DD.Leave += new EventHandler(this.XP);
             this.HJ.Enter += new EventHandler(this.UI);
             this.HJ.Leave += new EventHandler(this.ZI);
             this.GQ.Enter += new EventHandler(this.PA);
