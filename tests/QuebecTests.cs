@@ -1,9 +1,12 @@
 using System;
 using System.Reflection;
+using System.IO;
 using System.Text;
 using System.Xml;
+using System.Xml.Serialization;
 using Xunit;
 using ZenleRex.TaxEngine;
+using ZenleRex.TaxEngine2020.MRQXML;
 
 namespace Tests
 {
@@ -151,6 +154,38 @@ namespace Tests
             mgr.SetData("T1135", "Col1Country1", "Usa");
             xml = TaxFormProcessor.SerializeT1135Object(Call(p, "getCanadianHeldForeignPropertyRecords", row, "1"), Encoding.UTF8);
             Assert.Throws<Exception>(() => TaxFormProcessor.ValidateT1135(TaxFormProcessor.XmlDoc(xml)));
+        }
+
+        // The MRQ TP-1 records of Schedule A: nothing in the program builds a TP-1 document
+        // (README), so the count and the builder are called as they stand.
+        [Fact]
+        public void OtherDependantOfAgeIsAnMrqRecordWithItsAmounts()
+        {
+            var mgr = QuebecReturn();
+            object[] cells = { "Fname", "Jean-Marc", "Lname", "Côté", "Dob", "19900105", "Line40", 200.0, "Line54", 1500.0 };
+            for (int i = 0; i < cells.Length; i += 2)
+            {
+                mgr.SetData("TP_A_C", (string)cells[i], 0, cells[i + 1]);
+                mgr.SetData("TP_A_C", (string)cells[i], 1, cells[i + 1]);
+            }
+            mgr.SetData("TP_A_C", "Dob", 1, "20050105");                   // 15 in 2020: not counted
+            var flags = BindingFlags.Instance | BindingFlags.NonPublic;
+            var p = mgr.Processor;
+
+            int count = (int)typeof(QuebecTaxProcessor).GetProperty("OtherDependantCount", flags).GetValue(p);
+            Assert.Equal(1, count);
+            var items = new TP1DDeclarationFormulaire_TP1DTP1D_Autres_personnes_charge[count];
+            typeof(QuebecTaxProcessor).GetMethod("FillOtherDependants", flags).Invoke(p, new object[] { items });
+            var text = new StringWriter();
+            new XmlSerializer(typeof(TP1DDeclarationFormulaire_TP1DTP1D)).Serialize(text, new TP1DDeclarationFormulaire_TP1DTP1D { Autres_personnes_charge = items });
+            string xml = text.ToString();
+
+            Assert.Contains("<A31>CÔTÉ</A31>", xml);
+            Assert.Contains("<A32>JEAN-MARC</A32>", xml);
+            Assert.Contains("<A34>1990-01-05", xml);
+            Assert.Contains("<A40 ligne=\"" + Hidden(21315) + "\">", xml);
+            Assert.Contains("<A54 ", xml);
+            Assert.DoesNotContain("<A41", xml);
         }
     }
 }
