@@ -29,7 +29,9 @@ namespace Tests
                 "PostalCode", "K1A0B1", "PhoneHome", "6135550101", "Language", "1", "MaritalStatus", "6" };
             foreach (string[] set in complete ? new[] { cells, address } : new[] { cells })
                 for (int i = 0; i < set.Length; i += 2) e.SetData("UserInfo", set[i], set[i + 1]);
-            e.SetData("UserInfo", "SIN", complete ? nextSin++ : 12345678);  // a digit short: no SIN
+            int sin = complete ? nextSin++ : 12345678;                      // a digit short: no SIN
+            TaxApplication.Engine(sin)?.Close();    // a return another test left open would answer for it
+            e.SetData("UserInfo", "SIN", sin);
             if (prov == "QC") new QuebecTaxProcessor(e, e.ReturnId, false); else new OntarioTaxProcessor(e, e.ReturnId);
             e.SetData("UserIncome", "Line101", 30000.0);
             string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".zrx");
