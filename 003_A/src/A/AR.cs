@@ -4,15 +4,20 @@ namespace A
     using System.Windows.Forms;
 
     /// <summary>
-    /// The two prepayment amounts of a client of GJ's page: K is the November prepayment (GJ's XH), T the
-    /// second one (GJ's DH). An empty box counts as 0.
+    /// Two amounts of a client of GJ's page, K and T; an empty box counts as 0. AR asks for the
+    /// prepayments: K is the November prepayment (GJ's XH), T the second one (GJ's DH).
     /// </summary>
     public class AR : Form
     {
         private TextBox Q;
         private TextBox D;
 
-        public AR()
+        public AR() : this(276084, 277066, 276107)
+        {
+        }
+
+        /// <summary>The dialog with the captions of K's box, T's box and the title.</summary>
+        protected AR(int firstCaption, int secondCaption, int title)
         {
             Label first = new Label();
             Label second = new Label();
@@ -23,13 +28,13 @@ namespace A
             SuspendLayout();
             first.Location = new Point(12, 15);
             first.Size = new Size(160, 20);
-            first.Text = IT.D(276084);
+            first.Text = IT.D(firstCaption);
             Q.Location = new Point(180, 12);
             Q.Size = new Size(120, 22);
             Q.KeyPress += new KeyPressEventHandler(this.AmountKeyPress);
             second.Location = new Point(12, 45);
             second.Size = new Size(160, 20);
-            second.Text = IT.D(277066);
+            second.Text = IT.D(secondCaption);
             D.Location = new Point(180, 42);
             D.Size = new Size(120, 22);
             D.KeyPress += new KeyPressEventHandler(this.AmountKeyPress);
@@ -50,18 +55,18 @@ namespace A
             MaximizeBox = false;
             ShowInTaskbar = false;
             StartPosition = FormStartPosition.CenterParent;
-            Text = IT.D(276107);
+            Text = IT.D(title);
             ResumeLayout(false);
         }
 
-        /// <summary>November prepayment.</summary>
+        /// <summary>The first amount.</summary>
         public double K
         {
             get { return Q.Text.Length == 0 ? 0.0 : AE.C(Q.Text); }
             set { Q.Text = value == 0.0 ? "" : AE.N(value); }
         }
 
-        /// <summary>Second prepayment.</summary>
+        /// <summary>The second amount.</summary>
         public double T
         {
             get { return D.Text.Length == 0 ? 0.0 : AE.C(D.Text); }

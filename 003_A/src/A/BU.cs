@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Data;
-using System.Net;
 using System.Security.Cryptography;
 using System.Text;
 using ZenleRex.TaxEngine;
@@ -55,23 +54,7 @@ namespace A
                 foreach (DataTable table in tables)
                 {
                     worker.ReportProgress(++done * 100 / tables.Count, table.TableName);
-                    StringBuilder rows = new StringBuilder();
-                    foreach (DataRow row in table.Rows)
-                    {
-                        foreach (DataColumn column in table.Columns)
-                        {
-                            string value = Convert.ToString(row[column]);
-                            if (value.Length > 0 && value != "0")
-                            {
-                                rows.Append("<tr><td>").Append(WebUtility.HtmlEncode(column.ColumnName)).Append("</td><td>")
-                                    .Append(WebUtility.HtmlEncode(value)).Append("</td></tr>");
-                            }
-                        }
-                    }
-                    if (rows.Length > 0)
-                    {
-                        html.Append("<h3>").Append(WebUtility.HtmlEncode(table.TableName)).Append("</h3><table>").Append(rows).Append("</table>");
-                    }
+                    html.Append(ZenleRex.DocumentIndex.TableHtml(table));
                 }
             }
             WH = html.Append("</body></html>").ToString();

@@ -150,3 +150,38 @@ namespace A
         }
     }
 }
+
+namespace A
+{
+    /// <summary>
+    /// A dialog holding only the button bar C and, for a dialog on a return, a line naming it: the
+    /// dialogs whose questions are not in the source (DD, ES, FD, NR, RD, TB, YS; PN, UC, XN name the
+    /// return). It closes with the button pressed and its caller reads nothing back.
+    /// </summary>
+    public class ButtonBarDialog : Form
+    {
+        protected ButtonBarDialog(string message)
+        {
+            C buttonBar = new C();
+            SuspendLayout();
+            if (message != null)
+            {
+                Label messageLabel = new Label();
+                messageLabel.Dock = DockStyle.Fill;
+                messageLabel.Padding = new Padding(12);
+                messageLabel.Text = message;
+                Controls.Add(messageLabel);
+            }
+            buttonBar.Dock = DockStyle.Bottom;
+            Controls.Add(buttonBar);
+            ClientSize = new Size(400, message == null ? 120 : 160);
+            FormBorderStyle = FormBorderStyle.FixedDialog;
+            MaximizeBox = false;
+            MinimizeBox = false;
+            ShowInTaskbar = false;
+            StartPosition = FormStartPosition.CenterParent;
+            Text = IT.D(19007);
+            ResumeLayout(false);
+        }
+    }
+}

@@ -1,76 +1,13 @@
 namespace A
 {
-    using System.Drawing;
-    using System.Windows.Forms;
-
     /// <summary>
     /// The two flat tax amounts of a client of GJ's page (its button "take from the child sheet"): K is the
     /// January amount, T the November one. An empty box counts as 0.
     /// </summary>
-    public class MR : Form
+    public class MR : AR
     {
-        private TextBox Q;
-        private TextBox D;
-
-        public MR()
+        public MR() : base(277066, 276084, 277108)
         {
-            Label first = new Label();
-            Label second = new Label();
-            Q = new TextBox();
-            D = new TextBox();
-            Button ok = new Button();
-            Button cancel = new Button();
-            SuspendLayout();
-            first.Location = new Point(12, 15);
-            first.Size = new Size(160, 20);
-            first.Text = IT.D(277066);
-            Q.Location = new Point(180, 12);
-            Q.Size = new Size(120, 22);
-            Q.KeyPress += new KeyPressEventHandler(this.AmountKeyPress);
-            second.Location = new Point(12, 45);
-            second.Size = new Size(160, 20);
-            second.Text = IT.D(276084);
-            D.Location = new Point(180, 42);
-            D.Size = new Size(120, 22);
-            D.KeyPress += new KeyPressEventHandler(this.AmountKeyPress);
-            ok.DialogResult = DialogResult.OK;
-            ok.Location = new Point(144, 78);
-            ok.Size = new Size(75, 25);
-            ok.Text = IT.D(9346);
-            cancel.DialogResult = DialogResult.Cancel;
-            cancel.Location = new Point(225, 78);
-            cancel.Size = new Size(75, 25);
-            cancel.Text = IT.D(18081);
-            AcceptButton = ok;
-            CancelButton = cancel;
-            ClientSize = new Size(312, 115);
-            Controls.AddRange(new Control[] { first, Q, second, D, ok, cancel });
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            MinimizeBox = false;
-            MaximizeBox = false;
-            ShowInTaskbar = false;
-            StartPosition = FormStartPosition.CenterParent;
-            Text = IT.D(277108);
-            ResumeLayout(false);
-        }
-
-        /// <summary>January flat tax.</summary>
-        public double K
-        {
-            get { return Q.Text.Length == 0 ? 0.0 : AE.C(Q.Text); }
-            set { Q.Text = value == 0.0 ? "" : AE.N(value); }
-        }
-
-        /// <summary>November flat tax.</summary>
-        public double T
-        {
-            get { return D.Text.Length == 0 ? 0.0 : AE.C(D.Text); }
-            set { D.Text = value == 0.0 ? "" : AE.N(value); }
-        }
-
-        private void AmountKeyPress(object sender, KeyPressEventArgs e)
-        {
-            e.Handled = !AE.S(((TextBox)sender).Text, e.KeyChar);
         }
     }
 }

@@ -1,31 +1,10 @@
 namespace A
 {
-    using System.Drawing;
-    using System.Windows.Forms;
-
-    /// <summary>
-    /// The dialog the engine asks for through WD.AG.
-    /// What the dialog asks beyond that is not in the source; it closes with the button pressed and
-    /// its caller reads nothing back.
-    /// </summary>
-    public class RD : Form
+    /// <summary>The dialog the engine asks for through WD.AG.</summary>
+    public class RD : ButtonBarDialog
     {
-        private C buttonBar;
-
-        public RD()
+        public RD() : base(null)
         {
-            this.buttonBar = new C();
-            this.SuspendLayout();
-            this.buttonBar.Dock = DockStyle.Bottom;
-            this.Controls.Add(this.buttonBar);
-            this.ClientSize = new Size(400, 120);
-            this.FormBorderStyle = FormBorderStyle.FixedDialog;
-            this.MaximizeBox = false;
-            this.MinimizeBox = false;
-            this.ShowInTaskbar = false;
-            this.StartPosition = FormStartPosition.CenterParent;
-            this.Text = IT.D(19007);
-            this.ResumeLayout(false);
         }
     }
 }

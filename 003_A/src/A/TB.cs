@@ -1,31 +1,10 @@
 namespace A
 {
-    using System.Drawing;
-    using System.Windows.Forms;
-
-    /// <summary>
-    /// The dialog of toolbar button T9 (WD.CC).
-    /// What the dialog asks beyond that is not in the source; it closes with the button pressed and
-    /// its caller reads nothing back.
-    /// </summary>
-    public class TB : Form
+    /// <summary>The dialog of toolbar button T9 (WD.CC).</summary>
+    public class TB : ButtonBarDialog
     {
-        private C buttonBar;
-
-        public TB()
+        public TB() : base(null)
         {
-            this.buttonBar = new C();
-            this.SuspendLayout();
-            this.buttonBar.Dock = DockStyle.Bottom;
-            this.Controls.Add(this.buttonBar);
-            this.ClientSize = new Size(400, 120);
-            this.FormBorderStyle = FormBorderStyle.FixedDialog;
-            this.MaximizeBox = false;
-            this.MinimizeBox = false;
-            this.ShowInTaskbar = false;
-            this.StartPosition = FormStartPosition.CenterParent;
-            this.Text = IT.D(19007);
-            this.ResumeLayout(false);
         }
     }
 }

@@ -17,6 +17,25 @@ namespace ZenleRex
         public string ImageData = "";
         public string errorTextResult = "";
 
+        /// <summary>A table's filled-in values (neither empty nor 0) as a heading and an HTML table; "" when it has none.</summary>
+        internal static string TableHtml(DataTable table)
+        {
+            StringBuilder rows = new StringBuilder();
+            foreach (DataRow row in table.Rows)
+            {
+                foreach (DataColumn column in table.Columns)
+                {
+                    string value = Convert.ToString(row[column]);
+                    if (value.Length > 0 && value != "0")
+                    {
+                        rows.Append("<tr><td>").Append(WebUtility.HtmlEncode(column.ColumnName)).Append("</td><td>")
+                            .Append(WebUtility.HtmlEncode(value)).Append("</td></tr>");
+                    }
+                }
+            }
+            return rows.Length == 0 ? "" : "<h3>" + WebUtility.HtmlEncode(table.TableName) + "</h3><table>" + rows + "</table>";
+        }
+
         public bool ProduceFullIndex(string data)
         {
             try
@@ -26,23 +45,7 @@ namespace ZenleRex
                 StringBuilder html = new StringBuilder(GD.HelpApprovalMessage);
                 foreach (DataTable table in set.Tables)
                 {
-                    StringBuilder rows = new StringBuilder();
-                    foreach (DataRow row in table.Rows)
-                    {
-                        foreach (DataColumn column in table.Columns)
-                        {
-                            string value = Convert.ToString(row[column]);
-                            if (value.Length > 0 && value != "0")
-                            {
-                                rows.Append("<tr><td>").Append(WebUtility.HtmlEncode(column.ColumnName)).Append("</td><td>")
-                                    .Append(WebUtility.HtmlEncode(value)).Append("</td></tr>");
-                            }
-                        }
-                    }
-                    if (rows.Length > 0)
-                    {
-                        html.Append("<h3>").Append(WebUtility.HtmlEncode(table.TableName)).Append("</h3><table>").Append(rows).Append("</table>");
-                    }
+                    html.Append(TableHtml(table));
                 }
                 ImageData = html.Append(GD.HelpApprovalMessageFooter).ToString();
                 return false;

@@ -218,15 +218,10 @@ namespace ZenleRex.TaxEngine
 
         }
 
-        /// <summary>T1135 detailed tables, one per category (AT1 funds ... AT7 Canadian-held property); a NULL amount is an empty cell.</summary>
-        public class T1135_AT1DataTable : TaxTable<T1135_AT1Row>
+        /// <summary>T1135 detailed tables, one per category (AT1 funds ... AT7 Canadian-held property), all with the columns of T1135_ATRow; a NULL amount is an empty cell.</summary>
+        public abstract class T1135_ATRow : TaxRow
         {
-            public T1135_AT1DataTable() : base(true) { }
-        }
-
-        public class T1135_AT1Row : TaxRow
-        {
-            internal T1135_AT1Row(DataRowBuilder b) : base(b) { }
+            protected T1135_ATRow(DataRowBuilder b) : base(b) { }
             public string Desc { get => S(); set => Set(value); }
             public string Code { get => S(); set => Set(value); }
             public double Col1 { get => D(); set => Set(value); }
@@ -241,6 +236,16 @@ namespace ZenleRex.TaxEngine
             public bool IsCol3Null() => IsNull("Col3");
             public bool IsCol4Null() => IsNull("Col4");
             public bool IsCol5Null() => IsNull("Col5");
+        }
+
+        public class T1135_AT1DataTable : TaxTable<T1135_AT1Row>
+        {
+            public T1135_AT1DataTable() : base(true) { }
+        }
+
+        public class T1135_AT1Row : T1135_ATRow
+        {
+            internal T1135_AT1Row(DataRowBuilder b) : base(b) { }
         }
 
         public class T1135_AT2DataTable : TaxTable<T1135_AT2Row>
@@ -248,23 +253,9 @@ namespace ZenleRex.TaxEngine
             public T1135_AT2DataTable() : base(true) { }
         }
 
-        public class T1135_AT2Row : TaxRow
+        public class T1135_AT2Row : T1135_ATRow
         {
             internal T1135_AT2Row(DataRowBuilder b) : base(b) { }
-            public string Desc { get => S(); set => Set(value); }
-            public string Code { get => S(); set => Set(value); }
-            public double Col1 { get => D(); set => Set(value); }
-            public double Col2 { get => D(); set => Set(value); }
-            public double Col3 { get => D(); set => Set(value); }
-            public double Col4 { get => D(); set => Set(value); }
-            public double Col5 { get => D(); set => Set(value); }
-            public int isPrinted { get => IsNull("isPrinted") ? 0 : (int)this["isPrinted"]; set => Set(value); }
-            public bool IsDescNull() => IsNull("Desc");
-            public bool IsCodeNull() => IsNull("Code");
-            public bool IsCol2Null() => IsNull("Col2");
-            public bool IsCol3Null() => IsNull("Col3");
-            public bool IsCol4Null() => IsNull("Col4");
-            public bool IsCol5Null() => IsNull("Col5");
         }
 
         public class T1135_AT3DataTable : TaxTable<T1135_AT3Row>
@@ -272,23 +263,9 @@ namespace ZenleRex.TaxEngine
             public T1135_AT3DataTable() : base(true) { }
         }
 
-        public class T1135_AT3Row : TaxRow
+        public class T1135_AT3Row : T1135_ATRow
         {
             internal T1135_AT3Row(DataRowBuilder b) : base(b) { }
-            public string Desc { get => S(); set => Set(value); }
-            public string Code { get => S(); set => Set(value); }
-            public double Col1 { get => D(); set => Set(value); }
-            public double Col2 { get => D(); set => Set(value); }
-            public double Col3 { get => D(); set => Set(value); }
-            public double Col4 { get => D(); set => Set(value); }
-            public double Col5 { get => D(); set => Set(value); }
-            public int isPrinted { get => IsNull("isPrinted") ? 0 : (int)this["isPrinted"]; set => Set(value); }
-            public bool IsDescNull() => IsNull("Desc");
-            public bool IsCodeNull() => IsNull("Code");
-            public bool IsCol2Null() => IsNull("Col2");
-            public bool IsCol3Null() => IsNull("Col3");
-            public bool IsCol4Null() => IsNull("Col4");
-            public bool IsCol5Null() => IsNull("Col5");
         }
 
         public class T1135_AT4DataTable : TaxTable<T1135_AT4Row>
@@ -296,23 +273,9 @@ namespace ZenleRex.TaxEngine
             public T1135_AT4DataTable() : base(true) { }
         }
 
-        public class T1135_AT4Row : TaxRow
+        public class T1135_AT4Row : T1135_ATRow
         {
             internal T1135_AT4Row(DataRowBuilder b) : base(b) { }
-            public string Desc { get => S(); set => Set(value); }
-            public string Code { get => S(); set => Set(value); }
-            public double Col1 { get => D(); set => Set(value); }
-            public double Col2 { get => D(); set => Set(value); }
-            public double Col3 { get => D(); set => Set(value); }
-            public double Col4 { get => D(); set => Set(value); }
-            public double Col5 { get => D(); set => Set(value); }
-            public int isPrinted { get => IsNull("isPrinted") ? 0 : (int)this["isPrinted"]; set => Set(value); }
-            public bool IsDescNull() => IsNull("Desc");
-            public bool IsCodeNull() => IsNull("Code");
-            public bool IsCol2Null() => IsNull("Col2");
-            public bool IsCol3Null() => IsNull("Col3");
-            public bool IsCol4Null() => IsNull("Col4");
-            public bool IsCol5Null() => IsNull("Col5");
         }
 
         public class T1135_AT5DataTable : TaxTable<T1135_AT5Row>
@@ -320,23 +283,9 @@ namespace ZenleRex.TaxEngine
             public T1135_AT5DataTable() : base(true) { }
         }
 
-        public class T1135_AT5Row : TaxRow
+        public class T1135_AT5Row : T1135_ATRow
         {
             internal T1135_AT5Row(DataRowBuilder b) : base(b) { }
-            public string Desc { get => S(); set => Set(value); }
-            public string Code { get => S(); set => Set(value); }
-            public double Col1 { get => D(); set => Set(value); }
-            public double Col2 { get => D(); set => Set(value); }
-            public double Col3 { get => D(); set => Set(value); }
-            public double Col4 { get => D(); set => Set(value); }
-            public double Col5 { get => D(); set => Set(value); }
-            public int isPrinted { get => IsNull("isPrinted") ? 0 : (int)this["isPrinted"]; set => Set(value); }
-            public bool IsDescNull() => IsNull("Desc");
-            public bool IsCodeNull() => IsNull("Code");
-            public bool IsCol2Null() => IsNull("Col2");
-            public bool IsCol3Null() => IsNull("Col3");
-            public bool IsCol4Null() => IsNull("Col4");
-            public bool IsCol5Null() => IsNull("Col5");
         }
 
         public class T1135_AT6DataTable : TaxTable<T1135_AT6Row>
@@ -344,23 +293,9 @@ namespace ZenleRex.TaxEngine
             public T1135_AT6DataTable() : base(true) { }
         }
 
-        public class T1135_AT6Row : TaxRow
+        public class T1135_AT6Row : T1135_ATRow
         {
             internal T1135_AT6Row(DataRowBuilder b) : base(b) { }
-            public string Desc { get => S(); set => Set(value); }
-            public string Code { get => S(); set => Set(value); }
-            public double Col1 { get => D(); set => Set(value); }
-            public double Col2 { get => D(); set => Set(value); }
-            public double Col3 { get => D(); set => Set(value); }
-            public double Col4 { get => D(); set => Set(value); }
-            public double Col5 { get => D(); set => Set(value); }
-            public int isPrinted { get => IsNull("isPrinted") ? 0 : (int)this["isPrinted"]; set => Set(value); }
-            public bool IsDescNull() => IsNull("Desc");
-            public bool IsCodeNull() => IsNull("Code");
-            public bool IsCol2Null() => IsNull("Col2");
-            public bool IsCol3Null() => IsNull("Col3");
-            public bool IsCol4Null() => IsNull("Col4");
-            public bool IsCol5Null() => IsNull("Col5");
         }
 
         public class T1135_AT7DataTable : TaxTable<T1135_AT7Row>
@@ -368,23 +303,9 @@ namespace ZenleRex.TaxEngine
             public T1135_AT7DataTable() : base(true) { }
         }
 
-        public class T1135_AT7Row : TaxRow
+        public class T1135_AT7Row : T1135_ATRow
         {
             internal T1135_AT7Row(DataRowBuilder b) : base(b) { }
-            public string Desc { get => S(); set => Set(value); }
-            public string Code { get => S(); set => Set(value); }
-            public double Col1 { get => D(); set => Set(value); }
-            public double Col2 { get => D(); set => Set(value); }
-            public double Col3 { get => D(); set => Set(value); }
-            public double Col4 { get => D(); set => Set(value); }
-            public double Col5 { get => D(); set => Set(value); }
-            public int isPrinted { get => IsNull("isPrinted") ? 0 : (int)this["isPrinted"]; set => Set(value); }
-            public bool IsDescNull() => IsNull("Desc");
-            public bool IsCodeNull() => IsNull("Code");
-            public bool IsCol2Null() => IsNull("Col2");
-            public bool IsCol3Null() => IsNull("Col3");
-            public bool IsCol4Null() => IsNull("Col4");
-            public bool IsCol5Null() => IsNull("Col5");
         }
 
         public partial class UserInfoRow

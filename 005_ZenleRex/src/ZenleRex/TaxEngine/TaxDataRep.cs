@@ -51,8 +51,10 @@ namespace ZenleRex.TaxEngine
             {
                 this.multiRow = multiRow;
                 TableName = GetType().Name.Replace("DataTable", "");
-                foreach (PropertyInfo p in typeof(TRow).GetProperties(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly))
+                // The row's properties, its base rows' too (T1135_ATRow), but not DataRow's own.
+                foreach (PropertyInfo p in typeof(TRow).GetProperties(BindingFlags.Public | BindingFlags.Instance))
                 {
+                    if (p.DeclaringType == typeof(DataRow)) continue;
                     DataColumn c = Columns.Add(p.Name, p.PropertyType);
                     if (p.PropertyType == typeof(double))
                     {
