@@ -171,9 +171,13 @@ namespace Tests
             string[] messages = engine.Processor.NetfileErrors(false).Cast<string>().ToArray();
             Assert.NotEmpty(messages);
             Command(window, "TN");                                          // toolbar T5
+            SplitContainer panels = (SplitContainer)Get(window, "MV");
+            Assert.False(panels.Panel2Collapsed);                           // the review panel shows PV
             string review = ((RichTextBox)Get(window, "PV")).Text;
             Assert.StartsWith(TaxEngineNLS.ErrorMessage(MSGID.ErrorsFound), review);
             Assert.All(messages, m => Assert.Contains(m, review));
+            window.GetType().GetMethod("SY", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(window, new object[] { null, engine.SIN });
+            Assert.True(panels.Panel2Collapsed);                            // no return open: collapsed again
             Close(window);
         }
 

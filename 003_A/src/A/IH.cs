@@ -2,7 +2,8 @@ namespace A
 {
     /// <summary>
     /// The provincial forms view of the main window (the window's UH), linked to the federal view
-    /// by QG. No provincial catalogue is part of the source, so nothing implements it yet and the
+    /// by QG. The provincial form sets of 001_A (FK, NK, PS, VS, WS, BS, CS) are built, but the
+    /// source ties none of them to a province (see WD.GR), so nothing implements it and the
     /// window's UH stays null.
     /// </summary>
     public interface IH : EH

@@ -167,9 +167,11 @@ namespace A
 
         /// <summary>
         /// Builds the provincial forms view UH of the return in YV, as QR builds the federal one in DV
-        /// and HR takes UH down again. No provincial catalogue is part of the source (nothing
-        /// implements IH), so there is no view to build: UH stays null and the window shows the
-        /// federal view alone.
+        /// and HR takes UH down again. 001_A holds seven provincial form sets (FK, NK, PS, VS, WS,
+        /// BS, CS, each a KK), built with the program, but nothing in the source says which set a
+        /// province gets: no code creates one, KK.HF compares the province only to adapt the
+        /// federal catalogue, and the codes the sets store in NAQ are read nowhere. So there is no
+        /// set to build: UH stays null and the window shows the federal view alone.
         /// </summary>
         protected void GR()
         {
@@ -335,8 +337,8 @@ namespace A
 
         /// <summary>
         /// No return is open any more (MainForm.ResetWindow): the return's tabs leave, the start
-        /// pane shows, the section column and the review box are emptied and the return's commands
-        /// are disabled.
+        /// pane shows, the section column and the review box are emptied, the review panel is
+        /// collapsed and the return's commands are disabled.
         /// </summary>
         private void OY()
         {
@@ -349,6 +351,7 @@ namespace A
             this.XH = null;
             this.TV.Controls.Clear();
             this.PV.Clear();
+            this.MV.Panel2Collapsed = true;
             this.TY(false);
         }
 
@@ -362,7 +365,8 @@ namespace A
         /// Builds the window's part for the current return (SD, NY; TaxReturnsMgr's CreateReturnUI):
         /// the first time, the forms, provincial and return tabs come before the start pane and the
         /// return tab gets its section buttons (OY takes them down when no return is left); each time,
-        /// the views of the return shown so far are taken down and the current return's are built.
+        /// the review panel is opened (WD.2.cs's ChangeTaxPayerFile), and the views of the return
+        /// shown so far are taken down and the current return's are built.
         /// </summary>
         private void UY()
         {
@@ -377,6 +381,7 @@ namespace A
                 this.KV.Checked = false;
                 this.WJ();
             }
+            this.MV.Panel2Collapsed = false;
             this.PJ();
             this.MJ();
         }
