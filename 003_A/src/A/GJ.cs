@@ -519,6 +519,7 @@ namespace A
 			this.txtNonTaxAdvances.TabIndex = 5;
 			this.txtNonTaxAdvances.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
 			this.txtNonTaxAdvances.TextChanged += new System.EventHandler(this.NonTaxAdvancesChanged);
+			this.txtNonTaxAdvances.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.AmountKeyPress);
 			// 
 			// txtTaxAdvances
 			// 
