@@ -46,15 +46,22 @@ namespace A
         this.MR.Text = "";
       string date = NW.GetData(IT.D(72), IT.D(105821)).ToString();
       // The date is stored as four characters, month then day. For example, "0315" gives month 3,
-      // day 15. Non-digits throw FormatException. An impossible date throws
-      // ArgumentOutOfRangeException from the DateTime constructor, including "0229" because the
-      // year is fixed.
+      // day 15. Non-digits or an impossible date, including "0229" because the year is fixed, leave
+      // RE unchecked and BE disabled.
       if (date.Length == 4)
       {
-        int month = Convert.ToInt32(date.Substring(0, 2));
-        int day = Convert.ToInt32(date.Substring(2, 2));
-        this.RE.Checked = true;
-        this.SE.Value = new DateTime(2021, month, day);
+        try
+        {
+          int month = Convert.ToInt32(date.Substring(0, 2));
+          int day = Convert.ToInt32(date.Substring(2, 2));
+          this.RE.Checked = true;
+          this.SE.Value = new DateTime(2021, month, day);
+        }
+        catch (Exception)
+        {
+          this.RE.Checked = false;
+          this.BE.Enabled = false;
+        }
       }
       else
       {
