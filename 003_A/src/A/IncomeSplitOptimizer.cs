@@ -237,7 +237,7 @@ namespace A
                     num -= num3 * 0.15;
                 }
                 num2 = this.SourceIncome.GV - this.sourceIncomeAdjustment;
-                if (this.TargetIsSenior && num2 > HW.WV)
+                if (this.SourceIsSenior && num2 > HW.WV)
                 {
                     double num4 = num2 - HW.WV;
                     if (num2 > HW.AV)
@@ -263,7 +263,7 @@ namespace A
                 this.SourceIsSenior = (this.sourceReturn.JQ() >= 65 && !ignoreClawback);
                 this.TargetIsSenior = (this.targetReturn.JQ() >= 65 && !ignoreClawback);
                 // When neither return is senior, ClawbackLimit keeps its previous value. The
-                // clawback terms are skipped anyway, because TargetIsSenior is false.
+                // clawback terms are skipped anyway, because SourceIsSenior and TargetIsSenior are both false.
                 if (this.SourceIsSenior && this.TargetIsSenior)
                 {
                     this.ClawbackLimit = HW.MV;
