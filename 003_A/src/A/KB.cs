@@ -1192,7 +1192,7 @@ namespace A
                     }
                     catch (System.Exception)
                     {
-                        tb.Text = "";
+                        new_str = "";
                     }
 
                     tb.Text = new_str;
