@@ -53,7 +53,8 @@ namespace A
                 int done = 0;
                 foreach (DataTable table in tables)
                 {
-                    worker.ReportProgress(++done * 100 / tables.Count, table.TableName);
+                    // 10 is the stop code OG reads, so a table's share never reports it.
+                    worker.ReportProgress(Math.Max(11, ++done * 100 / tables.Count), table.TableName);
                     html.Append(ZenleRex.DocumentIndex.TableHtml(table));
                 }
             }

@@ -42,7 +42,8 @@ public class OG : Form {
         bw.WorkerReportsProgress = true;
         bw.WorkerSupportsCancellation = true;
         bw.RunWorkerCompleted += delegate(object sender, RunWorkerCompletedEventArgs e) {
-            // A cancelled run keeps the marker, so the report is never loaded.
+            // A cancelled or failed run keeps the marker, so the report is never loaded.
+            if (e.Error != null) progressDialog.W = IT.D(40084);
             if (progressDialog.W.Equals(IT.D(40084))) return;
             progressDialog.W = IT.D(216001);
             this.optionsBrowser.DocumentText = BU.WH;
@@ -53,8 +54,7 @@ public class OG : Form {
         };
         bw.ProgressChanged += delegate(object sender, ProgressChangedEventArgs e) {
             progressDialog.A = e.UserState.ToString();
-            // Progress 10 also sets the marker, so B returns false even though the worker
-            // finished.
+            // Progress 10 is the worker's stop code, as in NG and MD: it sets the marker too.
             if (e.ProgressPercentage == 10) progressDialog.W = IT.D(40084);
         };
         bw.RunWorkerAsync();
