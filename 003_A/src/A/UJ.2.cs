@@ -589,7 +589,7 @@ namespace A {
     	private void MR(object sender, EventArgs e) {
             // The file name and folder are split at the last IT.D(177986) in DV.Text.
             QQ.FileName = DV.Text.Substring(DV.Text.LastIndexOf(IT.D(177986))+1);
-            QQ.InitialDirectory = DV.Text.Substring(0, DV.Text.LastIndexOf(IT.D(177986)));
+            QQ.InitialDirectory = DV.Text.Substring(0, Math.Max(0, DV.Text.LastIndexOf(IT.D(177986))));
             if(MD) {
                 QQ.Filter = IT.D(332405);
             }else {
