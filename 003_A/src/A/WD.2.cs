@@ -417,7 +417,6 @@ namespace A
                 if (button != null)
                     button.Enabled = bEnable;
             }
-            m_ButtonPanel.Controls.Clear();
 
             // Items keyed by resource get the opposite state: they are enabled while no file is
             // open.
