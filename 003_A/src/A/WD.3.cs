@@ -244,10 +244,10 @@ namespace A
 				// Linear blend from topColor on row 0 to bottomColor on the last row, done with
 				// integer division. With a height of 5, a top red of 200 and a bottom red of 100,
 				// rows 0, 2 and 4 get 200, 150 and 100. A height of 0 draws nothing.
-				alpha = bottomColor.A + (bounds.Height - 1 - y) * (topColor.A - bottomColor.A) / (bounds.Height - 1);
-				red = bottomColor.R + (bounds.Height - 1 - y) * (topColor.R - bottomColor.R) / (bounds.Height - 1);
-				green = bottomColor.G + (bounds.Height - 1 - y) * (topColor.G - bottomColor.G) / (bounds.Height - 1);
-				blue = bottomColor.B + (bounds.Height - 1 - y) * (topColor.B - bottomColor.B) / (bounds.Height - 1);
+				alpha = bottomColor.A + (bounds.Height - 1 - y) * (topColor.A - bottomColor.A) / System.Math.Max(bounds.Height - 1, 1);
+				red = bottomColor.R + (bounds.Height - 1 - y) * (topColor.R - bottomColor.R) / System.Math.Max(bounds.Height - 1, 1);
+				green = bottomColor.G + (bounds.Height - 1 - y) * (topColor.G - bottomColor.G) / System.Math.Max(bounds.Height - 1, 1);
+				blue = bottomColor.B + (bounds.Height - 1 - y) * (topColor.B - bottomColor.B) / System.Math.Max(bounds.Height - 1, 1);
 				pen.Color = System.Drawing.Color.FromArgb(alpha, red, green, blue);
 				// Right is exclusive, so Right - 1 keeps each line inside bounds.
 				graphics.DrawLine(pen, bounds.Left, bounds.Top + y, bounds.Right - 1, bounds.Top + y);
