@@ -659,10 +659,11 @@ namespace A
 		}
 		private void SecurityProfileMenu_Click(object sender, EventArgs e)
 		{
-			string backupPath = DH + "\\TSPW.xml";
+			string backupPath = DH + ".TSPW.xml";
+			string previousProfile = TD.NQ;
+			bool secured = false;
 			try
 			{
-				string previousProfile = TD.NQ;
 				IS profileDialog = new IS();
 				if (profileDialog.ShowDialog(this) != DialogResult.OK)
 				{
@@ -697,6 +698,7 @@ namespace A
 						SFX secureFile = new SFX(DH, TD.NQ);
 						secureFile.BH();
 						TD.AQ(secureFile);
+						secured = true;
 						if (TD.FQ)
 						{
 							int spouseIndex = TD.HQ;
@@ -719,6 +721,11 @@ namespace A
 				{
 					File.Copy(backupPath, DH, true);
 				}
+				if (!secured)
+				{
+					TD.NQ = previousProfile;
+				}
+				this.YD(this, "Security Profile Not Applied", "The security profile could not be applied to the data file.", EKQ.Error);
 			}
 			finally
 			{
