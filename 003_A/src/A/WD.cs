@@ -276,7 +276,7 @@ namespace A
             {
                 bool handled = false;
                 FileInfo info = new FileInfo(args[0]);
-                if (info.Length < 500L)
+                if (info.Exists && (info.Length < 500L))
                 {
                     string contents = File.ReadAllText(args[0]);
                     if (!string.IsNullOrEmpty(contents) && contents.Trim().Contains(IT.D(201880)))
