@@ -75,7 +75,8 @@ namespace ZenleRex
 		private void CreateDocData(bool loadDocData, bool forPreview)
 		{
 			taxFormG = SetDocDataByNum(loadDocData, DocNum, forPreview);
-			mainForm.DD = taxFormG.ARH();
+			if (taxFormG != null)
+				mainForm.DD = taxFormG.ARH();
 		}
 
 		/// <summary>
@@ -353,6 +354,7 @@ namespace ZenleRex
 										taxFile = new SFX(path, password);
 										taxFile.A();
 										notLoaded = false;
+										fileVersion = taxFile.XH;
 									}
 									catch (Exception openEx)
 									{
@@ -690,7 +692,7 @@ namespace ZenleRex
 		public void DisplayDocumentLic()
 		{
 			int docNumber = Convert.ToInt32(mainForm.HD(KQQ.AttrDocument, FNQ.DocNumAttr));
-			if (mainForm.HD(KQQ.AttrDocument, FNQ.TaxRegistrationRegionAttr).ToString().Length == 0 || mainForm.HD(KQQ.AttrDocument, FNQ.DocYearAttr).ToString().Length == 0 || docNumber == 0)
+			if (string.IsNullOrEmpty(mainForm.HD(KQQ.AttrDocument, FNQ.TaxRegistrationRegionAttr)?.ToString()) || string.IsNullOrEmpty(mainForm.HD(KQQ.AttrDocument, FNQ.DocYearAttr)?.ToString()) || docNumber == 0)
 				return;
 
 			try
