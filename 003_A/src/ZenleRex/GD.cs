@@ -478,7 +478,7 @@ La présente version du ( FP 2020 ) est approuvée pour l’envoi par Internet. 
         void ReadFileBonus(ref int num, string key) {
             if (App.ds.GetOptionInt("DynamicEngineSetting","Do" + key + "report") == 1) {
                 int StoreLength, offsetmaker;
-                StoreLength = ReadFileCount(@"data\" + key);
+                StoreLength = ReadFileCount(@"data\" + key + @"-English-Add1.rtf");
                 for (offsetmaker = 0; offsetmaker < StoreLength; offsetmaker++) {
                     preparedFiles[num] = @"data\" + key + @"-English-Add1.rtf";
                     fileOffset[num] = (offsetmaker * 47);
