@@ -190,7 +190,10 @@ namespace ZenleRex
             currentDocument = this.CreateDocument(option, currentDocIndex, initialize);
             // The engine's active forms are refreshed from the rebuilt document so they belong to
             // the current return.
-            zenleRexApp.ActiveForms = ((IDocument)currentDocument).GetForms();
+            if (currentDocument != null)
+            {
+                zenleRexApp.ActiveForms = ((IDocument)currentDocument).GetForms();
+            }
         }
 
         /// <summary>
@@ -262,7 +265,7 @@ namespace ZenleRex
             {
                 this.ShowMessage(this, StringTable.Get(175318) + documentType + StringTable.Get(175363), StringTable.Get(175400) + documentType + StringTable.Get(175447), MessageKind.Warning);
             }
-            if (initialize)
+            if (initialize && document != null)
             {
                 document.Initialize();
             }
@@ -332,6 +335,13 @@ namespace ZenleRex
             {
                 if (!wizard.Prepare())
                 {
+                    AppState.ReleaseDocument(currentDocIndex);
+                    if (previousId != 0 && previousIndex != -1)
+                    {
+                        zenleRexApp.SelectDocument(previousId);
+                        currentDocIndex = previousIndex;
+                    }
+                    wizard.Dispose();
                     return;
                 }
             }
@@ -393,11 +403,12 @@ namespace ZenleRex
                         }
                         // The partner document is built with option true and without Initialize.
                         // CreateDocument recalculates it while it is the selected document.
-                        documentList.Add(partnerName, partnerId, this.CreateDocument(true, partnerIndex, false));
+                        TaxDocument partnerDocument = this.CreateDocument(true, partnerIndex, false);
+                        documentList.Add(partnerName, partnerId, partnerDocument);
                         // Read while the partner is still selected, so this is the partner's
                         // amount. It is copied into the new return's field below.
                         partnerAmount = zenleRexApp.GetAmount(StringTable.Get(32798), StringTable.Get(162046));
-                        currentDocument.MarkChanged(true);
+                        partnerDocument.MarkChanged(true);
                         if (formsToCalculate != null)
                         {
                             foreach (string formName in formsToCalculate)
@@ -463,7 +474,7 @@ namespace ZenleRex
                 if (zenleRexApp.IsCoupled)
                 {
                     double amount = zenleRexApp.GetAmount(StringTable.Get(32798), StringTable.Get(162046));
-                    zenleRexApp.SetValue(zenleRexApp.PartnerIndex, StringTable.Get(72), StringTable.Get(105702), partnerAmount);
+                    zenleRexApp.SetValue(zenleRexApp.PartnerIndex, StringTable.Get(72), StringTable.Get(105702), amount);
                     // If this return's amount is greater than the partner amount captured earlier,
                     // the return is flagged as changed.
                     if (amount > partnerAmount)
