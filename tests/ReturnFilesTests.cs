@@ -160,7 +160,7 @@ namespace Tests
             TaxApplication.Activate(fay.SIN);
             DonationOptimizer opt = new DonationOptimizer(new Window());
             opt.Run();
-            Assert.Equal(900.0, opt.newBF);
+            Assert.Equal(1000.0, opt.newBF);
             double before = opt.BestGain;
 
             opt.DCOptimizeIt();

@@ -65,8 +65,6 @@ namespace ZenleRex {
             newBF += engineBF.GetMultiValue( SVTagValStrings.ST_unrlSipp, SVTagValStrings.ST_dmT3A );
 
             newBF += sch8BF.FromLastY;
-            newBF -= sch8BF.ToSp;               // to other's spouse
-            newBF -= sch8BF.ToNextY;            // to next year
             if (newBF < 0) newBF = 0;
 
             newCF = engineCF.GetMultiValue( SVTagValStrings.ST_don, SVTagValStrings.ST_don_IA ) +
@@ -75,8 +73,6 @@ namespace ZenleRex {
             newCF += engineCF.GetMultiValue( SVTagValStrings.ST_unrlSipp, SVTagValStrings.ST_dmT3A );
 
             newCF += sch8CF.FromLastY;
-            newCF -= sch8CF.ToSp;               // to other's spouse
-            newCF -= sch8CF.ToNextY;            // to next year
             if (newCF < 0) newCF = 0;
 
             amountBF = F( newBF );
