@@ -230,7 +230,7 @@ namespace ZenleRex
                 }
                 
                 T130 = mainUserRow.Line234 - mainUserL113;
-                if (inOASLong && T130 > TaxProcessor.OAS_CLAWBACK_MIN)
+                if (inOASFull && T130 > TaxProcessor.OAS_CLAWBACK_MIN)
                 {
                     double oasCB = T130 - TaxProcessor.OAS_CLAWBACK_MIN;
                     if (T130 > TaxProcessor.OAS_CLAWBACK_MAX)
