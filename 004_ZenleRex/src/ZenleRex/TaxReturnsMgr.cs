@@ -80,7 +80,8 @@ namespace ZenleRex
         {
             taxProcessor = CreateTaxProcessor(showAlert, CurrentReturnId, loadingFile);
 
-            CurrEngMgr.PrintMappingTable = taxProcessor.GetProvNetFileTable();
+            if (taxProcessor != null)
+                CurrEngMgr.PrintMappingTable = taxProcessor.GetProvNetFileTable();
         }
 
         /// <summary>
@@ -340,6 +341,7 @@ namespace ZenleRex
                                                     mMgrInterface.OpeningBackupFile = true;
                                                     return false;
                                                 }
+                                                break;
                                             }
                                         }
                                         else if (mMgrInterface.OpeningBackupFile)
@@ -829,7 +831,7 @@ namespace ZenleRex
                         this.mMgrInterface.TaxFileExplorer.AddReturn(secondaryName, secondID, this.taxProcessor);
 
                         // The spouse's forgiveness amount is read from the spouse return and
-                        // copied to line 28 of both returns below.
+                        // copied to line 28 of the primary return below.
                         forgApplied = this.CurrEngMgr.GetValue(TaxFormTags.ADDR, TaxFormTags.PrevForgivenessLine2);
                         this.taxProcessor.ClaimCredits(true);
                         CurrEngMgr.SetData(TaxFormTags.MIN, TaxFormTags.CurrentVersion, TaxFormProcessor.CurrentVersion);
@@ -875,7 +877,7 @@ namespace ZenleRex
                 if (CurrEngMgr.IsLinkedReturns)
                 {
                     double pqForgiveness = CurrEngMgr.GetValue(TaxFormTags.ADDR, TaxFormTags.PrevForgivenessLine2);
-                    CurrEngMgr.SetData(CurrEngMgr.SpouseReturnId, TaxFormTags.Entry, TaxFormTags.PrevForgivenessLine28, forgApplied);
+                    CurrEngMgr.SetData(CurrEngMgr.SpouseReturnId, TaxFormTags.Entry, TaxFormTags.PrevForgivenessLine28, pqForgiveness);
 
                     // Credits are claimed again only when the primary's own forgiveness exceeds
                     // the amount taken from the spouse. For example, 300 against 200 triggers the
