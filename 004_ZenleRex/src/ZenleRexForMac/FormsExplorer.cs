@@ -110,6 +110,7 @@ namespace ZenleRexForMac
                 if (frm.FormName.Equals(name)) { toRem = frm; break; }
             }
             if (toRem != null) Forms[0].Children.Remove(toRem);
+            MyReload();
         }
         public void AddProvForm(string name, string dispName)
         {
@@ -125,6 +126,7 @@ namespace ZenleRexForMac
                 if (frm.FormName.Equals(name)) { toRem = frm; break; }
             }
             if (toRem != null) { bool x = Forms[1].Children.Remove(toRem); }
+            MyReload();
         }
 
         public void AddTslip(string name, string dispName)
