@@ -125,12 +125,12 @@ namespace ZenleRexForMac
             // Forms at or past that index are never shown in this dialog.
             if (TaxApplication.CurrentEngineManager.ProvSymbol.Equals("QC"))
             {
-                provAllFormsCount = ZenleRexQCForms.QC_MAX_PUB_FORMID;
+                provAllFormsCount = Math.Min(provAllFormsCount, ZenleRexQCForms.QC_MAX_PUB_FORMID);
             }
 
             for (int i = 0; i < provAllFormsCount; i++)
             {
-                if (provForms[i].optional)
+                if (provForms[i] != null && provForms[i].optional)
                 {
                     if (!provForms[i].loaded)
                     {
