@@ -90,7 +90,7 @@ namespace A
 
                 foreach (string strPJMCode in new string[]
                 { WMQ.K(22390), WMQ.K(24035), WMQ.K(22221), WMQ.K(22208), WMQ.K(22273),
-                    WMQ.K(22286), WMQ.K(24048), WMQ.K(22351), WMQ.K(22325), WMQ.K(24061) })
+                    WMQ.K(22286), WMQ.K(24048), WMQ.K(22351), WMQ.K(22325), WMQ.K(24061), WMQ.K(24074) })
                 {
                     U.GF(UM, strPJMCode, serial, 0.0);
                 }
