@@ -1140,6 +1140,10 @@ namespace A
 			for (int i = 0; i < source.Rows.Count; i++)
 			{
 				int row = U.JN(U.QT.UserT3, i);
+				if (row == -1)
+				{
+					continue;
+				}
 				if (!AGS(U.FN(target, WMQ.K(3862), row)))
 				{
 					// Here a negative share is not clamped and no multiplier applies; only zero or
