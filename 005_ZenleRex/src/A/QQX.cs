@@ -724,7 +724,7 @@ namespace A
         }
 
         /// <summary>
-        /// Clears every credit table. TSH and ASH both clear fields of the same GSTC1 row.
+        /// Clears every credit table. TSH clears GSTC1, WSH clears GSTC2 and ASH clears GSTC3.
         /// </summary>
         private void KSH()
         {
@@ -774,20 +774,20 @@ namespace A
 
         private void ASH()
         {
-            PPG pPG = K.QX.GSTC1.Rows[T] as PPG;
-            if (pPG == null)
+            LPG lPG = K.QX.GSTC3.Rows[T] as LPG;
+            if (lPG == null)
             {
                 return;
             }
-            pPG.N = 0.0;
-            pPG.C = 0.0;
-            pPG.E = 0.0;
-            pPG.U = 0.0;
-            pPG.Z = 0.0;
-            pPG.O = 0.0;
-            pPG.T = 0.0;
-            pPG.W = 0.0;
-            pPG.A = 0.0;
+            lPG.N = 0.0;
+            lPG.C = 0.0;
+            lPG.E = 0.0;
+            lPG.U = 0.0;
+            lPG.Z = 0.0;
+            lPG.O = 0.0;
+            lPG.T = 0.0;
+            lPG.M = 0.0;
+            lPG.A = 0.0;
         }
 
         /// <summary>
