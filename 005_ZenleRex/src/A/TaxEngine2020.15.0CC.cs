@@ -798,10 +798,10 @@ namespace A
             {
                 if (row.FV.Length > 1)
                 {
-                    // Substring(0, 4) throws ArgumentOutOfRangeException when the value has only 2
-                    // or 3 characters, because the length check above only requires more than 1.
+                    // Substring takes at most four characters, so a value of only 2 or 3
+                    // characters, which the length check above admits, is compared whole.
                     // Any length change must keep the two bounds consistent.
-                    if (!row.FV.Substring(0, 4).Equals(VNY.D(419)))
+                    if (!row.FV.Substring(0, Math.Min(4, row.FV.Length)).Equals(VNY.D(419)))
                     {
                         messages.Add(string.Format(format, row.FV, VNY.D(419)));
                     }
@@ -813,8 +813,8 @@ namespace A
                 if (row.VV.Length > 1)
                 {
                     // Same bound as the check above: a value of length 2 or 3 passes the Length
-                    // test but cannot supply four characters to Substring.
-                    if (!row.VV.Substring(0, 4).Equals(VNY.D(419)))
+                    // test and is compared whole.
+                    if (!row.VV.Substring(0, Math.Min(4, row.VV.Length)).Equals(VNY.D(419)))
                     {
                         messages.Add(string.Format(format, row.VV, VNY.D(419)));
                     }
@@ -825,9 +825,9 @@ namespace A
             {
                 if (row.HV.Length > 1)
                 {
-                    // Same bound again: this prefix comparison needs at least four characters,
+                    // Same bound again: this prefix comparison reads at most four characters,
                     // while the guard admits anything longer than one.
-                    if (!row.HV.Substring(0, 4).Equals(VNY.D(419)))
+                    if (!row.HV.Substring(0, Math.Min(4, row.HV.Length)).Equals(VNY.D(419)))
                     {
                         messages.Add(string.Format(format, row.HV, VNY.D(419)));
                     }
