@@ -494,7 +494,7 @@ namespace A
 			{
 				RATE_TABLE = RATE_TABLE_07;
 			}
-			if (V < RATE_TABLE[0, 0])
+			if (V <= RATE_TABLE[0, 0])
 			{
 				return (RATE_TABLE[0, 1]);
 			}
