@@ -566,7 +566,7 @@ namespace Global
                                     // For tables without a UserInventoryID column, inventoryID
                                     // stays -1. Both SetValue and GetModel then run without a
                                     // branch.
-                                    inventoryID = (int)aRow["UserInventoryID"];
+                                    inventoryID = aRow.IsNull("UserInventoryID") ? -1 : (int)aRow["UserInventoryID"];
                                 }
                                 System.Collections.IEnumerator values_3 = aTable.Columns.GetEnumerator();
                                 try
@@ -581,7 +581,7 @@ namespace Global
                                             // table has are pushed.
                                             if (modelTable == null || modelTable.Columns.Contains(aColumn.ColumnName))
                                             {
-                                                if (indexedTable)
+                                                if (indexedTable && inventoryID != -1)
                                                 {
                                                     this.m_Model.SetValue(tableName, aColumn.ColumnName, inventoryID, aRow[aColumn.ColumnName]);
                                                 }
