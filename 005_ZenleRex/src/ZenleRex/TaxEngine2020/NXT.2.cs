@@ -447,7 +447,7 @@ namespace ZenleRex.TaxEngine
 					{
 						cleaned = cleaned.Substring(1); 
                   }
-						pattern ="^[a-Z0  -9!@#$%^&*()-=+<?>_\\/\\\\[\\]:;\",.{}|\\s]+";
+						pattern ="^[a-zA-Z0  -9!@#$%^&*()-=+<?>_\\/\\\\[\\]:;\",.{}|\\s]+";
 						return System.Text.RegularExpressions.Regex.Replace(cleaned, pattern, String.Empty);
                }
 					String text =R;
@@ -455,7 +455,7 @@ namespace ZenleRex.TaxEngine
 					{
 						text = text.Substring(1); 
                   }
-					String textPattern ="^[a-Z0-9!@#$%^&*()-=+<?>_\\/\\\\[\\]:;\",.{}|\\s]+";
+					String textPattern ="^[a-zA-Z0-9!@#$%^&*()-=+<?>_\\/\\\\[\\]:;\",.{}|\\s]+";
 					return System.Text.RegularExpressions.Regex.Replace(text, textPattern, String.Empty);
 			}
          
@@ -722,7 +722,7 @@ namespace ZenleRex.TaxEngine
          /// 0.05 becomes "5".
          /// </summary>
          protected static String ELS(double R) {
-				String result = Convert.ToString(R);
+				String result = Convert.ToString(R, System.Globalization.CultureInfo.InvariantCulture);
 				if ( result.IndexOf('.') == -1 )
 				{
 					result = result + ".00";
@@ -819,7 +819,7 @@ namespace ZenleRex.TaxEngine
 								amount = Math.Round(amount, 2);
 								if ( RQS(amount) && ( amount > 0.02 || ALS(row[Resources.Get("A1227")].ToString()) ) && ZNS( int.Parse(row[Resources.Get("A1227")].ToString())) )
 								{
-									text = Convert.ToString(Math.Abs(amount));
+									text = Convert.ToString(Math.Abs(amount), System.Globalization.CultureInfo.InvariantCulture);
 									if ( text.IndexOf('.') == -1 )
 									{
 										text = text + ".00";
