@@ -355,14 +355,14 @@ namespace ZenleRex.TaxEngine
                     for (int item = 0; item < this.RK.Length; item++)
                     {
                         this.RK[item] = -1;
+                        this.BS[item] = -1;
                         this.KK[item] = false;
                     }
                     int element = 0, code = 0, position = 0, slot = 0;
                     foreach (DataRow row in mapping.Rows)
                     {
                         slot = 0;
-                        element = int.Parse(row["XBRLElementName"].ToString());
-                        code = int.Parse(row["CodeDescription"].ToString());
+                        if (int.TryParse(row["XBRLElementName"].ToString(), out element) == false || int.TryParse(row["CodeDescription"].ToString(), out code) == false) continue;
                         // Linear search for the slot already holding this code. Distinct codes
                         // never outnumber rows, so the slot stays inside RK. Example: codes 5, 7,
                         // 5 give RK = [5, 7, -1] and CS = [0, 1, 0].
