@@ -77,8 +77,8 @@ namespace ZenleRex.TaxEngine
 		}
 
 		/// <summary>
-		/// Counts with one amount column, while FillChildCare filters on a different column. A
-		/// mismatch can leave array slots null or overrun the array.
+		/// Counts with the same amount column that FillChildCare filters on, since this count sizes
+		/// the array that method fills.
 		/// </summary>
 		private int ChildCareCount
 		{
@@ -88,7 +88,7 @@ namespace ZenleRex.TaxEngine
 				for (int rows = engMgr.RowCount(OB.Z(21183)), row = 0; row < rows; row++)
 				{
 					string name = engMgr.GetString(OB.Z(21183), OB.Z(21202), row);
-					double amount = GetValue(OB.Z(21183), OB.Z(21213), row);
+					double amount = GetValue(OB.Z(21183), OB.Z(21231), row);
 					if (name.Trim().Length != 0 && Nzero(amount))
 					{
 						count++;
