@@ -839,12 +839,11 @@ namespace ZenleRex.TaxEngine
 						{
 							if (!this.Nzero(scheduleN.Line18))
 							{
-								// The Line20/Line22 test is inverted here (Zero rather than
-								// Nzero): if either line is nonzero, this test does not force the
-								// schedule on its own.
-								if (!this.Nzero(scheduleN.Line36) ||
-									  (!this.Zero(scheduleN.Line20) ||
-											!this.Zero(scheduleN.Line22)))
+								// Line36, Line20 and Line22 must all be zero to continue; if any
+								// of them is nonzero, the schedule is required.
+								if (!this.Nzero(scheduleN.Line36) &&
+									  (!this.Nzero(scheduleN.Line20) &&
+											!this.Nzero(scheduleN.Line22)))
 								{
 									if (!this.Nzero(scheduleN.Line24))
 									{
