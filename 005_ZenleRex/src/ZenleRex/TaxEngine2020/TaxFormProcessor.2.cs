@@ -506,9 +506,9 @@ namespace ZenleRex.TaxEngine
                 // The int cast drops cents, so an amount under 1 counts as zero and is left out.
                 if ((int)userInfo.SpouceNetIncome != 0) //spouse Net Income
                 {
-                    // When line 5773 is 1, the spouse amounts are sent only if the 5522 support
+                    // When line 5773 is 1, the spouse amounts are sent only if the 57730 support
                     // field was generated.
-                    if (Netfile.L5773 != 1 || P)
+                    if (Netfile.L5773 != 1 || Q)
                     {
                         // The amount is sent as whole dollars. For example, 1234.99 becomes
                         // "1234".
@@ -518,7 +518,7 @@ namespace ZenleRex.TaxEngine
 
                 if ((int)userInfo.SpouceUCCB != 0) //spouse UCCB
                 {
-                    if (Netfile.L5773 != 1 || P)
+                    if (Netfile.L5773 != 1 || Q)
                     {
                         tpData.TaxpayerSpouseData.SpouseUniversalChildCareBenefitAmount = System.Convert.ToString((int)userInfo.SpouceUCCB);
                     }
@@ -526,7 +526,7 @@ namespace ZenleRex.TaxEngine
 
                 if ((int)userInfo.SpouceUCCR != 0) //spouse UCCR
                 {
-                    if (Netfile.L5773 != 1 || P)
+                    if (Netfile.L5773 != 1 || Q)
                     {
                         tpData.TaxpayerSpouseData.SpouseUniversalChildCareRepaymentAmount = System.Convert.ToString((int)userInfo.SpouceUCCR);
                     }
