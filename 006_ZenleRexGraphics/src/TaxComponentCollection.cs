@@ -658,7 +658,7 @@ namespace ZenleRex.Graphics
 		public void  Initialize(string fName, TaxEngineManager taxEngine, int row)
 		{
 			
-			BinaryReader binr = new BinaryReader(new FileStream(fName.Replace(".sft","sfa"), FileMode.Open, FileAccess.Read, FileShare.Read));
+			BinaryReader binr = new BinaryReader(new FileStream(fName.Replace(".sft",".sfa"), FileMode.Open, FileAccess.Read, FileShare.Read));
 
 			TaxFormBinaryWriterReader reader = new TaxFormBinaryWriterReader(binr);
 
