@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using System.IO;
 using System.Drawing;
 using System;
+using System.Globalization;
 using Crownwood.Magic.Controls;
 using ZenleRex.TaxEngine;
 
@@ -705,8 +706,8 @@ namespace A
             PK = true;
             string text = NW.GetData(IT.D(72), IT.D(112822)).ToString();
             // Stored as month then day, so "0315" gives 15 March. The year is fixed at 2021, and
-            // only month and day come from the stored value.
-            if (text.Length == 4)
+            // only month and day come from the stored value; one that is no 2021 date is left out.
+            if (text.Length == 4 && DateTime.TryParseExact("2021" + text, "yyyyMMdd", CultureInfo.InvariantCulture, DateTimeStyles.None, out _))
             {
                 int month = System.Convert.ToInt32(text.Substring(0, 2));
                 int day = System.Convert.ToInt32(text.Substring(2, 2));
@@ -719,7 +720,7 @@ namespace A
                 this.XS.Enabled = false;
             }
             text = NW.GetData(IT.D(72), IT.D(112849)).ToString();
-            if (text.Length == 4)
+            if (text.Length == 4 && DateTime.TryParseExact("2021" + text, "yyyyMMdd", CultureInfo.InvariantCulture, DateTimeStyles.None, out _))
             {
                 int month2 = System.Convert.ToInt32(text.Substring(0, 2));
                 int day2 = System.Convert.ToInt32(text.Substring(2, 2));
