@@ -892,9 +892,9 @@ namespace A
                 if (this.TD.IsLinkedReturns)
                 {
                     double currentValue = this.TD.GetValue(IT.D(32798), IT.D(162046));
-                    // The partner's field then receives previousValue, and RHH(true) runs again
-                    // only when the new return's value exceeds it.
-                    this.TD.SetData(this.TD.SpouseReturnId, IT.D(72), IT.D(105702), previousValue);
+                    // The partner's field then receives currentValue, and RHH(true) runs again
+                    // only when the new return's value exceeds previousValue.
+                    this.TD.SetData(this.TD.SpouseReturnId, IT.D(72), IT.D(105702), currentValue);
                     if (currentValue > previousValue)
                     {
                         this.K.RHH(true);
