@@ -395,6 +395,7 @@ namespace ZenleRex
                                             driver = new SQLiteDbDriver(fname, passwd);
                                             driver.Open();
                                             isEncrypted = false;
+                                            productType = driver.ProductType;
                                             continue;
                                         }
                                         catch (Exception ex1)
