@@ -314,7 +314,7 @@ namespace ZenleRex
 												statusBar.GD = true;
 												return false;
 											}
-											continue;
+											break;
 										}
 									}
 									// The copy is read with the same password; any failure returns
