@@ -62,6 +62,10 @@ namespace Tests
             Assert.False(qc.RequireSN);
             Assert.Equal(32, mgr.GetInt("TP_D", "Line449"));      // single, income under the low-income limit
 
+            mgr.SetData("TP_N", "Line20", 5.0);                   // line 20 alone requires the schedule
+            Assert.True(qc.RequireSN);
+            mgr.SetData("TP_N", "Line20", 0.0);
+
             mgr.SetData("TP_N", "Line10", 5.0);
             Assert.True(qc.RequireSN);
         }

@@ -113,6 +113,20 @@ namespace Tests
             Assert.True(new TaxReturnsMgr(w).OpenFile(path), string.Join("; ", w.Errors));
             Assert.Equal(path + Resources.GetString("$STR_BACKUP_FILE_EXT"), w.Offered[1]);
             Assert.Equal(30000.0, TaxApplication.Engine(100000011).GetValue("UserIncome", "Line101"));
+            Assert.Equal("NETFILE", TaxApplication.Engine(100000011).ProductType);   // the next save writes it back
+        }
+
+        [Fact]
+        public void FileWithAnUnknownProvinceIsReportedAsCorrupt()
+        {
+            TaxEngineManager kim = Return(100000071, "Kim", 30000, 0);
+            kim.SetData("UserInfo", "Prov", "XX");
+            string path = Save(".zrx", kim);
+            Window w = new Window();
+
+            new TaxReturnsMgr(w).OpenFile(path);
+            Assert.Contains("File is corrupt.", w.Errors);
+            TaxApplication.Engine(100000071).Close();
         }
 
         [Fact]
@@ -208,6 +222,24 @@ namespace Tests
             opt.RestoreBack();
             Assert.Equal(1000.0, hal.Data.T1032[0].L_E);
             Assert.Equal(1000.0, ivy.Data.T1032[0].L_E);
+        }
+
+        [Fact]
+        public void PensionOptimiserWeighsTheGiversClawbackByTheGiversOwnAge()
+        {
+            TaxEngineManager hal = Return(100000061, "Hal", 120000, 30000), ivy = Return(100000062, "Ivy", 30000, 4000);
+            ivy.SetData("UserInfo", "DOB", "19500101");         // only the receiver is 65 or older
+            hal.LinkReturns(ivy.SIN);
+            ivy.LinkReturns(hal.SIN);
+            hal.SetData("T1032", "T1032WhoDesignated_EQUALS_MainReturn", "True");
+            ivy.SetData("T1032", "T1033WhoDesignated_EQUALS_Main", "True");
+            hal.SetData("T1032", "L_C", 40000.0);
+            ivy.RefreshReturn();
+            TaxApplication.Activate(hal.SIN);
+            TaxPensionOptimizer opt = new TaxPensionOptimizer(new Window());
+            opt.Optimize();
+            opt.IntializeData(false);
+            Assert.Equal(Couple(hal, ivy), opt.TotalMoneySAME, 2);    // no clawback for a giver under 65
         }
 
         [Fact]

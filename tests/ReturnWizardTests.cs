@@ -247,6 +247,63 @@ namespace Tests
         }
 
         [Fact]
+        public void LettersAndStoredDatesThatAreNo2021DatesAreRefusedWithoutAnError()
+        {
+            WithWindow(new string[0], window =>
+            {
+                TaxEngineManager added = TaxApplication.RV(true);
+                added.SetData(D(72), D(105821), "0229");
+                added.SetData(D(72), D(112822), "0229");
+                added.SetData(D(72), D(112849), "1x01");
+                IG ig = Interview();
+                try
+                {
+                    Call(ig, "WA");
+                    Assert.False(((CheckBox)Get(ig, "RE")).Checked);
+                    Call(ig, "VFH", ig, EventArgs.Empty);
+                    Assert.False(((CheckBox)Get(ig, "GS")).Checked);
+                    Assert.False(((CheckBox)Get(ig, "YS")).Checked);
+
+                    TextBox advances = (TextBox)Get(((Control)Get(ig, "JQ")).Controls[0], "txtNonTaxAdvances");
+                    KeyPressEventArgs letter = new KeyPressEventArgs('a');
+                    Call(advances, "OnKeyPress", letter);
+                    Assert.True(letter.Handled);
+
+                    TextBox amount = (TextBox)Get(((Control)Get(ig, "YQ")).Controls[0], "mTBData_2006");
+                    amount.Text = "1a";                                 // pasted: the box is cleared once
+                    Assert.Equal("", amount.Text);
+                }
+                finally
+                {
+                    ig.Dispose();
+                    added.Close();
+                }
+            });
+        }
+
+        [Fact]
+        public void MissingFileOnTheCommandLineIsReportedAndTheWindowOpens()
+        {
+            string missing = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".zrx");
+            int messages = 0;
+            Timer answer = new Timer { Interval = 100 };
+            answer.Tick += delegate
+            {
+                foreach (LY message in Application.OpenForms.OfType<LY>().Where(f => f.Visible).ToArray()) { messages++; ((Button)Get(message, "BottomControlBar.Q")).PerformClick(); }
+            };
+            answer.Start();
+            try
+            {
+                WithWindow(new[] { missing }, window => Assert.Empty(Listed(window)));
+            }
+            finally
+            {
+                answer.Stop();
+            }
+            Assert.Equal(1, messages);
+        }
+
+        [Fact]
         public void ProvinceWithItsOptionsPageGoesOnOnceItsModeIsChosen()
         {
             WithWindow(new string[0], window =>
