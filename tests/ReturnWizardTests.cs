@@ -12,7 +12,7 @@ using ZenleRex.TaxEngine;
 
 namespace Tests
 {
-    // The main window's return jobs (issue 8): a new return through the interview IG, a mistake
+    // The main window's return jobs: a new return through the interview IG, a mistake
     // that keeps the interview on its page, opening return files, switching between and closing
     // the open returns, and saving an opened return. The window's New command (WD.NY) stops on its
     // first statement (XS parses the hidden string "#1"), so the new return is made as NY makes it
