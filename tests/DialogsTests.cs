@@ -20,7 +20,7 @@ namespace Tests
         static int nextSin = 300000001;
 
         /// <summary>A return saved to a file of the given edition and opened in a new main window.</summary>
-        static WD Open(bool complete, string edition = "NETFILE", string prov = "ON")
+        static MainWindow Open(bool complete, string edition = "NETFILE", string prov = "ON")
         {
             FormsTests.EnsureDisplay();
             TaxEngineManager e = new TaxEngineManager();
@@ -40,7 +40,7 @@ namespace Tests
             driver.Save(new UserId(e.SIN), e.Data, edition);
             e.Close();
             driver.Close();
-            WD window = new WD(new[] { path });
+            MainWindow window = new MainWindow(new[] { path });
             window.Show();
             Application.DoEvents();
             return window;
@@ -106,7 +106,7 @@ namespace Tests
                 Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible);
                 if (top == null || posted) return;
                 last = top.GetType().Name + " " + top.Text;
-                if ((queue.Count == 0 || clock.Elapsed.TotalSeconds > 60) && !(top is WD)) { top.Close(); return; }
+                if ((queue.Count == 0 || clock.Elapsed.TotalSeconds > 60) && !(top is MainWindow)) { top.Close(); return; }
                 if (queue.Count == 0 || !queue.Peek().When(top)) return;
                 Step step = queue.Dequeue();
                 posted = true;
@@ -123,7 +123,7 @@ namespace Tests
         /// window subscribes to and never leaves: a later test's engine message would otherwise
         /// open a message box of the closed window.
         /// </summary>
-        static void Close(WD window)
+        static void Close(MainWindow window)
         {
             Run(window.Close);
             foreach (Type type in new[] { typeof(TaxApplication), typeof(T1AdditionalInputManager), typeof(OB) })
@@ -143,7 +143,7 @@ namespace Tests
         [Fact]
         public void EFileOfAReturnWithoutItsSinListsItOnTheChecksPage()
         {
-            WD window = Open(false);
+            MainWindow window = Open(false);
             string[] listed = null;
             Run(() => Command(window, "UN"),
                 OnMessage("Yes"),                                      // save the return first
@@ -165,7 +165,7 @@ namespace Tests
         [Fact]
         public void ReviewListsTheReturnsMessages()
         {
-            WD window = Open(false, prov: "QC");
+            MainWindow window = Open(false, prov: "QC");
             TaxEngineManager engine = TaxApplication.CurrentEngineManager;
             engine.SetData("UserInfo", "PostalCode", "H2X1Y");                 // a postal code cut short
             string[] messages = engine.Processor.NetfileErrors(false).Cast<string>().ToArray();
@@ -184,7 +184,7 @@ namespace Tests
         [Fact]
         public void PrintIsRefusedUnlicensedAndTheDialogMakesAPdfOfThePages()
         {
-            WD window = Open(true);
+            MainWindow window = Open(true);
             string notice = null;
             Run(() => Command(window, "DB"),                                // toolbar T4: print
                 new Step { When = IsMessage, Act = f => { notice = f.Text; Click(f, "OK"); } });
@@ -213,7 +213,7 @@ namespace Tests
         [Fact]
         public void PurchaseAndKeyActivationAreRefusedAndTheCopyStaysUnlicensed()
         {
-            WD window = Open(true);
+            MainWindow window = Open(true);
             TaxApplication.CurrentEngineManager.SetData("#11020", "#185635", 30000.0); // over the unlicensed limit
             string outcome = null;
             Run(() => Command(window, "UN"),                                // toolbar T3: filing
@@ -239,7 +239,7 @@ namespace Tests
         [Fact]
         public void EachOtherDialogOpensFromItsCommandAndClosesWithItsResult()
         {
-            WD window = Open(true, "#2520");
+            MainWindow window = Open(true, "#2520");
             TaxEngineManager engine = TaxApplication.CurrentEngineManager;
 
             // BG (File menu, Quebec filing): the note is written into the return; filing goes on to the preparer's entries.
@@ -304,7 +304,7 @@ namespace Tests
         public void EFileOfACompleteReturnSavesItsXmlAndTransmittingEndsOnTheFailurePage()
         {
             // The edition the wizard offers the XML route to (hidden string 2520).
-            WD window = Open(true, "#2520");
+            MainWindow window = Open(true, "#2520");
             TaxEngineManager engine = TaxApplication.CurrentEngineManager;
             string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
             object failurePage = null, shown = null;
@@ -331,7 +331,7 @@ namespace Tests
             Assert.Equal(built.DocumentElement.ChildNodes.Count, saved.DocumentElement.ChildNodes.Count);
             Assert.Same(failurePage, shown);
             Assert.Equal("", engine.GetString("#33880", "#184538"));   // no confirmation kept
-            Assert.False(WD.KD);
+            Assert.False(MainWindow.KD);
             Close(window);
             File.Delete(file);
         }

@@ -23,8 +23,8 @@ namespace Tests
 
         static ToolStripMenuItem Item(ToolStripItemCollection items, int index) { return (ToolStripMenuItem)items[index]; }
 
-        /// <summary> WD keeps its handlers on the engine's static events for the life of the program; a test's window takes them off. </summary>
-        static void Unhook(WD window)
+        /// <summary> MainWindow keeps its handlers on the engine's static events for the life of the program; a test's window takes them off. </summary>
+        static void Unhook(MainWindow window)
         {
             foreach (Type hub in new[] { typeof(TaxApplication), typeof(ZenleRex.T1AdditionalInputManager), typeof(OB) })
                 foreach (FieldInfo field in hub.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
@@ -45,10 +45,10 @@ namespace Tests
                 wndProc.Invoke(control, new object[] { Message.Create(control.Handle, message, (IntPtr)(message == 0x201 ? 1 : 0), (IntPtr)((10 << 16) | 10)) });
         }
 
-        static void WithWindow(Action<WD> test, params string[] args)
+        static void WithWindow(Action<MainWindow> test, params string[] args)
         {
             FormsTests.EnsureDisplay();
-            WD window = new WD(args);
+            MainWindow window = new MainWindow(args);
             try { test(window); }
             finally { Unhook(window); window.Dispose(); }
         }
@@ -73,7 +73,7 @@ namespace Tests
         [Fact]
         public void ZoomAndLanguageItemsChangeTheWindow()
         {
-            int zoom = WD.OD;
+            int zoom = MainWindow.OD;
             TaxFormLanguage language = ApplicationStorage.Language;
             int[] zooms = { 75, 100, 125, 150, 175, 200 };
             WithWindow(window =>
@@ -84,7 +84,7 @@ namespace Tests
                 try
                 {
                     Item(zoomItems, 3).PerformClick();
-                    Assert.Equal(150, WD.OD);
+                    Assert.Equal(150, MainWindow.OD);
                     Assert.Equal(new[] { 3 }, Enumerable.Range(0, 6).Where(i => Item(zoomItems, i).Checked));
 
                     Item(languageItems, 0).PerformClick();

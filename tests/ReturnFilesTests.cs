@@ -34,7 +34,7 @@ namespace Tests
                 choice = a.Item2;
                 return a.Item1;
             }
-            // The window's list of open returns (WD's FD); none unless a test gives one.
+            // The window's list of open returns (MainWindow's FD); none unless a test gives one.
             public List<int> Listed;
             public ITaxFileExplorer TaxFileExplorer { get { return Listed == null ? null : this; } }
             public bool SinExists(int sin) { return Listed.Contains(sin); }

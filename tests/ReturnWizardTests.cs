@@ -14,14 +14,14 @@ namespace Tests
 {
     // The main window's return jobs: a new return through the interview IG, a mistake
     // that keeps the interview on its page, opening return files, switching between and closing
-    // the open returns, and saving an opened return. The window's New command (WD.NY) stops on its
+    // the open returns, and saving an opened return. The window's New command (MainWindow.NY) stops on its
     // first statement (XS parses the hidden string "#1"), so the new return is made as NY makes it
     // after that statement, through the same members.
     public class ReturnWizardTests
     {
         const BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
 
-        static string D(int n) => (string)typeof(WD).Assembly.GetType("A.IT").GetMethod("D", Any).Invoke(null, new object[] { n });
+        static string D(int n) => (string)typeof(MainWindow).Assembly.GetType("A.IT").GetMethod("D", Any).Invoke(null, new object[] { n });
 
         static object Get(object o, string path)
         {
@@ -88,10 +88,10 @@ namespace Tests
         /// off the engine. An exception in an event handler fails the test (Mono would show its
         /// error dialog and wait).
         /// </summary>
-        static void WithWindow(string[] args, Action<WD> test)
+        static void WithWindow(string[] args, Action<MainWindow> test)
         {
             FormsTests.EnsureDisplay();
-            WD window = new WD(args);
+            MainWindow window = new MainWindow(args);
             window.Show();
             Application.DoEvents();
             Exception error = null;
@@ -108,7 +108,7 @@ namespace Tests
             }
         }
 
-        static string[] Listed(WD window) => ((TreeView)Get(window, "NH.tree")).Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray();
+        static string[] Listed(MainWindow window) => ((TreeView)Get(window, "NH.tree")).Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray();
 
         /// <summary> A return file as the program writes one (TaxEngineManager.AQ into SQLiteDbDriver), with a value the interview keeps. </summary>
         static string File(int sin, string first, string postalCode)

@@ -5,7 +5,7 @@ namespace A
     using System.Windows.Forms;
 
     /// <summary>
-    /// The shared menu images. WD reads E by index: 2 is the zoom item, 8 the FN item of the Help
+    /// The shared menu images. MainWindow reads E by index: 2 is the zoom item, 8 the FN item of the Help
     /// menu and 12 the menu bar's background. The image stream these came from is not part of the
     /// source, so every image is a blank (transparent) placeholder of the list's size.
     /// </summary>

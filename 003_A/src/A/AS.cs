@@ -5,7 +5,7 @@ namespace A
     using ZenleRex.TaxEngine;
 
     /// <summary>
-    /// The list docked at the left of the main window (WD.NH): one node per open return, keyed by
+    /// The list docked at the left of the main window (MainWindow.NH): one node per open return, keyed by
     /// the return's id and holding its document (HW), and under the current return the forms open
     /// in its forms views. Choosing a return raises R (the window switches to it); choosing a form
     /// raises S with the form's name (the window shows it). What the program selects itself raises

@@ -5,8 +5,8 @@ namespace A
     using ZenleRex.TaxEngine;
 
     /// <summary>
-    /// The demo notice WD shows at start while the program runs as a demo (XHX.TH()). It gives
-    /// the same notice, in the current language, that WD.VJ shows in place of a dialog in demo
+    /// The demo notice MainWindow shows at start while the program runs as a demo (XHX.TH()). It gives
+    /// the same notice, in the current language, that MainWindow.VJ shows in place of a dialog in demo
     /// mode.
     /// </summary>
     public class CR : Form

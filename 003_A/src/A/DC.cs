@@ -6,9 +6,9 @@ namespace A
     using ZenleRex.TaxEngine;
 
     /// <summary>
-    /// The start pane on WD's first tab. Its links raise the events WD handles: RH opens the file
-    /// chosen here (WD.HC, then KR), NH runs WD.AR (toolbar T1's command) and CH starts the
-    /// helper program (WD.ZC, then LS). The static members are the edition switches WD reads.
+    /// The start pane on MainWindow's first tab. Its links raise the events MainWindow handles: RH opens the file
+    /// chosen here (MainWindow.HC, then KR), NH runs MainWindow.AR (toolbar T1's command) and CH starts the
+    /// helper program (MainWindow.ZC, then LS). The static members are the edition switches MainWindow reads.
     /// </summary>
     public class DC : UserControl
     {
@@ -22,24 +22,24 @@ namespace A
 
         public delegate void XC(object sender);
 
-        /// <summary>A file to open was chosen (WD.HC).</summary>
+        /// <summary>A file to open was chosen (MainWindow.HC).</summary>
         public event IB RH;
 
-        /// <summary>WD.FC, which passes the value to WD.UR.</summary>
+        /// <summary>MainWindow.FC, which passes the value to MainWindow.UR.</summary>
         public event FC SH;
 
-        /// <summary>Toolbar T1's command was chosen (WD.IB).</summary>
+        /// <summary>Toolbar T1's command was chosen (MainWindow.IB).</summary>
         public event HC NH;
 
-        /// <summary>WD.GC, which relabels WD's menus (EB).</summary>
+        /// <summary>MainWindow.GC, which relabels MainWindow's menus (EB).</summary>
         public event VC BH;
 
-        /// <summary>The helper program was asked for (WD.ZC).</summary>
+        /// <summary>The helper program was asked for (MainWindow.ZC).</summary>
         public event XC CH;
 
         /// <summary>
         /// The database edition: returns are kept in the local store KH instead of files. Nothing
-        /// in this program sets it, so WD runs as the file edition.
+        /// in this program sets it, so MainWindow runs as the file edition.
         /// </summary>
         public static bool WH;
 
@@ -49,7 +49,7 @@ namespace A
         /// <summary>The local store of the database edition; null when there is none.</summary>
         public static UFX KH;
 
-        /// <summary>An extra page WD adds as its own tab when set; none in this program.</summary>
+        /// <summary>An extra page MainWindow adds as its own tab when set; none in this program.</summary>
         public static Control OH;
 
         private readonly TaxEngineManager engine;
@@ -103,17 +103,17 @@ namespace A
         {
         }
 
-        /// <summary>WD.OJ's command (database edition only).</summary>
+        /// <summary>MainWindow.OJ's command (database edition only).</summary>
         public static void XQ()
         {
         }
 
-        /// <summary>Brings the database edition up to date with the current return (WD.PB and ED).</summary>
+        /// <summary>Brings the database edition up to date with the current return (MainWindow.PB and ED).</summary>
         public static void QQ()
         {
         }
 
-        /// <summary>Gives back the local store that a save borrowed for its return (WD.RS).</summary>
+        /// <summary>Gives back the local store that a save borrowed for its return (MainWindow.RS).</summary>
         public static void TH()
         {
         }

@@ -1,6 +1,6 @@
 namespace A
 {
-    /// <summary>The dialog the engine asks for through WD.OG, for the federal part of the return (isFederal) or the provincial part.</summary>
+    /// <summary>The dialog the engine asks for through MainWindow.OG, for the federal part of the return (isFederal) or the provincial part.</summary>
     public class DD : ButtonBarDialog
     {
         public DD(bool isFederal) : base(null)

@@ -21,7 +21,7 @@ namespace A
         /// <summary>Name of the setting that holds the activation key.</summary>
         public static readonly string UH = "ActKey";
 
-        /// <summary>The serials manager that checks the keys; WD sets it before showing the dialog.</summary>
+        /// <summary>The serials manager that checks the keys; MainWindow sets it before showing the dialog.</summary>
         public SerialsManager ZH;
 
         private Label statusLabel;

@@ -5,12 +5,12 @@ namespace A
     using System.IO;
 
     /// <summary>
-    /// The document kind WD works with (WD casts WD.K to it), with the program's build stamps.
+    /// The document kind MainWindow works with (MainWindow casts MainWindow.K to it), with the program's build stamps.
     /// </summary>
     public abstract class FW : HW
     {
         /// <summary>
-        /// The build date as "dd/MM/yyyy" (WD reads it by position): the date the program file
+        /// The build date as "dd/MM/yyyy" (MainWindow reads it by position): the date the program file
         /// was written.
         /// </summary>
         public static readonly string B = File.GetLastWriteTime(typeof(FW).Assembly.Location).ToString("dd/MM/yyyy", CultureInfo.InvariantCulture);

@@ -4,7 +4,7 @@ namespace A
     using System.Windows.Forms;
 
     /// <summary>
-    /// Shows a notice fetched online (WD.MD, QY and XY) in a read-only box with an OK button.
+    /// Shows a notice fetched online (MainWindow.MD, QY and XY) in a read-only box with an OK button.
     /// </summary>
     public class GY : Form
     {

@@ -4,12 +4,12 @@ namespace A
     using ZenleRex.TaxEngine;
 
     /// <summary>
-    /// A return's document as WD holds it (WD.K): the forms of one return, with the flags a save
+    /// A return's document as MainWindow holds it (MainWindow.K): the forms of one return, with the flags a save
     /// reads. The documents themselves are the kinds built for each return type (FW and below).
     /// </summary>
     public abstract class HW
     {
-        /// <summary>When set, WD shows its fixed message on start instead of the online checks.</summary>
+        /// <summary>When set, MainWindow shows its fixed message on start instead of the online checks.</summary>
         public static bool JBH;
 
         /// <summary>Raised by UJ while the filing warnings are gathered for the wizard.</summary>

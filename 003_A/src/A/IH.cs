@@ -3,7 +3,7 @@ namespace A
     /// <summary>
     /// The provincial forms view of the main window (the window's UH), linked to the federal view
     /// by QG. The provincial form sets of 001_A (FK, NK, PS, VS, WS, BS, CS) are built, but the
-    /// source ties none of them to a province (see WD.GR), so nothing implements it and the
+    /// source ties none of them to a province (see MainWindow.GR), so nothing implements it and the
     /// window's UH stays null.
     /// </summary>
     public interface IH : EH

@@ -3,7 +3,7 @@ namespace A
     using System;
 
     /// <summary>
-    /// The details WD's save-error messages append for an exception: its message and the messages
+    /// The details MainWindow's save-error messages append for an exception: its message and the messages
     /// of the exceptions it wraps, one a line.
     /// </summary>
     public static class IY

@@ -4,7 +4,7 @@ namespace A
     using System.Windows.Forms;
 
     /// <summary>
-    /// Shows a table of additional information that T1AdditionalInputManager sends (WD.DY, WD.YY):
+    /// Shows a table of additional information that T1AdditionalInputManager sends (MainWindow.DY, MainWindow.YY):
     /// row 0 holds the title, the description and the column headers (the last one "Total"), each
     /// other row two labels and three amounts; a row with all cells empty is a spacer.
     /// </summary>

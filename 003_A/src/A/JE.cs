@@ -5,8 +5,8 @@ namespace A
     using ZenleRex.TaxEngine;
 
     /// <summary>
-    /// Shows one section of a return in a panel: WD's return tab (XV, from the section buttons
-    /// through WD.WB, with true) and the pages of the new-return interview IG (with false). Each
+    /// Shows one section of a return in a panel: MainWindow's return tab (XV, from the section buttons
+    /// through MainWindow.WB, with true) and the pages of the new-return interview IG (with false). Each
     /// method names one section, SH any other; N is the section shown and Z leaves it.
     /// </summary>
     public class JE
@@ -22,7 +22,7 @@ namespace A
             this.N = "";
         }
 
-        /// <summary>The sections are labelled in French (WD.ZB sets it with the language).</summary>
+        /// <summary>The sections are labelled in French (MainWindow.ZB sets it with the language).</summary>
         public bool U { get; set; }
 
         /// <summary>The name of the section shown; "" when none is.</summary>
@@ -82,7 +82,7 @@ namespace A
             this.N = "";
         }
 
-        // The flag tells where the section is opened (true: WD's navigator; false: the
+        // The flag tells where the section is opened (true: MainWindow's navigator; false: the
         // interview); the panel is the same for both.
         private void Open(string name, bool navigator)
         {

@@ -6,7 +6,7 @@ namespace A
     using ZenleRex.TaxEngine;
 
     /// <summary>
-    /// Asks the engine's question for a value of the return (WD.VG and WD.QG): after OK, U is the
+    /// Asks the engine's question for a value of the return (MainWindow.VG and MainWindow.QG): after OK, U is the
     /// text typed and E the whole number it holds (0 when it holds none).
     /// </summary>
     public class JJ : Form

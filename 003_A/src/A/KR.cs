@@ -5,7 +5,7 @@ namespace A
     using System.Windows.Forms;
 
     /// <summary>
-    /// Asks for the filer's marital status (WD.DG): P is 'M' (married or common-law), 'W' (widowed)
+    /// Asks for the filer's marital status (MainWindow.DG): P is 'M' (married or common-law), 'W' (widowed)
     /// or 'S' (single). The caller sets P from the return before showing it and reads it back after.
     /// </summary>
     public class KR : Form

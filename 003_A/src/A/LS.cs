@@ -61,7 +61,7 @@ namespace A
         }
 
         /// <summary>
-        /// The backup copy offered in place of the file (WD.RD): when given, a third button opens
+        /// The backup copy offered in place of the file (MainWindow.RD): when given, a third button opens
         /// it and closes the dialog with Retry.
         /// </summary>
         public string U

@@ -16,7 +16,7 @@ namespace A
         /// Read once when the type is initialized. While it is true, starting a review only shows a
         /// message.
         /// </summary>
-        public static bool D = WD.D;
+        public static bool D = MainWindow.D;
 
         private XY[] yearResults;
 
@@ -111,7 +111,7 @@ namespace A
             }
             if (TaxApplication.IsDemo)
             {
-                WD.VJ(this);
+                MainWindow.VJ(this);
                 return;
             }
 

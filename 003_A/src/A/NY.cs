@@ -19,7 +19,7 @@ namespace A
     {
         /// <summary>
         /// Set when transmissions go to a test service: the main window then skips its online
-        /// notices (WD.MD). Nothing in this build sets it.
+        /// notices (MainWindow.MD). Nothing in this build sets it.
         /// </summary>
         public static bool A;
 

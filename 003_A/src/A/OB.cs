@@ -1,8 +1,8 @@
 namespace A
 {
     /// <summary>
-    /// Application-wide events that WD handles: V (WD.EY), Q asks for a new return of the given
-    /// kind (WD.NY), D asks to close the return with the given id (WD.SY).
+    /// Application-wide events that MainWindow handles: V (MainWindow.EY), Q asks for a new return of the given
+    /// kind (MainWindow.NY), D asks to close the return with the given id (MainWindow.SY).
     /// </summary>
     public static class OB
     {

@@ -6,7 +6,7 @@ namespace A
     using ZenleRex.TaxEngine;
 
     /// <summary>
-    /// Lets the user pick where to go in the return (WD.LX): the start page IT.D(10515) or one of
+    /// Lets the user pick where to go in the return (MainWindow.LX): the start page IT.D(10515) or one of
     /// the return's forms. After OK, JV is the choice, or IT.D(12133) when nothing was picked.
     /// </summary>
     public class OR : Form

@@ -6,9 +6,9 @@ namespace A
     using ZenleRex.TaxEngine;
 
     /// <summary>
-    /// Asks for the preparer's entries of the current return that WD's status bar shows (table
+    /// Asks for the preparer's entries of the current return that MainWindow's status bar shows (table
     /// IT.D(72), IT.D(33838) and IT.D(33863)) and, for an IT.D(2520) return, the second pair (table
-    /// IT.D(33880), IT.D(184538) and IT.D(192545)). WD opens it on exit while an entry is shorter
+    /// IT.D(33880), IT.D(184538) and IT.D(192545)). MainWindow opens it on exit while an entry is shorter
     /// than four characters (AS) and before filing (HB). OK stores what was typed.
     /// </summary>
     public class PJ : Form

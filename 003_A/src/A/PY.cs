@@ -3,7 +3,7 @@ namespace A
     using ZenleRex.TaxEngine;
 
     /// <summary>
-    /// The window a return file is opened for (FileOpening talks to WD through it): its messages,
+    /// The window a return file is opened for (FileOpening talks to MainWindow through it): its messages,
     /// busy cursor, password prompt, title and list of open returns. 004's ITaxReturnsMgr is the
     /// same thing for TaxReturnsMgr.
     /// </summary>

@@ -1,6 +1,6 @@
 namespace A
 {
-    /// <summary>The dialog the engine asks for through WD.AG.</summary>
+    /// <summary>The dialog the engine asks for through MainWindow.AG.</summary>
     public class RD : ButtonBarDialog
     {
         public RD() : base(null)

@@ -4,7 +4,7 @@ namespace A
     using ZenleRex.TaxEngine;
 
     /// <summary>
-    /// The document of one open return as WD builds it (WD.BR): the return's changed and new
+    /// The document of one open return as MainWindow builds it (MainWindow.BR): the return's changed and new
     /// flags (HW), whether its forms have their defaults, its province and its review warnings,
     /// which come from the return's calculator.
     /// </summary>
@@ -43,7 +43,7 @@ namespace A
             get { return this.initialized; }
         }
 
-        /// <summary>The return's province (the same codes as WD's TD.ProvSymbol).</summary>
+        /// <summary>The return's province (the same codes as MainWindow's TD.ProvSymbol).</summary>
         public override string QFH
         {
             get { return this.engine.ProvSymbol; }

@@ -5,8 +5,8 @@ namespace A
     using ZenleRex.TaxEngine;
 
     /// <summary>
-    /// The list of the current return's forms. N gives it as the page WD's RG viewer shows and
-    /// prints (WD.TJ).
+    /// The list of the current return's forms. N gives it as the page MainWindow's RG viewer shows and
+    /// prints (MainWindow.TJ).
     /// </summary>
     public class SY
     {

@@ -1,6 +1,6 @@
 namespace A
 {
-    /// <summary>The dialog of toolbar button T9 (WD.CC).</summary>
+    /// <summary>The dialog of toolbar button T9 (MainWindow.CC).</summary>
     public class TB : ButtonBarDialog
     {
         public TB() : base(null)

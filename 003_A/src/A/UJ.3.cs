@@ -87,7 +87,7 @@ namespace A
 					DateTime now = DateTime.Now;
 					string value2 = now.ToShortDateString() + IT.D(16233) + now.ToShortTimeString();
 					TaxApplication.CurrentEngineManager.SetData(IT.D(33880), IT.D(192545), value2);
-					global::A.WD.KD = true;
+					global::A.MainWindow.KD = true;
 				}
 				else if (TaxApplication.taxFormLanguage == TaxFormLanguage.ENGLISH)
 				{
@@ -540,7 +540,7 @@ namespace A
 				{
 					VG.Text = nY.RH;
 					LX.Document.Write(nY.SH);
-					global::A.WD.KD = true;
+					global::A.MainWindow.KD = true;
 				}
 				LX.Refresh();
 				try

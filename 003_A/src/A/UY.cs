@@ -3,7 +3,7 @@ namespace A
     using ZenleRex.TaxEngine;
 
     /// <summary>
-    /// What the return's forms ask of the main window (WD's public callbacks): the page and form
+    /// What the return's forms ask of the main window (MainWindow's public callbacks): the page and form
     /// pickers, the value and table dialogs, messages, help and going to a form.
     /// </summary>
     public interface UY

@@ -3,7 +3,7 @@ namespace A
     using System.Drawing;
     using System.Windows.Forms;
 
-    /// <summary>Shows a notice the return's forms ask for (WD.PG), with an OK button.</summary>
+    /// <summary>Shows a notice the return's forms ask for (MainWindow.PG), with an OK button.</summary>
     public class VD : Form
     {
         private TextBox textBox;

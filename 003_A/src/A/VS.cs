@@ -6,7 +6,7 @@ namespace A
     using ZenleRex.TaxEngine;
 
     /// <summary>
-    /// The rows of a table of the current return that pass the filter, to be changed (WD.GG for an
+    /// The rows of a table of the current return that pass the filter, to be changed (MainWindow.GG for an
     /// action other than EY.Q): edits go straight into the return's table; rows can be added and
     /// removed. formID is the form that asked.
     /// </summary>

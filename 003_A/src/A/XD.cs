@@ -14,7 +14,7 @@ namespace A
     /// <summary>
     /// Shows one table (grid) of the current return as a page: the table's rows through the XSLT
     /// style sheet given, or as a plain table when none is given. The main window opens it for the
-    /// engine (WD.TG) with its forms view; the e-file wizard opens it with none.
+    /// engine (MainWindow.TG) with its forms view; the e-file wizard opens it with none.
     /// </summary>
     public class XD : Form
     {

@@ -1,7 +1,7 @@
 namespace A
 {
     /// <summary>
-    /// Holds the zoom of the form pages in percent (WD.OD reads and writes it); 100 is normal size.
+    /// Holds the zoom of the form pages in percent (MainWindow.OD reads and writes it); 100 is normal size.
     /// </summary>
     public static class YBY
     {

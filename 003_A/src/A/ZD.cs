@@ -7,7 +7,7 @@ namespace A
 
     /// <summary>
     /// Shows the rows of a table of the current return that pass the filter (a DataView row
-    /// filter), read only (WD.GG for the action EY.Q). formID is the form that asked.
+    /// filter), read only (MainWindow.GG for the action EY.Q). formID is the form that asked.
     /// </summary>
     public class ZD : Form
     {

@@ -2,16 +2,16 @@ namespace A
 {
     using System.Windows.Forms;
 
-    public partial class WD : Form, PY, UY
+    public partial class MainWindow : Form, PY, UY
     {
         /// <summary>
-        /// Shows what WD.QS is asked for (a form the engine or the return list names, or the
+        /// Shows what MainWindow.QS is asked for (a form the engine or the return list names, or the
         /// section a return was left on): a section of the return tab when one of its buttons has
         /// that text, else the form in the views, whose name the return list then shows.
         /// </summary>
         private static class ZY
         {
-            public static void B(WD window, object sender, string value)
+            public static void B(MainWindow window, object sender, string value)
             {
                 foreach (Control control in window.TV.Controls)
                 {

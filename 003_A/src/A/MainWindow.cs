@@ -14,7 +14,7 @@ namespace A
     using System.Threading.Tasks;
     using System.Windows.Forms;
 
-    public partial class WD : Form, PY, UY
+    public partial class MainWindow : Form, PY, UY
     {
         private static bool V;
         private HW K;
@@ -111,7 +111,7 @@ namespace A
         private StringCollection IQ;
         private bool LQ;
 
-        public WD(string[] args)
+        public MainWindow(string[] args)
         {
             int margin = 4;
             TaxApplication.taxFormLanguage = UB;
@@ -352,7 +352,7 @@ namespace A
                 C = mainModule.FileName.Substring(0, separatorIndex);
             }
             C = C + IT.D(203247);
-            if (global::A.WD.V)
+            if (global::A.MainWindow.V)
             {
                 DateTime now = DateTime.Now;
                 if (now > new DateTime(2022, 3, 5))

@@ -16,7 +16,7 @@ namespace A
     /// <summary>
     /// ZenleRex main user interface window form.
     /// </summary>
-    public partial class WD : System.Windows.Forms.Form, IMainFormHost, IClipOwner
+    public partial class MainWindow : System.Windows.Forms.Form, IMainFormHost, IClipOwner
     {
         #region Private Methods
         /// <summary>

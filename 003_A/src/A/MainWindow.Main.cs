@@ -18,7 +18,7 @@ using System.Drawing.Drawing2D;
 
 namespace A
 {
-    public partial class WD : System.Windows.Forms.Form, PY, UY
+    public partial class MainWindow : System.Windows.Forms.Form, PY, UY
     {
 		private bool AS()
 		{
@@ -237,7 +237,7 @@ namespace A
 		private void GN()
 		{
             this.IV = new System.ComponentModel.Container();
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(WD));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MainWindow));
             this.OH = new System.Windows.Forms.MenuStrip();
             this.IH = new System.Windows.Forms.StatusBar();
             this.FV = new Crownwood.Magic.Controls.TabControl();
@@ -562,7 +562,7 @@ namespace A
             this.CV.Size = new System.Drawing.Size(1120, 66);
             this.CV.TabIndex = 5;
             // 
-            // WD
+            // MainWindow
             // 
             this.AutoScaleBaseSize = new System.Drawing.Size(5, 13);
             this.ClientSize = new System.Drawing.Size(1120, 925);
@@ -628,7 +628,7 @@ namespace A
 		[STAThread]
 		static void Main(string[] args)
 		{
-            WD mainForm = null;
+            MainWindow mainForm = null;
             try
             {
                 System.Globalization.CultureInfo culture = null;
@@ -669,7 +669,7 @@ namespace A
                 System.Windows.Forms.Application.EnableVisualStyles();
                 System.Windows.Forms.Application.DoEvents();
 
-                mainForm = new WD(args);
+                mainForm = new MainWindow(args);
                 System.Windows.Forms.Application.Run(mainForm);
             }
             catch (System.Exception ex)

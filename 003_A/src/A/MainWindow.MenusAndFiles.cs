@@ -5,7 +5,7 @@ namespace A
     using System.Windows.Forms;
     using ZenleRex.TaxEngine;
 
-    public partial class WD : ZenleRex.ITaxReturnsMgr, ZenleRex.ITaxFileExplorer
+    public partial class MainWindow : ZenleRex.ITaxReturnsMgr, ZenleRex.ITaxFileExplorer
     {
         // The File menu's commands that need an open return (TY enables them).
         private ToolStripMenuItem[] returnFileItems;
@@ -74,7 +74,7 @@ namespace A
             }
         }
 
-        /// <summary>The start's background work (WD.cs starts it on a task): the block list download.</summary>
+        /// <summary>The start's background work (MainWindow.cs starts it on a task): the block list download.</summary>
         private void HY()
         {
             GY();
@@ -138,7 +138,7 @@ namespace A
         {
             string text = (TaxApplication.taxFormLanguage == TaxFormLanguage.FRENCH) ? french : english;
             ToolStripMenuItem item = new ToolStripMenuItem(text, null, onClick);
-            item.Tag = new WD.b(english, french);
+            item.Tag = new MainWindow.b(english, french);
             return item;
         }
     }

@@ -6,13 +6,13 @@ namespace A
     using ZenleRex.TaxEngine;
 
     /// <summary>
-    /// WD's commands and steps that the other parts call but that were in none of them: new and
+    /// MainWindow's commands and steps that the other parts call but that were in none of them: new and
     /// open (toolbar T0, T1), print (T4), the return's views and document, closing a return,
     /// going to a page or form, the preparer's entries before filing, and the language labels.
     /// MainForm (another version of this window) has the same steps under readable names; it is
     /// named where a step follows it.
     /// </summary>
-    public partial class WD : Form, PY, UY
+    public partial class MainWindow : Form, PY, UY
     {
         /// <summary>The two digits of the tax year in a return file's extension (as TS writes it).</summary>
         private static string WY
@@ -60,7 +60,7 @@ namespace A
         }
 
         /// <summary>
-        /// Labels the menus in the current language: each item whose Tag holds a WD.b takes its
+        /// Labels the menus in the current language: each item whose Tag holds a MainWindow.b takes its
         /// English (V) or French (Q) caption, the language options show which one is chosen, and the
         /// toolbar's language button offers the other language.
         /// </summary>
@@ -79,9 +79,9 @@ namespace A
                     {
                         continue;
                     }
-                    if (menuItem.Tag is WD.b)
+                    if (menuItem.Tag is MainWindow.b)
                     {
-                        WD.b labels = (WD.b)menuItem.Tag;
+                        MainWindow.b labels = (MainWindow.b)menuItem.Tag;
                         menuItem.Text = french ? labels.Q : labels.V;
                     }
                     Label(menuItem.DropDownItems);
@@ -365,7 +365,7 @@ namespace A
         /// Builds the window's part for the current return (SD, NY; TaxReturnsMgr's CreateReturnUI):
         /// the first time, the forms, provincial and return tabs come before the start pane and the
         /// return tab gets its section buttons (OY takes them down when no return is left); each time,
-        /// the review panel is opened (WD.2.cs's ChangeTaxPayerFile), and the views of the return
+        /// the review panel is opened (MainWindow.OtherVersionMenus.cs's ChangeTaxPayerFile), and the views of the return
         /// shown so far are taken down and the current return's are built.
         /// </summary>
         private void UY()

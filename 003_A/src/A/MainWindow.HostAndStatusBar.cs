@@ -10,7 +10,7 @@ using ZenleRex.TaxEngine;
 
 namespace A
 {
-	public partial class WD : Form, PY, UY
+	public partial class MainWindow : Form, PY, UY
 	{
 		private struct b
 		{

@@ -8,7 +8,7 @@ using ZenleRex.Forms;
 
 namespace A
 {
-    public partial class WD : Form, PY, UY
+    public partial class MainWindow : Form, PY, UY
     {
         protected void EJ(Boolean basicOnly) {
             // Each button is 72 wide and left moves by the same 72, so buttons touch with no gap.
@@ -593,7 +593,7 @@ namespace A
         }
 
         /// <summary>
-        /// ZH.WD runs while ZH is still referenced, and only then is the field dropped. SH.XD runs
+        /// ZH.MainWindow runs while ZH is still referenced, and only then is the field dropped. SH.XD runs
         /// even when ZH was already null, and the tab pages are cleared last.
         /// </summary>
         protected void FR() {

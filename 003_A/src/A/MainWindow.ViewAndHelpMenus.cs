@@ -2,7 +2,7 @@ using ZenleRex.TaxEngine;
 
 namespace A
 {
-	public partial class WD : System.Windows.Forms.Form, PY, UY
+	public partial class MainWindow : System.Windows.Forms.Form, PY, UY
 	{
 		public static void VJ(System.Windows.Forms.IWin32Window owner)
 		{
@@ -15,7 +15,7 @@ namespace A
 			// In demo mode the notice is shown instead of the dialog.
 			if (TaxApplication.IsDemo)
 			{
-				WD.VJ(this);
+				MainWindow.VJ(this);
 				return;
 			}
 			FD dialog = new FD();
@@ -27,7 +27,7 @@ namespace A
 		private void XJ()
 		{
 			bool isDefaultMode = TaxApplication.taxFormLanguage == TaxFormLanguage.FRENCH;
-			WD owner = this;
+			MainWindow owner = this;
 			string message;
 			if (!isDefaultMode)
 			{
@@ -44,14 +44,14 @@ namespace A
 		{
 			// The R check runs before the demo check, so when R is set its message is shown even
 			// in demo mode.
-			if (WD.R)
+			if (MainWindow.R)
 			{
 				this.KN(IT.D(172291), IT.D(172348));
 				return;
 			}
 			if (TaxApplication.IsDemo)
 			{
-				WD.VJ(this);
+				MainWindow.VJ(this);
 				return;
 			}
 			OG dialog = new OG();
@@ -74,39 +74,39 @@ namespace A
 			System.Windows.Forms.ToolStripMenuItem optionItem = new System.Windows.Forms.ToolStripMenuItem(IT.D(105926), null);
 			System.Windows.Forms.ToolStripMenuItem actionItem = new System.Windows.Forms.ToolStripMenuItem(IT.D(172423), null, new System.EventHandler(this.OB));
 			System.Windows.Forms.ToolStripMenuItem zoom75Item = new System.Windows.Forms.ToolStripMenuItem(IT.D(172444), null, new System.EventHandler(this.XN));
-			// Only the item whose value equals WD.OD is checked and kept in TH. If OD is none of
+			// Only the item whose value equals MainWindow.OD is checked and kept in TH. If OD is none of
 			// 75 to 200, nothing is checked and TH keeps its old value.
-			if (WD.OD == 75)
+			if (MainWindow.OD == 75)
 			{
 				zoom75Item.Checked = true;
 				this.TH = zoom75Item;
 			}
 			System.Windows.Forms.ToolStripMenuItem zoom100Item = new System.Windows.Forms.ToolStripMenuItem(IT.D(172451), null, new System.EventHandler(this.XN));
-			if (WD.OD == 100)
+			if (MainWindow.OD == 100)
 			{
 				zoom100Item.Checked = true;
 				this.TH = zoom100Item;
 			}
 			System.Windows.Forms.ToolStripMenuItem zoom125Item = new System.Windows.Forms.ToolStripMenuItem(IT.D(172460), null, new System.EventHandler(this.XN));
-			if (WD.OD == 125)
+			if (MainWindow.OD == 125)
 			{
 				zoom125Item.Checked = true;
 				this.TH = zoom125Item;
 			}
 			System.Windows.Forms.ToolStripMenuItem zoom150Item = new System.Windows.Forms.ToolStripMenuItem(IT.D(172469), null, new System.EventHandler(this.XN));
-			if (WD.OD == 150)
+			if (MainWindow.OD == 150)
 			{
 				zoom150Item.Checked = true;
 				this.TH = zoom150Item;
 			}
 			System.Windows.Forms.ToolStripMenuItem zoom175Item = new System.Windows.Forms.ToolStripMenuItem(IT.D(172478), null, new System.EventHandler(this.XN));
-			if (WD.OD == 175)
+			if (MainWindow.OD == 175)
 			{
 				zoom175Item.Checked = true;
 				this.TH = zoom175Item;
 			}
 			System.Windows.Forms.ToolStripMenuItem zoom200Item = new System.Windows.Forms.ToolStripMenuItem(IT.D(172487), null, new System.EventHandler(this.XN));
-			if (WD.OD == 200)
+			if (MainWindow.OD == 200)
 			{
 				zoom200Item.Checked = true;
 				this.TH = zoom200Item;
@@ -153,18 +153,18 @@ namespace A
 			System.Windows.Forms.ToolStripMenuItem item2 = new System.Windows.Forms.ToolStripMenuItem(IT.D(172643), null, new System.EventHandler(this.VN));
 			System.Windows.Forms.ToolStripMenuItem item3 = new System.Windows.Forms.ToolStripMenuItem(IT.D(172670), null, new System.EventHandler(this.QN));
 			System.Windows.Forms.ToolStripMenuItem item4 = new System.Windows.Forms.ToolStripMenuItem(IT.D(172691), null, new System.EventHandler(this.PS));
-			// Each WD.b pairs a caption with a second string. item5 gets a caption that differs
+			// Each MainWindow.b pairs a caption with a second string. item5 gets a caption that differs
 			// from its menu text.
-			item4.Tag = new WD.b(IT.D(172691), IT.D(172736));
+			item4.Tag = new MainWindow.b(IT.D(172691), IT.D(172736));
 			System.Windows.Forms.ToolStripMenuItem item6 = new System.Windows.Forms.ToolStripMenuItem(IT.D(172779), null, new System.EventHandler(this.LS));
-			rootItem.Tag = new WD.b(IT.D(172816), IT.D(64084));
-			item7.Tag = new WD.b(IT.D(172547), IT.D(172825));
-			item1.Tag = new WD.b(IT.D(172596), IT.D(172886));
-			item6.Tag = new WD.b(IT.D(172779), IT.D(172939));
-			item2.Tag = new WD.b(IT.D(172643), IT.D(172992));
-			item3.Tag = new WD.b(IT.D(172670), IT.D(173019));
+			rootItem.Tag = new MainWindow.b(IT.D(172816), IT.D(64084));
+			item7.Tag = new MainWindow.b(IT.D(172547), IT.D(172825));
+			item1.Tag = new MainWindow.b(IT.D(172596), IT.D(172886));
+			item6.Tag = new MainWindow.b(IT.D(172779), IT.D(172939));
+			item2.Tag = new MainWindow.b(IT.D(172643), IT.D(172992));
+			item3.Tag = new MainWindow.b(IT.D(172670), IT.D(173019));
 			System.Windows.Forms.ToolStripMenuItem item5 = new System.Windows.Forms.ToolStripMenuItem(IT.D(173054), null, new System.EventHandler(this.IS));
-			item5.Tag = new WD.b(IT.D(173101), IT.D(173146));
+			item5.Tag = new MainWindow.b(IT.D(173101), IT.D(173146));
 			rootItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[]
 			{
 				item1,

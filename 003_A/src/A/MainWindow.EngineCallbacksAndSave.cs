@@ -14,7 +14,7 @@ namespace A
 	/// <summary>
 	/// Form to edit/create/view T1 tax docuement
 	/// </summary>
-	public partial class WD : Form, PY, UY
+	public partial class MainWindow : Form, PY, UY
 	{
 		/// <summary>
 		/// Show a page selection dialog and open the chosen page

@@ -28,7 +28,7 @@ using ZX;
 
 namespace A
 {
-	public partial class WD : System.Windows.Forms.Form, PY, UY
+	public partial class MainWindow : System.Windows.Forms.Form, PY, UY
 	{
 		/// <summary>
 		/// Collects entries that may still need data and shows them in one message. Nothing is
@@ -104,7 +104,7 @@ namespace A
 			{
 				return;
 			}
-			if (WD.V)
+			if (MainWindow.V)
 			{
 				this.KN("io_form_1040A1040A1040Aaod_p1", "io_greatFact21");
 				return;
@@ -298,7 +298,7 @@ namespace A
 		/// </summary>
 		private void FileReturn(bool amended, bool quiet)
 		{
-			if (WD.Q)
+			if (MainWindow.Q)
 			{
 				this.KN("FileReturn", "AmendedReturnMultipleMonths");
 				return;
@@ -762,8 +762,8 @@ namespace A
 						if (menuItem.Tag != null)
 						{
 							// Tags on the first two menu levels are cast without a check and must
-							// be WD.b. Only the third level tests the type.
-							WD.b labels = (WD.b)menuItem.Tag;
+							// be MainWindow.b. Only the third level tests the type.
+							MainWindow.b labels = (MainWindow.b)menuItem.Tag;
 							menuItem.Text = labels.Q;
 						}
 						foreach (ToolStripItem subItem in menuItem.DropDownItems)
@@ -771,16 +771,16 @@ namespace A
 							ToolStripMenuItem subMenuItem = subItem as ToolStripMenuItem;
 							if (subMenuItem != null && subMenuItem.Tag != null)
 							{
-								WD.b subLabels = (WD.b)subMenuItem.Tag;
+								MainWindow.b subLabels = (MainWindow.b)subMenuItem.Tag;
 								subMenuItem.Text = subLabels.Q;
 								if (subMenuItem.DropDownItems != null)
 								{
 									foreach (ToolStripItem innerItem in subMenuItem.DropDownItems)
 									{
 										ToolStripMenuItem innerMenuItem = innerItem as ToolStripMenuItem;
-										if (innerMenuItem != null && innerMenuItem.Tag != null && innerMenuItem.Tag is WD.b)
+										if (innerMenuItem != null && innerMenuItem.Tag != null && innerMenuItem.Tag is MainWindow.b)
 										{
-											WD.b innerLabels = (WD.b)innerMenuItem.Tag;
+											MainWindow.b innerLabels = (MainWindow.b)innerMenuItem.Tag;
 											innerMenuItem.Text = innerLabels.Q;
 										}
 									}
@@ -886,7 +886,7 @@ namespace A
 					{
 						if (menuItem.Tag != null)
 						{
-							WD.b labels = (WD.b)menuItem.Tag;
+							MainWindow.b labels = (MainWindow.b)menuItem.Tag;
 							menuItem.Text = labels.V;
 						}
 						foreach (ToolStripItem subItem in menuItem.DropDownItems)
@@ -894,16 +894,16 @@ namespace A
 							ToolStripMenuItem subMenuItem = subItem as ToolStripMenuItem;
 							if (subMenuItem != null && subMenuItem.Tag != null)
 							{
-								WD.b subLabels = (WD.b)subMenuItem.Tag;
+								MainWindow.b subLabels = (MainWindow.b)subMenuItem.Tag;
 								subMenuItem.Text = subLabels.V;
 								if (subMenuItem.DropDownItems != null)
 								{
 									foreach (ToolStripItem innerItem in subMenuItem.DropDownItems)
 									{
 										ToolStripMenuItem innerMenuItem = innerItem as ToolStripMenuItem;
-										if (innerMenuItem != null && innerMenuItem.Tag != null && innerMenuItem.Tag is WD.b)
+										if (innerMenuItem != null && innerMenuItem.Tag != null && innerMenuItem.Tag is MainWindow.b)
 										{
-											WD.b innerLabels = (WD.b)innerMenuItem.Tag;
+											MainWindow.b innerLabels = (MainWindow.b)innerMenuItem.Tag;
 											innerMenuItem.Text = innerLabels.V;
 										}
 									}
