@@ -132,9 +132,9 @@ namespace Tests
                         field.SetValue(null, handlers.GetInvocationList().Where(d => d.Target != window).Aggregate((Delegate)null, Delegate.Combine));
         }
 
-        static void Next(UJ wizard) => Click(wizard, "Next >");
+        static void Next(NetfileWizard wizard) => Click(wizard, "Next >");
 
-        static Crownwood.Magic.Controls.WizardPage Page(UJ wizard)
+        static Crownwood.Magic.Controls.WizardPage Page(NetfileWizard wizard)
         {
             var control = (Crownwood.Magic.Controls.WizardControl)Get(wizard, "T");
             return control.WizardPages[control.SelectedIndex];
@@ -147,17 +147,17 @@ namespace Tests
             string[] listed = null;
             Run(() => Command(window, "UN"),
                 OnMessage("Yes"),                                      // save the return first
-                On<UJ>(Next),                                          // welcome
-                On<UJ>(Next),                                          // route: text
-                On<UJ>(w => { Click((Control)Get(w, "XQ")); Next(w); }), // consent
-                On<UJ>(Next),                                          // the question; the checks run
-                On<UJ>(w =>
+                On<NetfileWizard>(Next),                                          // welcome
+                On<NetfileWizard>(Next),                                          // route: text
+                On<NetfileWizard>(w => { Click((Control)Get(w, "XQ")); Next(w); }), // consent
+                On<NetfileWizard>(Next),                                          // the question; the checks run
+                On<NetfileWizard>(w =>
                 {
                     Assert.Same(Get(w, "W"), Page(w));
                     listed = All((Control)Get(w, "JQ")).OfType<ListBox>().Single().Items.Cast<string>().ToArray();
                     Next(w);
                 }),
-                On<UJ>(w => Click(w, "Finish")));
+                On<NetfileWizard>(w => Click(w, "Finish")));
             Assert.Equal(new[] { TaxEngineNLS.ErrorMessage(MSGID.SIN_ZERO) }, listed);
             Close(window);
         }
@@ -291,10 +291,10 @@ namespace Tests
             object given = null;
             Run(() => Command(window, "UN"),
                 OnMessage("Yes"),
-                On<UJ>(Next),
-                On<UJ>(w => { Click((Control)Get(w, "ZQ")); Click((Control)Get(w, "DD")); }),  // asks for the value
+                On<NetfileWizard>(Next),
+                On<NetfileWizard>(w => { Click((Control)Get(w, "ZQ")); Click((Control)Get(w, "DD")); }),  // asks for the value
                 On<KG>(d => { d.U = "A1B2C3"; Click(d, "#9346"); }),
-                On<UJ>(w => { given = Get(w, "O"); Click(w, "Cancel"); }));
+                On<NetfileWizard>(w => { given = Get(w, "O"); Click(w, "Cancel"); }));
             Assert.Equal("A1B2C3", given);
             Assert.True(window.Enabled);
             Close(window);
@@ -310,19 +310,19 @@ namespace Tests
             object failurePage = null, shown = null;
             Run(() => Command(window, "UN"),
                 OnMessage("Yes"),
-                On<UJ>(Next),
-                On<UJ>(w => { Click((Control)Get(w, "ZQ")); Next(w); }), // route: XML
-                On<UJ>(Next),
-                On<UJ>(Next),                                          // the checks find nothing
-                On<UJ>(w =>                                            // output: save the XML to a file
+                On<NetfileWizard>(Next),
+                On<NetfileWizard>(w => { Click((Control)Get(w, "ZQ")); Next(w); }), // route: XML
+                On<NetfileWizard>(Next),
+                On<NetfileWizard>(Next),                                          // the checks find nothing
+                On<NetfileWizard>(w =>                                            // output: save the XML to a file
                 {
                     ((TextBox)Get(w, "DV")).Text = file;
                     Click((Control)Get(w, "PD"));
                     Next(w);
                 }),
-                On<UJ>(Next),                                          // built
-                On<UJ>(w => { Click((Control)Get(w, "FX")); Next(w); }), // transmit
-                On<UJ>(w => { failurePage = Get(w, "IH"); shown = Page(w); Click(w, "Finish"); }));
+                On<NetfileWizard>(Next),                                          // built
+                On<NetfileWizard>(w => { Click((Control)Get(w, "FX")); Next(w); }), // transmit
+                On<NetfileWizard>(w => { failurePage = Get(w, "IH"); shown = Page(w); Click(w, "Finish"); }));
 
             XmlDocument saved = new XmlDocument();
             saved.Load(file);

@@ -12,7 +12,7 @@ using ZenleRex.TaxEngine;
 
 namespace Tests
 {
-    // The main window's return jobs: a new return through the interview IG, a mistake
+    // The main window's return jobs: a new return through the interview ReturnInterview, a mistake
     // that keeps the interview on its page, opening return files, switching between and closing
     // the open returns, and saving an opened return. The window's New command (MainWindow.NY) stops on its
     // first statement (XS parses the hidden string "#1"), so the new return is made as NY makes it
@@ -42,25 +42,25 @@ namespace Tests
         // What the user does: the control takes the focus (the page's Enter and Leave run), then
         // the text, choice or click lands.
         static void Focus(Control c) { c.Focus(); Application.DoEvents(); }
-        static void Type(IG ig, string box, string text) { TextBox b = (TextBox)Get(ig, box); Focus(b); b.Text = text; Application.DoEvents(); }
-        static void Choose(IG ig, string box, int index) { ComboBox b = (ComboBox)Get(ig, box); Focus(b); b.SelectedIndex = index; Application.DoEvents(); }
-        static void Check(IG ig, string box) { ButtonBase b = (ButtonBase)Get(ig, box); Focus(b); Call(b, "OnClick", EventArgs.Empty); Application.DoEvents(); }
+        static void Type(ReturnInterview ig, string box, string text) { TextBox b = (TextBox)Get(ig, box); Focus(b); b.Text = text; Application.DoEvents(); }
+        static void Choose(ReturnInterview ig, string box, int index) { ComboBox b = (ComboBox)Get(ig, box); Focus(b); b.SelectedIndex = index; Application.DoEvents(); }
+        static void Check(ReturnInterview ig, string box) { ButtonBase b = (ButtonBase)Get(ig, box); Focus(b); Call(b, "OnClick", EventArgs.Empty); Application.DoEvents(); }
         static void Press(Button b) { Focus(b); b.PerformClick(); Application.DoEvents(); }
-        static WizardControl Wizard(IG ig) => (WizardControl)Get(ig, "W");
-        static bool On(IG ig, string page) => Wizard(ig).WizardPages[Wizard(ig).SelectedIndex] == Get(ig, page);
-        static string Error(IG ig, string box) => ((ErrorProvider)Get(ig, "NO")).GetError((Control)Get(ig, box));
+        static WizardControl Wizard(ReturnInterview ig) => (WizardControl)Get(ig, "W");
+        static bool On(ReturnInterview ig, string page) => Wizard(ig).WizardPages[Wizard(ig).SelectedIndex] == Get(ig, page);
+        static string Error(ReturnInterview ig, string box) => ((ErrorProvider)Get(ig, "NO")).GetError((Control)Get(ig, box));
 
-        static IG Interview()
+        static ReturnInterview Interview()
         {
             FormsTests.EnsureDisplay();
-            IG ig = new IG(true);
+            ReturnInterview ig = new ReturnInterview(true);
             ig.Show();
             Application.DoEvents();
             Press(Wizard(ig).NextButton);
             return ig;
         }
 
-        static void Identify(IG ig, string first, string id)
+        static void Identify(ReturnInterview ig, string first, string id)
         {
             Type(ig, "DH", first);
             Type(ig, "YH", "Tremblay");
@@ -73,7 +73,7 @@ namespace Tests
             Check(ig, "OG");
         }
 
-        static void Address(IG ig, string province)
+        static void Address(ReturnInterview ig, string province)
         {
             Type(ig, "BV", "12 Main Street");
             Type(ig, "EV", "Ottawa");
@@ -136,7 +136,7 @@ namespace Tests
                 // NY from its second statement.
                 SH.ClearFormsCache();
                 window.GetType().GetField("HH", Any).SetValue(window, TaxApplication.RV(true).ReturnId);
-                IG ig = Interview();
+                ReturnInterview ig = Interview();
                 Identify(ig, "Marie", "312345671");
                 Press(Wizard(ig).NextButton);
                 Address(ig, D(2555));
@@ -202,7 +202,7 @@ namespace Tests
             WithWindow(new string[0], window =>
             {
                 TaxEngineManager added = TaxApplication.RV(true);
-                IG ig = Interview();
+                ReturnInterview ig = Interview();
                 try
                 {
                     Identify(ig, "", "312345672");
@@ -255,7 +255,7 @@ namespace Tests
                 added.SetData(D(72), D(105821), "0229");
                 added.SetData(D(72), D(112822), "0229");
                 added.SetData(D(72), D(112849), "1x01");
-                IG ig = Interview();
+                ReturnInterview ig = Interview();
                 try
                 {
                     Call(ig, "WA");
@@ -309,7 +309,7 @@ namespace Tests
             WithWindow(new string[0], window =>
             {
                 TaxEngineManager added = TaxApplication.RV(true);
-                IG ig = Interview();
+                ReturnInterview ig = Interview();
                 try
                 {
                     Identify(ig, "Luc", "312345671");

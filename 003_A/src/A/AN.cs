@@ -5,7 +5,7 @@ using ZenleRex.TaxEngine;
 namespace A
 {
     /// <summary>
-    /// A row of the e-file wizard's missing-information page (UJ page RV) for an item the user
+    /// A row of the e-file wizard's missing-information page (NetfileWizard page RV) for an item the user
     /// confirms as a whole: the item's text (HH) with a box to tick. The row is complete (P) once
     /// ticked; N reports each change so the wizard can re-check its Next button.
     /// </summary>

@@ -4,7 +4,7 @@ namespace A
     using ZenleRex.TaxEngine;
 
     /// <summary>
-    /// The page content IG shows on page UJ, built anew each time the page is entered (IG.KL). What the page showed is not part of the source; the
+    /// The page content ReturnInterview shows on page UJ, built anew each time the page is entered (ReturnInterview.KL). What the page showed is not part of the source; the
     /// control fills its page and keeps the return it was made for.
     /// </summary>
     public class BJ : UserControl

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 namespace A
 {
     /// <summary>
-    /// Shows the text of a failed build of the return (UJ.PJ) in a read-only box the user can
+    /// Shows the text of a failed build of the return (NetfileWizard.PJ) in a read-only box the user can
     /// scroll and copy, with an OK button.
     /// </summary>
     public class ER : Form

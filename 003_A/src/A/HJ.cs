@@ -5,7 +5,7 @@ namespace A
 {
     /// <summary>
     /// Shown on the e-file wizard's build page in place of its controls when building the return
-    /// failed (UJ.PJ): the error sign on an empty page. The message itself is shown by the caller.
+    /// failed (NetfileWizard.PJ): the error sign on an empty page. The message itself is shown by the caller.
     /// </summary>
     public class HJ : UserControl
     {

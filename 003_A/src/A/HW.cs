@@ -12,11 +12,11 @@ namespace A
         /// <summary>When set, MainWindow shows its fixed message on start instead of the online checks.</summary>
         public static bool JBH;
 
-        /// <summary>Raised by UJ while the filing warnings are gathered for the wizard.</summary>
+        /// <summary>Raised by NetfileWizard while the filing warnings are gathered for the wizard.</summary>
         public static bool ZV;
 
         /// <summary>
-        /// Makes the return one of the given edition (IG: the province choice IT.D(2602) gives a
+        /// Makes the return one of the given edition (ReturnInterview: the province choice IT.D(2602) gives a
         /// return of edition IT.D(2520), before its page is laid out).
         /// </summary>
         public static void POH(TaxEngineManager engine, string edition)

@@ -4,8 +4,8 @@ namespace A
     using ZenleRex.TaxEngine;
 
     /// <summary>
-    /// The content of IG's page KJ, rebuilt on entering the page (IG.WL); GQ runs when the page is
-    /// left (IG.ML). What the page showed is not part of the source: the control keeps the return
+    /// The content of ReturnInterview's page KJ, rebuilt on entering the page (ReturnInterview.WL); GQ runs when the page is
+    /// left (ReturnInterview.ML). What the page showed is not part of the source: the control keeps the return
     /// and GQ has nothing to store.
     /// </summary>
     public class IJ : UserControl

@@ -1,8 +1,8 @@
 namespace A
 {
     /// <summary>
-    /// Checks the two three-character halves of a postal code that IG's address page keeps in MQ
-    /// and IQ, in the pattern their key filters (IG.TP, IG.WP) let through: letter, digit, letter
+    /// Checks the two three-character halves of a postal code that ReturnInterview's address page keeps in MQ
+    /// and IQ, in the pattern their key filters (ReturnInterview.TP, ReturnInterview.WP) let through: letter, digit, letter
     /// for the first half, digit, letter, digit for the second.
     /// </summary>
     internal static class IX

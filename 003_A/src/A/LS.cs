@@ -4,7 +4,7 @@ namespace A
     using System.Windows.Forms;
 
     /// <summary>
-    /// Asks for the password of a return file (IG.UL). E is the line shown above the box (empty on
+    /// Asks for the password of a return file (ReturnInterview.UL). E is the line shown above the box (empty on
     /// the first attempt, the reason on a retry); Z is the password typed.
     /// </summary>
     public class LS : Form

@@ -35,7 +35,7 @@ namespace A
             return sum % 10 == 0;
         }
 
-        /// <summary>The number as nine digits, with leading zeros (IG pads an eight-digit number the same way).</summary>
+        /// <summary>The number as nine digits, with leading zeros (ReturnInterview pads an eight-digit number the same way).</summary>
         internal static bool GE(int number)
         {
             return GE(number.ToString("D9"));

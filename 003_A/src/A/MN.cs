@@ -6,7 +6,7 @@ using ZenleRex.TaxEngine;
 namespace A
 {
     /// <summary>
-    /// A line of the e-file wizard's missing-information page (UJ page RV) for one missing value:
+    /// A line of the e-file wizard's missing-information page (NetfileWizard page RV) for one missing value:
     /// its label, an entry box (or a list of choices) bound to the return's table and column, and
     /// a link to the form where the value belongs. What the user enters is written to the return at
     /// once and B is raised; the link raises C with the form's name. The line is complete (P) once

@@ -740,7 +740,7 @@ namespace A
 				// dialog is not reached in this pass.
 				return;
 			}
-			// UJ is shown only when OR answers Yes, TD.HV is true and N is false. Each failed gate
+			// NetfileWizard is shown only when OR answers Yes, TD.HV is true and N is false. Each failed gate
 			// ends the method, the last one with a message in the current language.
 			if(OR()!=DialogResult.Yes)
 				return;
@@ -766,7 +766,7 @@ namespace A
 				return;
 			}
 
-			UJ dialog= new UJ(firstFlag,secondFlag);
+			NetfileWizard dialog= new NetfileWizard(firstFlag,secondFlag);
 			DialogResult dialogResult = dialog.ShowDialog(this);
 			// Null or empty lists are skipped. HB goes to AD with true, VB with false, and both
 			// are read before Dispose.

@@ -226,7 +226,7 @@ namespace A
 				MessageBox.Show(message, caption, MessageBoxButtons.OK, MessageBoxIcon.Question);
 				return;
 			}
-			UJ returnDialog = new UJ(openExisting);
+			NetfileWizard returnDialog = new NetfileWizard(openExisting);
 			returnDialog.IB = sameReturn;
 			DialogResult result = returnDialog.ShowDialog(this);
 			// HB wins over VB. VB is applied only when HB is null or empty, and the flag passed to
@@ -384,7 +384,7 @@ namespace A
 				return;
 			}
 			// IB is forced true and FC gets the period chosen above.
-			UJ returnDialog = new UJ(false, true);
+			NetfileWizard returnDialog = new NetfileWizard(false, true);
 			returnDialog.IB = true;
 			returnDialog.FC = periodDialog.BH;
 			DialogResult result = returnDialog.ShowDialog(this);
@@ -465,7 +465,7 @@ namespace A
 			{
 				spouseSubType = Convert.ToInt32(TD.HD(TD.HQ, "RET1", "RET_SUB_TYPE"));
 			}
-			IG returnTypeDialog = new IG(false);
+			ReturnInterview returnTypeDialog = new ReturnInterview(false);
 			returnTypeDialog.ShowDialog(this);
 			// DM is taken here because the dialog is disposed further down.
 			StringCollection changedGroups = returnTypeDialog.DM;

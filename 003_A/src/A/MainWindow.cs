@@ -793,9 +793,9 @@ namespace A
                 previousId = Convert.ToInt32(this.TD.GetData(IT.D(72), IT.D(42570)));
             }
             this.HH = TaxApplication.RV(true).ReturnId;
-            IG dialog = new IG(true);
+            ReturnInterview dialog = new ReturnInterview(true);
             dialog.ShowDialog(this);
-            // IG ends by hiding itself (Finish, Cancel); Mono then leaves its owner disabled.
+            // ReturnInterview ends by hiding itself (Finish, Cancel); Mono then leaves its owner disabled.
             this.Enabled = true;
             // On cancel, FX runs and the previous return is restored only when both its id and
             // index were saved.

@@ -7,7 +7,7 @@ using ZenleRex.TaxEngine;
 namespace A
 {
     /// <summary>
-    /// The NETFILE link of the e-file wizard (UJ), written from its callers. VH checks the service
+    /// The NETFILE link of the e-file wizard (NetfileWizard), written from its callers. VH checks the service
     /// before a transmission and gives the texts the wizard shows (P, L) and the help address (FH).
     /// UH sends the built return with the filer's answers and keeps the service's reply: the
     /// confirmation (RH, SH) when it is accepted, the failure page (CH) and whether the other

@@ -3,8 +3,8 @@ namespace A
     using System.Windows.Forms;
 
     /// <summary>
-    /// The content of one of IG's topic pages (IG.BO): NH runs on entering the page (IG.BI) and EH
-    /// on leaving it (IG.CI). What the page showed is not part of the source, so there is nothing
+    /// The content of one of ReturnInterview's topic pages (ReturnInterview.BO): NH runs on entering the page (ReturnInterview.BI) and EH
+    /// on leaving it (ReturnInterview.CI). What the page showed is not part of the source, so there is nothing
     /// to load or store.
     /// </summary>
     public class QG : UserControl

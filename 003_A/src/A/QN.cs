@@ -5,9 +5,9 @@ using ZenleRex.TaxEngine;
 namespace A
 {
     /// <summary>
-    /// The status page of the e-file wizard (UJ page HQ): a yes/no answer. The wizard keeps Next
+    /// The status page of the e-file wizard (NetfileWizard page HQ): a yes/no answer. The wizard keeps Next
     /// disabled until the user answers; HH reports the answer (true for yes), which the wizard keeps
-    /// (UJ.YS) and later hands to its caller as the request to save the return (UJ.ZR).
+    /// (NetfileWizard.YS) and later hands to its caller as the request to save the return (NetfileWizard.ZR).
     /// </summary>
     public class QN : UserControl
     {

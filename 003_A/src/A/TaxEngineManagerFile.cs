@@ -4,7 +4,7 @@ namespace A
     using ZenleRex.TaxEngine;
 
     /// <summary>
-    /// OHX.BQ, which IG calls to take a return's values from an earlier return file: 005 cannot
+    /// OHX.BQ, which ReturnInterview calls to take a return's values from an earlier return file: 005 cannot
     /// read return files, so this hands on to 004's file driver.
     /// </summary>
     internal static class TaxEngineManagerFile

@@ -3,8 +3,8 @@ namespace A
     using ZenleRex.TaxEngine;
 
     /// <summary>
-    /// The extra document IG opens for a return whose province choice is IT.D(2602) (IG.JA, IG.YL),
-    /// once per return until IG.UW releases it on closing. What the document shows is not part of
+    /// The extra document ReturnInterview opens for a return whose province choice is IT.D(2602) (ReturnInterview.JA, ReturnInterview.YL),
+    /// once per return until ReturnInterview.UW releases it on closing. What the document shows is not part of
     /// the source: it holds the return and its changed flag.
     /// </summary>
     public class VFX : HW

@@ -4,7 +4,7 @@ using System.Web.Services.Protocols;
 namespace ZenleRex.SVCNAB2BImpotNet
 {
     /// <summary>
-    /// Client of the Quebec transmission web service, written from its caller (UJ.MS): it sends a
+    /// Client of the Quebec transmission web service, written from its caller (NetfileWizard.MS): it sends a
     /// return, first filing or a later one, and gives back the service's reply page with the
     /// confirmation number and the result code. C is the service address; the caller sets it from
     /// a hidden string, so in this build the request fails and the wizard shows its failure text.

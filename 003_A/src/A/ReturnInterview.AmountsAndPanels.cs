@@ -6,7 +6,7 @@ using ZenleRex.TaxEngine;
 
 namespace A
 {
-  public partial class IG : Form
+  public partial class ReturnInterview : Form
   {
     private void WA()
     {
@@ -258,41 +258,41 @@ namespace A
       // The inner try lets a failure among KN..RN stay separate from the list loading above.
       try
       {
-        this.QR.SetItemCheckState(0, (flags & IG.AG.Q) == 0U ? CheckState.Unchecked : CheckState.Checked);
-        this.QR.SetItemCheckState(1, (flags & IG.AG.D) == 0U ? CheckState.Unchecked : CheckState.Checked);
-        this.QR.SetItemCheckState(2, (flags & IG.AG.R) == 0U ? CheckState.Unchecked : CheckState.Checked);
-        this.QR.SetItemCheckState(3, (flags & IG.AG.S) == 0U ? CheckState.Unchecked : CheckState.Checked);
-        this.QR.SetItemCheckState(4, (flags & IG.AG.N) == 0U ? CheckState.Unchecked : CheckState.Checked);
-        this.QR.SetItemCheckState(5, (flags & IG.AG.B) == 0U ? CheckState.Unchecked : CheckState.Checked);
-        this.QR.SetItemCheckState(6, (flags & IG.AG.C) == 0U ? CheckState.Unchecked : CheckState.Checked);
-        this.QR.SetItemCheckState(7, (flags & IG.AG.E) == 0U ? CheckState.Unchecked : CheckState.Checked);
-        this.QR.SetItemCheckState(8, (flags & IG.AG.U) == 0U ? CheckState.Unchecked : CheckState.Checked);
-        this.QR.SetItemCheckState(9, (flags & IG.AG.Z) == 0U ? CheckState.Unchecked : CheckState.Checked);
-        this.QR.SetItemCheckState(10, (flags & IG.AG.O) == 0U ? CheckState.Unchecked : CheckState.Checked);
-        this.QR.SetItemCheckState(11, (flags & IG.AG.K) == 0U ? CheckState.Unchecked : CheckState.Checked);
+        this.QR.SetItemCheckState(0, (flags & ReturnInterview.AG.Q) == 0U ? CheckState.Unchecked : CheckState.Checked);
+        this.QR.SetItemCheckState(1, (flags & ReturnInterview.AG.D) == 0U ? CheckState.Unchecked : CheckState.Checked);
+        this.QR.SetItemCheckState(2, (flags & ReturnInterview.AG.R) == 0U ? CheckState.Unchecked : CheckState.Checked);
+        this.QR.SetItemCheckState(3, (flags & ReturnInterview.AG.S) == 0U ? CheckState.Unchecked : CheckState.Checked);
+        this.QR.SetItemCheckState(4, (flags & ReturnInterview.AG.N) == 0U ? CheckState.Unchecked : CheckState.Checked);
+        this.QR.SetItemCheckState(5, (flags & ReturnInterview.AG.B) == 0U ? CheckState.Unchecked : CheckState.Checked);
+        this.QR.SetItemCheckState(6, (flags & ReturnInterview.AG.C) == 0U ? CheckState.Unchecked : CheckState.Checked);
+        this.QR.SetItemCheckState(7, (flags & ReturnInterview.AG.E) == 0U ? CheckState.Unchecked : CheckState.Checked);
+        this.QR.SetItemCheckState(8, (flags & ReturnInterview.AG.U) == 0U ? CheckState.Unchecked : CheckState.Checked);
+        this.QR.SetItemCheckState(9, (flags & ReturnInterview.AG.Z) == 0U ? CheckState.Unchecked : CheckState.Checked);
+        this.QR.SetItemCheckState(10, (flags & ReturnInterview.AG.O) == 0U ? CheckState.Unchecked : CheckState.Checked);
+        this.QR.SetItemCheckState(11, (flags & ReturnInterview.AG.K) == 0U ? CheckState.Unchecked : CheckState.Checked);
         // Items 12 and 13 map to NH and T, not in flag-declaration order. XM uses the same
         // pairing, and both sides must change together.
-        this.QR.SetItemCheckState(13, (flags & IG.AG.T) == 0U ? CheckState.Unchecked : CheckState.Checked);
-        this.QR.SetItemCheckState(12, (flags & IG.AG.NH) == 0U ? CheckState.Unchecked : CheckState.Checked);
-        this.YR.SetItemCheckState(0, (flags & IG.AG.HH) == 0U ? CheckState.Unchecked : CheckState.Checked);
-        this.YR.SetItemCheckState(1, (flags & IG.AG.VH) == 0U ? CheckState.Unchecked : CheckState.Checked);
-        this.YR.SetItemCheckState(2, (flags & IG.AG.QH) == 0U ? CheckState.Unchecked : CheckState.Checked);
-        this.YR.SetItemCheckState(3, (flags & IG.AG.XH) == 0U ? CheckState.Unchecked : CheckState.Checked);
-        this.YR.SetItemCheckState(4, (flags & IG.AG.GH) == 0U ? CheckState.Unchecked : CheckState.Checked);
-        this.YR.SetItemCheckState(5, (flags & IG.AG.DH) == 0U ? CheckState.Unchecked : CheckState.Checked);
-        this.YR.SetItemCheckState(6, (flags & IG.AG.YH) == 0U ? CheckState.Unchecked : CheckState.Checked);
-        this.YR.SetItemCheckState(7, (flags & IG.AG.JH) == 0U ? CheckState.Unchecked : CheckState.Checked);
-        this.YR.SetItemCheckState(8, (flags & IG.AG.RH) == 0U ? CheckState.Unchecked : CheckState.Checked);
-        this.YR.SetItemCheckState(9, (flags & IG.AG.SH) == 0U ? CheckState.Unchecked : CheckState.Checked);
+        this.QR.SetItemCheckState(13, (flags & ReturnInterview.AG.T) == 0U ? CheckState.Unchecked : CheckState.Checked);
+        this.QR.SetItemCheckState(12, (flags & ReturnInterview.AG.NH) == 0U ? CheckState.Unchecked : CheckState.Checked);
+        this.YR.SetItemCheckState(0, (flags & ReturnInterview.AG.HH) == 0U ? CheckState.Unchecked : CheckState.Checked);
+        this.YR.SetItemCheckState(1, (flags & ReturnInterview.AG.VH) == 0U ? CheckState.Unchecked : CheckState.Checked);
+        this.YR.SetItemCheckState(2, (flags & ReturnInterview.AG.QH) == 0U ? CheckState.Unchecked : CheckState.Checked);
+        this.YR.SetItemCheckState(3, (flags & ReturnInterview.AG.XH) == 0U ? CheckState.Unchecked : CheckState.Checked);
+        this.YR.SetItemCheckState(4, (flags & ReturnInterview.AG.GH) == 0U ? CheckState.Unchecked : CheckState.Checked);
+        this.YR.SetItemCheckState(5, (flags & ReturnInterview.AG.DH) == 0U ? CheckState.Unchecked : CheckState.Checked);
+        this.YR.SetItemCheckState(6, (flags & ReturnInterview.AG.YH) == 0U ? CheckState.Unchecked : CheckState.Checked);
+        this.YR.SetItemCheckState(7, (flags & ReturnInterview.AG.JH) == 0U ? CheckState.Unchecked : CheckState.Checked);
+        this.YR.SetItemCheckState(8, (flags & ReturnInterview.AG.RH) == 0U ? CheckState.Unchecked : CheckState.Checked);
+        this.YR.SetItemCheckState(9, (flags & ReturnInterview.AG.SH) == 0U ? CheckState.Unchecked : CheckState.Checked);
         this.PZ.Checked = NW.GetString(IT.D(106211), IT.D(106222)).StartsWith(IT.D(16468));
         try
         {
-          this.KN.Checked = (flags & IG.AG.W) != 0U;
-          this.ZN.Checked = (flags & IG.AG.A) != 0U;
-          this.EN.Checked = (flags & IG.AG.M) != 0U;
-          this.CN.Checked = (flags & IG.AG.P) != 0U;
-          this.UN.Checked = (flags & IG.AG.L) != 0U;
-          this.RN.Checked = (flags & IG.AG.FH) != 0U;
+          this.KN.Checked = (flags & ReturnInterview.AG.W) != 0U;
+          this.ZN.Checked = (flags & ReturnInterview.AG.A) != 0U;
+          this.EN.Checked = (flags & ReturnInterview.AG.M) != 0U;
+          this.CN.Checked = (flags & ReturnInterview.AG.P) != 0U;
+          this.UN.Checked = (flags & ReturnInterview.AG.L) != 0U;
+          this.RN.Checked = (flags & ReturnInterview.AG.FH) != 0U;
         }
         catch (Exception)
         {
@@ -321,34 +321,34 @@ namespace A
         return;
       // The word is rebuilt only from the QR and YR lists. The W, A, M, P, L and FH bits are left
       // at zero here, and GM ORs them back in from its own checkboxes.
-      uint data = (!this.QR.GetItemChecked(0) ? 0U : IG.AG.Q) | (!this.QR.GetItemChecked(1) ? 0U : IG.AG.D) | (!this.QR.GetItemChecked(2) ? 0U : IG.AG.R) | (!this.QR.GetItemChecked(3) ? 0U : IG.AG.S) | (!this.QR.GetItemChecked(4) ? 0U : IG.AG.N) | (!this.QR.GetItemChecked(5) ? 0U : IG.AG.B) | (!this.QR.GetItemChecked(6) ? 0U : IG.AG.C) | (!this.QR.GetItemChecked(7) ? 0U : IG.AG.E) | (!this.QR.GetItemChecked(8) ? 0U : IG.AG.U) | (!this.QR.GetItemChecked(9) ? 0U : IG.AG.Z) | (!this.QR.GetItemChecked(10) ? 0U : IG.AG.O) | (!this.QR.GetItemChecked(11) ? 0U : IG.AG.K) | (!this.QR.GetItemChecked(12) ? 0U : IG.AG.NH) | (!this.QR.GetItemChecked(13) ? 0U : IG.AG.T) | (!this.YR.GetItemChecked(0) ? 0U : IG.AG.HH) | (!this.YR.GetItemChecked(1) ? 0U : IG.AG.VH) | (!this.YR.GetItemChecked(2) ? 0U : IG.AG.QH) | (!this.YR.GetItemChecked(3) ? 0U : IG.AG.XH) | (!this.YR.GetItemChecked(4) ? 0U : IG.AG.GH) | (!this.YR.GetItemChecked(5) ? 0U : IG.AG.DH) | (!this.YR.GetItemChecked(6) ? 0U : IG.AG.YH) | (!this.YR.GetItemChecked(7) ? 0U : IG.AG.JH) | (!this.YR.GetItemChecked(8) ? 0U : IG.AG.RH) | (this.YR.GetItemChecked(9) ? IG.AG.SH : 0U);
+      uint data = (!this.QR.GetItemChecked(0) ? 0U : ReturnInterview.AG.Q) | (!this.QR.GetItemChecked(1) ? 0U : ReturnInterview.AG.D) | (!this.QR.GetItemChecked(2) ? 0U : ReturnInterview.AG.R) | (!this.QR.GetItemChecked(3) ? 0U : ReturnInterview.AG.S) | (!this.QR.GetItemChecked(4) ? 0U : ReturnInterview.AG.N) | (!this.QR.GetItemChecked(5) ? 0U : ReturnInterview.AG.B) | (!this.QR.GetItemChecked(6) ? 0U : ReturnInterview.AG.C) | (!this.QR.GetItemChecked(7) ? 0U : ReturnInterview.AG.E) | (!this.QR.GetItemChecked(8) ? 0U : ReturnInterview.AG.U) | (!this.QR.GetItemChecked(9) ? 0U : ReturnInterview.AG.Z) | (!this.QR.GetItemChecked(10) ? 0U : ReturnInterview.AG.O) | (!this.QR.GetItemChecked(11) ? 0U : ReturnInterview.AG.K) | (!this.QR.GetItemChecked(12) ? 0U : ReturnInterview.AG.NH) | (!this.QR.GetItemChecked(13) ? 0U : ReturnInterview.AG.T) | (!this.YR.GetItemChecked(0) ? 0U : ReturnInterview.AG.HH) | (!this.YR.GetItemChecked(1) ? 0U : ReturnInterview.AG.VH) | (!this.YR.GetItemChecked(2) ? 0U : ReturnInterview.AG.QH) | (!this.YR.GetItemChecked(3) ? 0U : ReturnInterview.AG.XH) | (!this.YR.GetItemChecked(4) ? 0U : ReturnInterview.AG.GH) | (!this.YR.GetItemChecked(5) ? 0U : ReturnInterview.AG.DH) | (!this.YR.GetItemChecked(6) ? 0U : ReturnInterview.AG.YH) | (!this.YR.GetItemChecked(7) ? 0U : ReturnInterview.AG.JH) | (!this.YR.GetItemChecked(8) ? 0U : ReturnInterview.AG.RH) | (this.YR.GetItemChecked(9) ? ReturnInterview.AG.SH : 0U);
       NW.SetData(IT.D(72), IT.D(106190), 0, (object) (double) data);
       // Each panel is tagged with one of two markers according to its flag bit, so the Tag values
       // follow the just-saved word.
-      this.FH.Tag = (data & IG.AG.D) != 0U ? (object) IT.D(16468) : (object) IT.D(104652);
-      this.ZX.Tag = (data & IG.AG.R) != 0U ? (object) IT.D(16468) : (object) IT.D(104652);
-      this.OX.Tag = (data & IG.AG.S) != 0U ? (object) IT.D(16468) : (object) IT.D(104652);
-      this.KX.Tag = (data & IG.AG.N) != 0U ? (object) IT.D(16468) : (object) IT.D(104652);
-      this.TX.Tag = (data & IG.AG.B) != 0U ? (object) IT.D(16468) : (object) IT.D(104652);
-      this.WX.Tag = (data & IG.AG.C) != 0U ? (object) IT.D(16468) : (object) IT.D(104652);
-      this.AX.Tag = (data & IG.AG.E) != 0U ? (object) IT.D(16468) : (object) IT.D(104652);
-      this.MX.Tag = (data & IG.AG.U) != 0U ? (object) IT.D(16468) : (object) IT.D(104652);
-      this.PX.Tag = (data & IG.AG.Z) != 0U ? (object) IT.D(16468) : (object) IT.D(104652);
-      this.q.Tag = (data & IG.AG.Q) != 0U ? (object) IT.D(16468) : (object) IT.D(104652);
-      this.JR.Tag = (data & IG.AG.O) != 0U ? (object) IT.D(16468) : (object) IT.D(104652);
-      this.NR.Tag = (data & IG.AG.K) != 0U ? (object) IT.D(16468) : (object) IT.D(104652);
-      this.BR.Tag = (data & IG.AG.T) != 0U ? (object) IT.D(16468) : (object) IT.D(104652);
-      this.MC.Tag = (data & IG.AG.NH) != 0U ? (object) IT.D(16468) : (object) IT.D(104652);
-      this.ZR.Tag = (data & IG.AG.HH) != 0U ? (object) IT.D(16468) : (object) IT.D(104652);
-      this.XB.Tag = (data & IG.AG.VH) != 0U ? (object) IT.D(16468) : (object) IT.D(104652);
-      this.GB.Tag = (data & IG.AG.QH) != 0U ? (object) IT.D(16468) : (object) IT.D(104652);
-      this.DC.Tag = (data & IG.AG.XH) != 0U ? (object) IT.D(16468) : (object) IT.D(104652);
-      this.DB.Tag = (data & IG.AG.GH) != 0U ? (object) IT.D(16468) : (object) IT.D(104652);
-      this.YB.Tag = (data & IG.AG.DH) != 0U ? (object) IT.D(16468) : (object) IT.D(104652);
-      this.JB.Tag = (data & IG.AG.YH) != 0U ? (object) IT.D(16468) : (object) IT.D(104652);
-      this.RB.Tag = (data & IG.AG.JH) != 0U ? (object) IT.D(16468) : (object) IT.D(104652);
-      this.SB.Tag = (data & IG.AG.RH) != 0U ? (object) IT.D(16468) : (object) IT.D(104652);
-      this.BB.Tag = (data & IG.AG.SH) != 0U ? (object) IT.D(16468) : (object) IT.D(104652);
+      this.FH.Tag = (data & ReturnInterview.AG.D) != 0U ? (object) IT.D(16468) : (object) IT.D(104652);
+      this.ZX.Tag = (data & ReturnInterview.AG.R) != 0U ? (object) IT.D(16468) : (object) IT.D(104652);
+      this.OX.Tag = (data & ReturnInterview.AG.S) != 0U ? (object) IT.D(16468) : (object) IT.D(104652);
+      this.KX.Tag = (data & ReturnInterview.AG.N) != 0U ? (object) IT.D(16468) : (object) IT.D(104652);
+      this.TX.Tag = (data & ReturnInterview.AG.B) != 0U ? (object) IT.D(16468) : (object) IT.D(104652);
+      this.WX.Tag = (data & ReturnInterview.AG.C) != 0U ? (object) IT.D(16468) : (object) IT.D(104652);
+      this.AX.Tag = (data & ReturnInterview.AG.E) != 0U ? (object) IT.D(16468) : (object) IT.D(104652);
+      this.MX.Tag = (data & ReturnInterview.AG.U) != 0U ? (object) IT.D(16468) : (object) IT.D(104652);
+      this.PX.Tag = (data & ReturnInterview.AG.Z) != 0U ? (object) IT.D(16468) : (object) IT.D(104652);
+      this.q.Tag = (data & ReturnInterview.AG.Q) != 0U ? (object) IT.D(16468) : (object) IT.D(104652);
+      this.JR.Tag = (data & ReturnInterview.AG.O) != 0U ? (object) IT.D(16468) : (object) IT.D(104652);
+      this.NR.Tag = (data & ReturnInterview.AG.K) != 0U ? (object) IT.D(16468) : (object) IT.D(104652);
+      this.BR.Tag = (data & ReturnInterview.AG.T) != 0U ? (object) IT.D(16468) : (object) IT.D(104652);
+      this.MC.Tag = (data & ReturnInterview.AG.NH) != 0U ? (object) IT.D(16468) : (object) IT.D(104652);
+      this.ZR.Tag = (data & ReturnInterview.AG.HH) != 0U ? (object) IT.D(16468) : (object) IT.D(104652);
+      this.XB.Tag = (data & ReturnInterview.AG.VH) != 0U ? (object) IT.D(16468) : (object) IT.D(104652);
+      this.GB.Tag = (data & ReturnInterview.AG.QH) != 0U ? (object) IT.D(16468) : (object) IT.D(104652);
+      this.DC.Tag = (data & ReturnInterview.AG.XH) != 0U ? (object) IT.D(16468) : (object) IT.D(104652);
+      this.DB.Tag = (data & ReturnInterview.AG.GH) != 0U ? (object) IT.D(16468) : (object) IT.D(104652);
+      this.YB.Tag = (data & ReturnInterview.AG.DH) != 0U ? (object) IT.D(16468) : (object) IT.D(104652);
+      this.JB.Tag = (data & ReturnInterview.AG.YH) != 0U ? (object) IT.D(16468) : (object) IT.D(104652);
+      this.RB.Tag = (data & ReturnInterview.AG.JH) != 0U ? (object) IT.D(16468) : (object) IT.D(104652);
+      this.SB.Tag = (data & ReturnInterview.AG.RH) != 0U ? (object) IT.D(16468) : (object) IT.D(104652);
+      this.BB.Tag = (data & ReturnInterview.AG.SH) != 0U ? (object) IT.D(16468) : (object) IT.D(104652);
     }
 
     private void GM(object sender, EventArgs args)
@@ -358,7 +358,7 @@ namespace A
         return;
       // This only ORs bits in. A box left unchecked does not clear a bit already in the stored
       // word, so clearing those six bits depends on XM having rewritten the value first.
-      uint flags = (uint) NW.GetValue(IT.D(72), IT.D(106190)) | (this.KN.Checked ? IG.AG.W : 0U) | (this.EN.Checked ? IG.AG.M : 0U) | (!this.ZN.Checked ? 0U : IG.AG.A) | (!this.CN.Checked ? 0U : IG.AG.P) | (!this.UN.Checked ? 0U : IG.AG.L) | (this.RN.Checked ? IG.AG.FH : 0U);
+      uint flags = (uint) NW.GetValue(IT.D(72), IT.D(106190)) | (this.KN.Checked ? ReturnInterview.AG.W : 0U) | (this.EN.Checked ? ReturnInterview.AG.M : 0U) | (!this.ZN.Checked ? 0U : ReturnInterview.AG.A) | (!this.CN.Checked ? 0U : ReturnInterview.AG.P) | (!this.UN.Checked ? 0U : ReturnInterview.AG.L) | (this.RN.Checked ? ReturnInterview.AG.FH : 0U);
       NW.SetData(IT.D(72), IT.D(106190), 0, (object) (double) flags);
       this.YQ.Tag = this.KN.Checked ? (object) IT.D(16468) : (object) IT.D(104652);
       this.JQ.Tag = this.EN.Checked ? (object) IT.D(16468) : (object) IT.D(104652);

@@ -6,7 +6,7 @@ using Crownwood.Magic.Controls;
 
 namespace A
 {
-    public partial class UJ : Form, NetfileProgress
+    public partial class NetfileWizard : Form, NetfileProgress
     {
         /// <summary>
         /// Any failure of the request or of reading the reply is caught and ignored, so no flag is

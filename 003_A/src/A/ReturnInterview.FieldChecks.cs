@@ -11,7 +11,7 @@ using StringTable = A.IT;
 
 namespace A
 {
-	public partial class IG : Form
+	public partial class ReturnInterview : Form
 	{
 		private bool ValidateIdentification()
 		{

@@ -10,7 +10,7 @@ using ZenleRex.TaxEngine;
 
 namespace A
 {
-    public partial class IG : Form
+    public partial class ReturnInterview : Form
     {
         private WizardControl W;
         private WizardPage A;
@@ -454,7 +454,7 @@ namespace A
         /// </summary>
         private bool NK = true;
 
-        public IG(bool isNewCompany)
+        public ReturnInterview(bool isNewCompany)
         {
             // Must run first, because every control field used below is read after this call.
             this.EW();

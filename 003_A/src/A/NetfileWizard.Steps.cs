@@ -13,7 +13,7 @@ namespace A {
     using System.Collections.Specialized;
     using System.Xml.Serialization;
     using ZenleRex.TaxEngine;
-    public partial class UJ : Form, NetfileProgress {
+    public partial class NetfileWizard : Form, NetfileProgress {
     	void GJ(object sender, EventArgs e) {
             if(TD.Checked) {
                 DialogResult answer = MessageBox.Show(this, TaxApplication.taxFormLanguage == TaxFormLanguage.FRENCH ? IT.D(325909) + 2022.ToString() + IT.D(326145) : IT.D(325513) + 2022.ToString() + IT.D(325669), IT.D(19007), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);

@@ -7,7 +7,7 @@ using ZenleRex.TaxEngine;
 
 namespace A
 {
-	public partial class IG : Form
+	public partial class ReturnInterview : Form
 	{
 		private void DP(object sender, EventArgs e)
 		{

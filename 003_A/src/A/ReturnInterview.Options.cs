@@ -11,7 +11,7 @@ using Crownwood.Magic.Controls;
 
 namespace A
 {
-	public partial class IG : System.Windows.Forms.Form
+	public partial class ReturnInterview : System.Windows.Forms.Form
 	{
         /// <summary>
         /// Keeps the saved option string in step with NZ. The NZ and SZ tokens can coexist, but

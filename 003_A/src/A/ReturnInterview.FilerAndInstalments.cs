@@ -9,7 +9,7 @@ using ZenleRex.TaxEngine;
 
 namespace A
 {
-    public partial class IG : Form
+    public partial class ReturnInterview : Form
     {
         #region Event Handlers
         /// <summary>

@@ -9,7 +9,7 @@ namespace A
     using System.Drawing;
     using System.Windows.Forms;
 
-    public partial class UJ : Form, NetfileProgress
+    public partial class NetfileWizard : Form, NetfileProgress
     {
         /// <summary>
         /// This field initializer runs before any constructor body, so the path is set before QJ
@@ -214,13 +214,13 @@ namespace A
         private bool MY;
         private bool PY;
 
-        public UJ()
+        public NetfileWizard()
         {
             this.QJ();
             this.VJ();
         }
 
-        public UJ(bool isNewForm)
+        public NetfileWizard(bool isNewForm)
         {
             // isNewForm is assigned before VJ runs because VJ reads it to preselect the e-file
             // option.
@@ -229,7 +229,7 @@ namespace A
             this.VJ();
         }
 
-        public UJ(bool isNewForm, bool isThirdQuarter)
+        public NetfileWizard(bool isNewForm, bool isThirdQuarter)
         {
             // Both flags are stored before QJ and VJ run. The other constructors leave
             // V false.
@@ -444,7 +444,7 @@ namespace A
             else
             {
                 VQ.QH   = TaxApplication.CurrentEngineManager;
-                // The handler is added once per form instance. Each new UJ adds its own
+                // The handler is added once per form instance. Each new NetfileWizard adds its own
                 // subscription.
                 VQ.HH   += this.YS;
             }

@@ -21,7 +21,7 @@ using ZenleRex.TaxEngine;
 
 namespace A
 {
-	public partial class UJ : Form, NetfileProgress
+	public partial class NetfileWizard : Form, NetfileProgress
 	{
 		private void MS()
 		{

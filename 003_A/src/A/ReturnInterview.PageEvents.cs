@@ -7,7 +7,7 @@ using System.Windows.Forms;
 
 namespace A
 {
-  public partial class IG : Form
+  public partial class ReturnInterview : Form
   {
     private void UW(object sender, EventArgs e)
     {

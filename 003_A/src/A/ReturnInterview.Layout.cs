@@ -7,7 +7,7 @@ using ZenleRex.TaxEngine;
 
 namespace A
 {
-    public partial class IG : Form
+    public partial class ReturnInterview : Form
     {
         /// <summary>
         /// Builds the wizard: every control of the form, the pages in the order they are shown, and

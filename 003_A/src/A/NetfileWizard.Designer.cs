@@ -7,7 +7,7 @@ using ZenleRex.TaxEngine;
 
 namespace A
 {
-	public partial class UJ : Form, NetfileProgress
+	public partial class NetfileWizard : Form, NetfileProgress
 	{
 		/// <summary>
 		/// Builds the whole wizard in four phases: create every object, suspend layout and begin
@@ -25,14 +25,14 @@ namespace A
 			// Images, the icon and the longer label texts are read from the form's resource file
 			// by key. GetObject and GetString return null for an unknown key, so a renamed key
 			// leaves a picture box empty or a label blank instead of throwing.
-			ComponentResourceManager resources = new ComponentResourceManager(typeof(UJ));
-			// QQ, BV and EV are static and are replaced every time a UJ is built, so all instances
+			ComponentResourceManager resources = new ComponentResourceManager(typeof(NetfileWizard));
+			// QQ, BV and EV are static and are replaced every time a NetfileWizard is built, so all instances
 			// share whatever the most recent construction created. CV belongs to this instance
 			// only.
-			UJ.QQ = new SaveFileDialog();
-			UJ.BV = new PrintDialog();
+			NetfileWizard.QQ = new SaveFileDialog();
+			NetfileWizard.BV = new PrintDialog();
 			this.CV = new SaveFileDialog();
-			UJ.EV = new PrintDocument();
+			NetfileWizard.EV = new PrintDocument();
 			this.T = new WizardControl();
 			this.HH = new WizardPage();
 			this.GQ = new Panel();
@@ -260,7 +260,7 @@ namespace A
 			// The form is suspended after all child containers and resumed after them at the end,
 			// so no layout of the whole form runs inside this method.
 			base.SuspendLayout();
-			UJ.EV.PrintPage += this.GS;
+			NetfileWizard.EV.PrintPage += this.GS;
 			this.T.Dock = DockStyle.Fill;
 			this.T.ForeColor = SystemColors.ControlText;
 			this.T.Location = new System.Drawing.Point(0, 0);
