@@ -5,7 +5,7 @@ using System.Globalization;
 using System.Reflection;
 using System.Text;
 
-// QuebecTaxProcessor.cs, QuebecTaxProcessor.2.cs and TaxFormProcessor.2.cs import these namespaces
+// QuebecTaxProcessor.cs, QuebecTaxProcessor.Line449AndSchedules.cs and TaxFormProcessor.ProvincialNetfile.cs import these namespaces
 // (generated schema classes and libraries of other builds); nothing of them is used.
 namespace ca.zenlerex.taxdb { }
 namespace schemas.zenlerex.ca.t_617 { }
@@ -53,7 +53,7 @@ namespace ZenleRex.TaxEngine
 
     /// <summary>
     /// The Quebec calculator's construction, its rows, its 2020 amounts and the helpers its three
-    /// files call (QuebecTaxProcessor.cs, .2.cs, ProvincialProcessor.QC.cs). XQX in namespace A is
+    /// files call (QuebecTaxProcessor.cs, QuebecTaxProcessor.Line449AndSchedules.cs, ProvincialProcessor.QC.cs). XQX in namespace A is
     /// another build of this class and stays out of the build.
     /// </summary>
     public partial class QuebecTaxProcessor

@@ -5,7 +5,7 @@ namespace ZenleRex.TaxEngine
 {
     /// <summary>
     /// The part of TaxFormProcessor every form processor uses: its return (engMgr), the row it
-    /// works on, and the value helpers. (TaxFormProcessor.cs/.2.cs hold the NetFile/T1135 parts.)
+    /// works on, and the value helpers. (TaxFormProcessor.cs and TaxFormProcessor.ProvincialNetfile.cs hold the NetFile/T1135 parts.)
     /// </summary>
     public abstract partial class TaxFormProcessor
     {
@@ -147,7 +147,7 @@ namespace ZenleRex.TaxEngine
             return engMgr.IsChecked(table, col);
         }
 
-        // Amount helpers (instance members: QuebecTaxProcessor.2.cs calls them through this.); amounts within half a cent count as equal.
+        // Amount helpers (instance members: QuebecTaxProcessor.Line449AndSchedules.cs calls them through this.); amounts within half a cent count as equal.
         protected const double Epsilon = 0.005;
 
         protected bool Zero(double a) { return Math.Abs(a) < Epsilon; }

@@ -40,7 +40,7 @@ namespace ZenleRex.TaxEngine
     }
 
     /// <summary>
-    /// The NetFile helpers TaxFormProcessor.cs and TaxFormProcessor.2.cs call: the CRA T1 XML
+    /// The NetFile helpers TaxFormProcessor.cs and TaxFormProcessor.ProvincialNetfile.cs call: the CRA T1 XML
     /// (GenIfXmlForProvNetFile) and its return lines, the T1135 schema, and the value formats.
     /// NXT (TaxEngine2020/NXT*.cs, namespace A build) is another build of this class and stays out.
     /// </summary>

@@ -1,4 +1,4 @@
-// The CRA T1 NetFile/EFILE XML types TaxFormProcessor.2.cs builds, written in the style of xsd.exe with
+// The CRA T1 NetFile/EFILE XML types TaxFormProcessor.ProvincialNetfile.cs builds, written in the style of xsd.exe with
 // only the members the code sets (the CRA schema is not in the source). CRAXML/T1Return.xsd (embedded)
 // is the plainest schema of the same elements; TaxFormProcessor.Validate checks against it.
 namespace ZenleRex.TaxEngine2020.CRAXML {

@@ -2,7 +2,7 @@
 // names but that were not in the source, written in the same xsd.exe style. No code in the repo sets or
 // reads a member of the classes below, so they have none yet. XmlSerializer needs at least one value
 // in each enum. The schema's values are not in the source: indicateur follows the "1" = yes, "2" = no
-// indicators the engine writes for the CRA (TaxFormProcessor.2.cs:550), codeProvince holds the
+// indicators the engine writes for the CRA (TaxFormProcessor.ProvincialNetfile.cs:550), codeProvince holds the
 // two-letter province and territory codes. Check both against the Revenu Quebec schema.
 namespace ZenleRex.TaxEngine2020.MRQXML {
     
