@@ -414,7 +414,7 @@ namespace A
 
 							if (obj.name.Equals (IT.D(177189)))
 							{
-                                TD.SetData (IT.D(106211), IT.D(106222), (object)IT.D(122529));
+                                TD.SetData (IT.D(106211), IT.D(106222), IT.D(122529));
 							}
 
 						}
@@ -646,7 +646,7 @@ namespace A
 					this.YC( );
 					return;
 				}
-				this.TD.SetData(IT.D(116),IT.D(177973), (object)FW.GYH);
+				this.TD.SetData(IT.D(116),IT.D(177973), FW.GYH);
 				if(this.DH != null && this.DH.Length != 0)
 				{
 					isScheduleModified=false;
@@ -922,8 +922,8 @@ namespace A
 		{
 			get
 			{
-				string xpathdata_formyear=string.Format("{0}",(object)this.TD.GetData(IT.D(72), IT.D(16214))) ;
-				string freeformat_taxpayerid=string.Format("{0}",(object)this.TD.GetData(IT.D(72), IT.D(16236))) ;	
+				string xpathdata_formyear=string.Format("{0}",this.TD.GetData(IT.D(72), IT.D(16214))) ;
+				string freeformat_taxpayerid=string.Format("{0}",this.TD.GetData(IT.D(72), IT.D(16236))) ;	
 				if (this.TD.IsLinkedReturns)
 				{
 					freeformat_taxpayerid=TD.GetString(IT.D(72), IT.D(105300));
@@ -1200,7 +1200,7 @@ namespace A
 			string text=IT.D(180628);
 			try
 			{
-				this.SV.Filter=string.Format( IT.D(180643), (object)WY );
+				this.SV.Filter=string.Format( IT.D(180643), WY );
 
 				this.SV.FileName=this.OS;
 				DialogResult dr;
@@ -1220,7 +1220,7 @@ namespace A
 					{
 						if (text3.Length!=0)
 						{
-							string text2=string.Format( IT.D(180612),(object)WY );
+							string text2=string.Format( IT.D(180612),WY );
 							if (text3.IndexOf(IT.D(652))==-1)
 							{
 								if (!text3.EndsWith(text2))

@@ -465,7 +465,7 @@ namespace A
         }
         private void ConfirmCheckBox_CheckedChanged(object sender, System.EventArgs e)
         {
-            this.settings.SetData(IT.D(13695), IT.D(345828), (object)(this.confirmCheckBox.Checked ? IT.D(16468) : ""));
+            this.settings.SetData(IT.D(13695), IT.D(345828), this.confirmCheckBox.Checked ? IT.D(16468) : "");
             if (this.changed != null)
                 this.changed(this);
         }
@@ -473,23 +473,23 @@ namespace A
 		{
 			// An empty box is stored as 0.0 instead of being passed to AE.C.
 			if (this.amountTextBox.Text.Length != 0)
-				this.settings.SetData(IT.D(13695), IT.D(345837), (object)AE.C(this.amountTextBox.Text));
+				this.settings.SetData(IT.D(13695), IT.D(345837), AE.C(this.amountTextBox.Text));
 			else
-				this.settings.SetData(IT.D(13695), IT.D(345837), (object)0.0);
+				this.settings.SetData(IT.D(13695), IT.D(345837), 0.0);
             if (this.changed != null)
                 this.changed(this);
 		}
 		private void SecondaryCheckBox_CheckedChanged(object sender, System.EventArgs e)
 		{
-			this.settings.SetData(IT.D(345850), IT.D(13630), (object)(this.secondaryCheckBox.Checked ? IT.D(16468) : ""));
+			this.settings.SetData(IT.D(345850), IT.D(13630), this.secondaryCheckBox.Checked ? IT.D(16468) : "");
 		}
 		private void ChildOptionCheckBox_CheckedChanged(object sender, System.EventArgs e)
 		{
-			this.settings.SetData(IT.D(345861), IT.D(345870), (object)(this.childOptionCheckBox.Checked ? IT.D(16468) : ""));
+			this.settings.SetData(IT.D(345861), IT.D(345870), this.childOptionCheckBox.Checked ? IT.D(16468) : "");
 		}
 		private void ParentOptionCheckBox_CheckedChanged(object sender, System.EventArgs e)
 		{
-			this.settings.SetData(IT.D(345861), IT.D(345881), (object)(this.parentOptionCheckBox.Checked ? IT.D(16468) : ""));
+			this.settings.SetData(IT.D(345861), IT.D(345881), this.parentOptionCheckBox.Checked ? IT.D(16468) : "");
 			// The child option is usable only while the parent is checked. Unchecking the parent
 			// clears the child, whose own handler then stores it as empty.
 			this.childOptionCheckBox.Enabled = this.parentOptionCheckBox.Checked;
@@ -501,20 +501,20 @@ namespace A
 			// Switching modes fires both handlers. Only the button becoming checked writes the
 			// mode, but both notify subscribers.
 			if (this.secondModeRadioButton.Checked)
-				this.settings.SetData(IT.D(13695), IT.D(345892), (object)IT.D(17887));
+				this.settings.SetData(IT.D(13695), IT.D(345892), IT.D(17887));
             if (this.changed != null)
                 this.changed(this);
 		}
 		private void FirstModeRadioButton_CheckedChanged(object sender, System.EventArgs e)
 		{
 			if (this.firstModeRadioButton.Checked)
-				this.settings.SetData(IT.D(13695), IT.D(345892), (object)IT.D(17884));
+				this.settings.SetData(IT.D(13695), IT.D(345892), IT.D(17884));
             if (this.changed != null)
                 this.changed(this);
         }
 		private void GeneralCheckBox_CheckedChanged(object sender, System.EventArgs e)
 		{
-			this.settings.SetData(IT.D(13695), IT.D(309343), (object)(this.generalCheckBox.Checked ? IT.D(17884) : ""));
+			this.settings.SetData(IT.D(13695), IT.D(309343), this.generalCheckBox.Checked ? IT.D(17884) : "");
 		}
 		/// <summary>
 		/// Values strictly between -0.000001 and 0.000001 count as zero. For example, 0.0000005
@@ -589,9 +589,9 @@ namespace A
             if (dialog.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)
             {
                 this.pathTextBox.Text = dialog.K;
-                this.settings.SetData(IT.D(13695), IT.D(190799), (object)this.pathTextBox.Text);
-                this.settings.SetData(IT.D(13695), IT.D(345899), (object)(dialog.T ? IT.D(28368) : IT.D(77525)));
-                this.settings.SetData(IT.D(13695), IT.D(345908), (object)(dialog.W ? IT.D(28368) : IT.D(77525)));
+                this.settings.SetData(IT.D(13695), IT.D(190799), this.pathTextBox.Text);
+                this.settings.SetData(IT.D(13695), IT.D(345899), dialog.T ? IT.D(28368) : IT.D(77525));
+                this.settings.SetData(IT.D(13695), IT.D(345908), dialog.W ? IT.D(28368) : IT.D(77525));
             }
             dialog.Dispose();
         }

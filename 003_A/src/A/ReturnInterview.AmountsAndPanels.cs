@@ -26,22 +26,22 @@ namespace A
       this.QQ.Checked = NW.GetData(IT.D(72), IT.D(105658)).ToString().Equals(IT.D(105874));
       double firstAmount = NW.GetValue(IT.D(72), IT.D(105733));
       if (firstAmount != 0.0)
-        this.IJ.Text = string.Format(IT.D(10858), (object) firstAmount);
+        this.IJ.Text = string.Format(IT.D(10858), firstAmount);
       else
         this.IJ.Text = "";
       double secondAmount = NW.GetValue(IT.D(72), IT.D(105754));
       if (secondAmount != 0.0)
-        this.FR.Text = string.Format(IT.D(10858), (object) secondAmount);
+        this.FR.Text = string.Format(IT.D(10858), secondAmount);
       else
         this.FR.Text = "";
       double thirdAmount = NW.GetValue(IT.D(72), IT.D(105775));
       if (thirdAmount != 0.0)
-        this.WR.Text = string.Format(IT.D(10858), (object) thirdAmount);
+        this.WR.Text = string.Format(IT.D(10858), thirdAmount);
       else
         this.WR.Text = "";
       double fourthAmount = NW.GetValue(IT.D(72), IT.D(105798));
       if (fourthAmount != 0.0)
-        this.MR.Text = string.Format(IT.D(10858), (object) fourthAmount);
+        this.MR.Text = string.Format(IT.D(10858), fourthAmount);
       else
         this.MR.Text = "";
       string date = NW.GetData(IT.D(72), IT.D(105821)).ToString();
@@ -161,23 +161,23 @@ namespace A
       string current = NW.GetData(IT.D(11020), IT.D(105962)).ToString();
       // With neither BQ nor CQ checked, the stored value is left unchanged.
       if (this.BQ.Checked)
-        NW.SetData(IT.D(72), IT.D(105926), 0, (object) IT.D(91221));
+        NW.SetData(IT.D(72), IT.D(105926), 0, IT.D(91221));
       else if (this.CQ.Checked)
-        NW.SetData(IT.D(72), IT.D(105926), 0, (object) IT.D(106006));
+        NW.SetData(IT.D(72), IT.D(105926), 0, IT.D(106006));
       // The stored value is replaced only when it is empty or the user switched to the opposite
       // option. Any other existing value is kept, and nothing is written when neither box is
       // checked.
       if (current.Length == 0 || this.UQ.Checked && current.Equals(IT.D(106023)) || this.ZQ.Checked && current.Equals(IT.D(106052)))
       {
         if (this.ZQ.Checked)
-          NW.SetData(IT.D(11020), IT.D(105962), 0, (object) IT.D(106023));
+          NW.SetData(IT.D(11020), IT.D(105962), 0, IT.D(106023));
         else if (this.UQ.Checked)
-          NW.SetData(IT.D(11020), IT.D(105962), 0, (object) IT.D(106052));
+          NW.SetData(IT.D(11020), IT.D(105962), 0, IT.D(106052));
       }
       // When UZ is unchecked, the same value EZ reads back is written. So a save with both boxes
       // clear reloads with EZ checked. The load side only tests that the value starts with
       // IT.D(16468).
-      NW.SetData(IT.D(116), IT.D(105993), 0, this.UZ.Checked ? (object) IT.D(28368) : (object) IT.D(77525));
+      NW.SetData(IT.D(116), IT.D(105993), 0, this.UZ.Checked ? IT.D(28368) : IT.D(77525));
     }
 
     private void FM(object sender, EventArgs args)
@@ -227,18 +227,18 @@ namespace A
       if (this.DV)
         return;
       if (this.ZD.Checked)
-        NW.SetData(IT.D(72), IT.D(106118), 0, (object) IT.D(106149));
+        NW.SetData(IT.D(72), IT.D(106118), 0, IT.D(106149));
       else if (this.UD.Checked)
-        NW.SetData(IT.D(72), IT.D(106118), 0, (object) IT.D(106166));
+        NW.SetData(IT.D(72), IT.D(106118), 0, IT.D(106166));
       else
-        NW.SetData(IT.D(72), IT.D(106118), 0, (object) IT.D(106181));
+        NW.SetData(IT.D(72), IT.D(106118), 0, IT.D(106181));
       // The neither-checked case writes IT.D(106181) rather than leaving the old value.
       if (this.AJ.Checked)
-        NW.SetData(IT.D(72), IT.D(106079), (object) IT.D(106094));
+        NW.SetData(IT.D(72), IT.D(106079), IT.D(106094));
       else if (this.WJ.Checked)
-        NW.SetData(IT.D(72), IT.D(106079), (object) IT.D(106107));
+        NW.SetData(IT.D(72), IT.D(106079), IT.D(106107));
       else
-        NW.SetData(IT.D(72), IT.D(106079), (object) IT.D(106181));
+        NW.SetData(IT.D(72), IT.D(106079), IT.D(106181));
     }
 
     private void VM(object sender, EventArgs args)
@@ -308,7 +308,7 @@ namespace A
       if (this.QK)
         return;
       this.QK = true;
-      this.WZ.Visible = this.TQ.SelectedItem != null && this.TQ.SelectedItem.Equals((object) IT.D(2602));
+      this.WZ.Visible = this.TQ.SelectedItem != null && this.TQ.SelectedItem.Equals(IT.D(2602));
       this.W.EnableNextButton = WizardControl.Status.Yes;
       this.W.EnableFinishButton = WizardControl.Status.Yes;
     }
@@ -322,33 +322,33 @@ namespace A
       // The word is rebuilt only from the QR and YR lists. The W, A, M, P, L and FH bits are left
       // at zero here, and GM ORs them back in from its own checkboxes.
       uint data = (!this.QR.GetItemChecked(0) ? 0U : ReturnInterview.AG.Q) | (!this.QR.GetItemChecked(1) ? 0U : ReturnInterview.AG.D) | (!this.QR.GetItemChecked(2) ? 0U : ReturnInterview.AG.R) | (!this.QR.GetItemChecked(3) ? 0U : ReturnInterview.AG.S) | (!this.QR.GetItemChecked(4) ? 0U : ReturnInterview.AG.N) | (!this.QR.GetItemChecked(5) ? 0U : ReturnInterview.AG.B) | (!this.QR.GetItemChecked(6) ? 0U : ReturnInterview.AG.C) | (!this.QR.GetItemChecked(7) ? 0U : ReturnInterview.AG.E) | (!this.QR.GetItemChecked(8) ? 0U : ReturnInterview.AG.U) | (!this.QR.GetItemChecked(9) ? 0U : ReturnInterview.AG.Z) | (!this.QR.GetItemChecked(10) ? 0U : ReturnInterview.AG.O) | (!this.QR.GetItemChecked(11) ? 0U : ReturnInterview.AG.K) | (!this.QR.GetItemChecked(12) ? 0U : ReturnInterview.AG.NH) | (!this.QR.GetItemChecked(13) ? 0U : ReturnInterview.AG.T) | (!this.YR.GetItemChecked(0) ? 0U : ReturnInterview.AG.HH) | (!this.YR.GetItemChecked(1) ? 0U : ReturnInterview.AG.VH) | (!this.YR.GetItemChecked(2) ? 0U : ReturnInterview.AG.QH) | (!this.YR.GetItemChecked(3) ? 0U : ReturnInterview.AG.XH) | (!this.YR.GetItemChecked(4) ? 0U : ReturnInterview.AG.GH) | (!this.YR.GetItemChecked(5) ? 0U : ReturnInterview.AG.DH) | (!this.YR.GetItemChecked(6) ? 0U : ReturnInterview.AG.YH) | (!this.YR.GetItemChecked(7) ? 0U : ReturnInterview.AG.JH) | (!this.YR.GetItemChecked(8) ? 0U : ReturnInterview.AG.RH) | (this.YR.GetItemChecked(9) ? ReturnInterview.AG.SH : 0U);
-      NW.SetData(IT.D(72), IT.D(106190), 0, (object) (double) data);
+      NW.SetData(IT.D(72), IT.D(106190), 0, (double) data);
       // Each panel is tagged with one of two markers according to its flag bit, so the Tag values
       // follow the just-saved word.
-      this.FH.Tag = (data & ReturnInterview.AG.D) != 0U ? (object) IT.D(16468) : (object) IT.D(104652);
-      this.ZX.Tag = (data & ReturnInterview.AG.R) != 0U ? (object) IT.D(16468) : (object) IT.D(104652);
-      this.OX.Tag = (data & ReturnInterview.AG.S) != 0U ? (object) IT.D(16468) : (object) IT.D(104652);
-      this.KX.Tag = (data & ReturnInterview.AG.N) != 0U ? (object) IT.D(16468) : (object) IT.D(104652);
-      this.TX.Tag = (data & ReturnInterview.AG.B) != 0U ? (object) IT.D(16468) : (object) IT.D(104652);
-      this.WX.Tag = (data & ReturnInterview.AG.C) != 0U ? (object) IT.D(16468) : (object) IT.D(104652);
-      this.AX.Tag = (data & ReturnInterview.AG.E) != 0U ? (object) IT.D(16468) : (object) IT.D(104652);
-      this.MX.Tag = (data & ReturnInterview.AG.U) != 0U ? (object) IT.D(16468) : (object) IT.D(104652);
-      this.PX.Tag = (data & ReturnInterview.AG.Z) != 0U ? (object) IT.D(16468) : (object) IT.D(104652);
-      this.q.Tag = (data & ReturnInterview.AG.Q) != 0U ? (object) IT.D(16468) : (object) IT.D(104652);
-      this.JR.Tag = (data & ReturnInterview.AG.O) != 0U ? (object) IT.D(16468) : (object) IT.D(104652);
-      this.NR.Tag = (data & ReturnInterview.AG.K) != 0U ? (object) IT.D(16468) : (object) IT.D(104652);
-      this.BR.Tag = (data & ReturnInterview.AG.T) != 0U ? (object) IT.D(16468) : (object) IT.D(104652);
-      this.MC.Tag = (data & ReturnInterview.AG.NH) != 0U ? (object) IT.D(16468) : (object) IT.D(104652);
-      this.ZR.Tag = (data & ReturnInterview.AG.HH) != 0U ? (object) IT.D(16468) : (object) IT.D(104652);
-      this.XB.Tag = (data & ReturnInterview.AG.VH) != 0U ? (object) IT.D(16468) : (object) IT.D(104652);
-      this.GB.Tag = (data & ReturnInterview.AG.QH) != 0U ? (object) IT.D(16468) : (object) IT.D(104652);
-      this.DC.Tag = (data & ReturnInterview.AG.XH) != 0U ? (object) IT.D(16468) : (object) IT.D(104652);
-      this.DB.Tag = (data & ReturnInterview.AG.GH) != 0U ? (object) IT.D(16468) : (object) IT.D(104652);
-      this.YB.Tag = (data & ReturnInterview.AG.DH) != 0U ? (object) IT.D(16468) : (object) IT.D(104652);
-      this.JB.Tag = (data & ReturnInterview.AG.YH) != 0U ? (object) IT.D(16468) : (object) IT.D(104652);
-      this.RB.Tag = (data & ReturnInterview.AG.JH) != 0U ? (object) IT.D(16468) : (object) IT.D(104652);
-      this.SB.Tag = (data & ReturnInterview.AG.RH) != 0U ? (object) IT.D(16468) : (object) IT.D(104652);
-      this.BB.Tag = (data & ReturnInterview.AG.SH) != 0U ? (object) IT.D(16468) : (object) IT.D(104652);
+      this.FH.Tag = (data & ReturnInterview.AG.D) != 0U ? IT.D(16468) : IT.D(104652);
+      this.ZX.Tag = (data & ReturnInterview.AG.R) != 0U ? IT.D(16468) : IT.D(104652);
+      this.OX.Tag = (data & ReturnInterview.AG.S) != 0U ? IT.D(16468) : IT.D(104652);
+      this.KX.Tag = (data & ReturnInterview.AG.N) != 0U ? IT.D(16468) : IT.D(104652);
+      this.TX.Tag = (data & ReturnInterview.AG.B) != 0U ? IT.D(16468) : IT.D(104652);
+      this.WX.Tag = (data & ReturnInterview.AG.C) != 0U ? IT.D(16468) : IT.D(104652);
+      this.AX.Tag = (data & ReturnInterview.AG.E) != 0U ? IT.D(16468) : IT.D(104652);
+      this.MX.Tag = (data & ReturnInterview.AG.U) != 0U ? IT.D(16468) : IT.D(104652);
+      this.PX.Tag = (data & ReturnInterview.AG.Z) != 0U ? IT.D(16468) : IT.D(104652);
+      this.q.Tag = (data & ReturnInterview.AG.Q) != 0U ? IT.D(16468) : IT.D(104652);
+      this.JR.Tag = (data & ReturnInterview.AG.O) != 0U ? IT.D(16468) : IT.D(104652);
+      this.NR.Tag = (data & ReturnInterview.AG.K) != 0U ? IT.D(16468) : IT.D(104652);
+      this.BR.Tag = (data & ReturnInterview.AG.T) != 0U ? IT.D(16468) : IT.D(104652);
+      this.MC.Tag = (data & ReturnInterview.AG.NH) != 0U ? IT.D(16468) : IT.D(104652);
+      this.ZR.Tag = (data & ReturnInterview.AG.HH) != 0U ? IT.D(16468) : IT.D(104652);
+      this.XB.Tag = (data & ReturnInterview.AG.VH) != 0U ? IT.D(16468) : IT.D(104652);
+      this.GB.Tag = (data & ReturnInterview.AG.QH) != 0U ? IT.D(16468) : IT.D(104652);
+      this.DC.Tag = (data & ReturnInterview.AG.XH) != 0U ? IT.D(16468) : IT.D(104652);
+      this.DB.Tag = (data & ReturnInterview.AG.GH) != 0U ? IT.D(16468) : IT.D(104652);
+      this.YB.Tag = (data & ReturnInterview.AG.DH) != 0U ? IT.D(16468) : IT.D(104652);
+      this.JB.Tag = (data & ReturnInterview.AG.YH) != 0U ? IT.D(16468) : IT.D(104652);
+      this.RB.Tag = (data & ReturnInterview.AG.JH) != 0U ? IT.D(16468) : IT.D(104652);
+      this.SB.Tag = (data & ReturnInterview.AG.RH) != 0U ? IT.D(16468) : IT.D(104652);
+      this.BB.Tag = (data & ReturnInterview.AG.SH) != 0U ? IT.D(16468) : IT.D(104652);
     }
 
     private void GM(object sender, EventArgs args)
@@ -359,13 +359,13 @@ namespace A
       // This only ORs bits in. A box left unchecked does not clear a bit already in the stored
       // word, so clearing those six bits depends on XM having rewritten the value first.
       uint flags = (uint) NW.GetValue(IT.D(72), IT.D(106190)) | (this.KN.Checked ? ReturnInterview.AG.W : 0U) | (this.EN.Checked ? ReturnInterview.AG.M : 0U) | (!this.ZN.Checked ? 0U : ReturnInterview.AG.A) | (!this.CN.Checked ? 0U : ReturnInterview.AG.P) | (!this.UN.Checked ? 0U : ReturnInterview.AG.L) | (this.RN.Checked ? ReturnInterview.AG.FH : 0U);
-      NW.SetData(IT.D(72), IT.D(106190), 0, (object) (double) flags);
-      this.YQ.Tag = this.KN.Checked ? (object) IT.D(16468) : (object) IT.D(104652);
-      this.JQ.Tag = this.EN.Checked ? (object) IT.D(16468) : (object) IT.D(104652);
-      this.IX.Tag = this.ZN.Checked ? (object) IT.D(16468) : (object) IT.D(104652);
-      this.DG.Tag = this.UN.Checked ? (object) IT.D(16468) : (object) IT.D(104652);
-      this.r.Tag = this.CN.Checked ? (object) IT.D(16468) : (object) IT.D(104652);
-      this.KJ.Tag = this.RN.Checked ? (object) IT.D(16468) : (object) IT.D(104652);
+      NW.SetData(IT.D(72), IT.D(106190), 0, (double) flags);
+      this.YQ.Tag = this.KN.Checked ? IT.D(16468) : IT.D(104652);
+      this.JQ.Tag = this.EN.Checked ? IT.D(16468) : IT.D(104652);
+      this.IX.Tag = this.ZN.Checked ? IT.D(16468) : IT.D(104652);
+      this.DG.Tag = this.UN.Checked ? IT.D(16468) : IT.D(104652);
+      this.r.Tag = this.CN.Checked ? IT.D(16468) : IT.D(104652);
+      this.KJ.Tag = this.RN.Checked ? IT.D(16468) : IT.D(104652);
       // Clearing XK lets the next panel-open handler run.
       this.XK = false;
     }
@@ -453,7 +453,7 @@ namespace A
       this.XK = true;
       // The extra HW.POH call happens only for the IT.D(2602) selection, and before JM so it
       // precedes the panel setup.
-      if (this.TQ.SelectedItem != null && this.TQ.SelectedItem.Equals((object) IT.D(2602)))
+      if (this.TQ.SelectedItem != null && this.TQ.SelectedItem.Equals(IT.D(2602)))
         HW.POH(this.NW, IT.D(2520));
       this.JM(IT.D(93524), this.OR);
       this.DK.SH(false, IT.D(93524));
@@ -592,7 +592,7 @@ namespace A
       if (this.RK)
         return;
       // SelectedItem is not null-checked here, so TQ must have a selection when this runs.
-      if (this.TQ.SelectedItem.Equals((object) IT.D(2602)))
+      if (this.TQ.SelectedItem.Equals(IT.D(2602)))
       {
         if (TaxApplication.taxFormLanguage == TaxFormLanguage.ENGLISH)
           this.HY.Text = IT.D(106391);

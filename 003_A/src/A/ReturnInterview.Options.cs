@@ -34,14 +34,14 @@ namespace A
                 if (!options.Contains(IT.D(17884)))
                 {
                     options = options + IT.D(17884);
-                    NW.SetData(IT.D(113024), IT.D(113033), (object)options);
+                    NW.SetData(IT.D(113024), IT.D(113033), options);
                 }
             }
             else if (options.Contains(IT.D(17884)))
             {
                 // Replace removes every occurrence of the token, not only the first.
                 options = options.Replace(IT.D(17884), "");
-                NW.SetData(IT.D(113024), IT.D(113033), (object)options);
+                NW.SetData(IT.D(113024), IT.D(113033), options);
             }
             #endregion
 
@@ -82,13 +82,13 @@ namespace A
                 if (!options.Contains(IT.D(17890)))
                 {
                     options = options + IT.D(17890);
-                    NW.SetData(IT.D(113024), IT.D(113033), (object)options);
+                    NW.SetData(IT.D(113024), IT.D(113033), options);
                 }
             }
             else if (options.Contains(IT.D(17890)))
             {
                 options = options.Replace(IT.D(17890), "");
-                NW.SetData(IT.D(113024), IT.D(113033), (object)options);
+                NW.SetData(IT.D(113024), IT.D(113033), options);
             }
             #endregion
 
@@ -141,13 +141,13 @@ namespace A
                 if (!options.Contains(IT.D(75890)))
                 {
                     options = options + IT.D(75890);
-                    NW.SetData(IT.D(113024), IT.D(113033), (object)options);
+                    NW.SetData(IT.D(113024), IT.D(113033), options);
                 }
             }
             else if (options.Contains(IT.D(75890)))
             {
                 options = options.Replace(IT.D(75890), "");
-                NW.SetData(IT.D(113024), IT.D(113033), (object)options);
+                NW.SetData(IT.D(113024), IT.D(113033), options);
             }
             #endregion
 
@@ -178,7 +178,7 @@ namespace A
             if (dialog.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)
             {
                 if (!dialog.K.Equals(currentValue))
-                    NW.SetData(IT.D(72), IT.D(105647), (object)dialog.K);
+                    NW.SetData(IT.D(72), IT.D(105647), dialog.K);
             }
             // A form shown with ShowDialog is not disposed when it closes, so Dispose is called
             // here.
@@ -194,7 +194,7 @@ namespace A
         {
             TZ.Visible = PZ.Checked;
             // Stores IT.D(28368) when ticked and IT.D(122529) when unticked.
-            NW.SetData(IT.D(106211), IT.D(106222), PZ.Checked ? (object)IT.D(28368) : (object)IT.D(122529));
+            NW.SetData(IT.D(106211), IT.D(106222), PZ.Checked ? IT.D(28368) : IT.D(122529));
         }
         private void HelpLink_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
         {

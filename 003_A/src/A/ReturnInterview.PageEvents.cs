@@ -38,7 +38,7 @@ namespace A
     {
       if (page != this.M)
         return;
-      this.YA((object) null, (EventArgs) null);
+      this.YA(null, null);
     }
 
     private void TW(object sender, EventArgs e) => this.Hide();
@@ -60,17 +60,17 @@ namespace A
         e.Handled = false;
       else
         e.Handled = true;
-      if (sender.Equals((object) this.WH))
+      if (sender.Equals(this.WH))
       {
         if (this.WH.Text.Length == 2)
           this.AH.Focus();
       }
-      else if (sender.Equals((object) this.AH))
+      else if (sender.Equals(this.AH))
       {
         if (this.AH.Text.Length == 2)
           this.MH.Focus();
       }
-      else if (sender.Equals((object) this.MH) && this.MH.Text.Length == 2 && this.CH.Text.Length != 4)
+      else if (sender.Equals(this.MH) && this.MH.Text.Length == 2 && this.CH.Text.Length != 4)
       {
         this.CH.Focus();
       }
@@ -113,7 +113,7 @@ namespace A
             // Skips forward over every page whose Tag equals the skip marker that JA puts on DD.
             // Example: on page 2, with pages 3 and 4 marked and page 5 not, index stops at 5. The
             // default move is then cancelled and the wizard jumps to 5.
-            while (index++ < this.W.WizardPages.Count - 1 && this.W.WizardPages[index].Tag != null && this.W.WizardPages[index].Tag.Equals((object) global::A.IT.D(104652)))
+            while (index++ < this.W.WizardPages.Count - 1 && this.W.WizardPages[index].Tag != null && this.W.WizardPages[index].Tag.Equals(global::A.IT.D(104652)))
             {
             }
             // From page WY the move is cancelled, and the wizard returns to page 1 instead of
@@ -151,7 +151,7 @@ namespace A
         // which equals SelectedIndex - 1, so the default move runs.
         while (index-- > 0 && this.W.WizardPages[index].Tag != null)
         {
-          if (!this.W.WizardPages[index].Tag.Equals((object) global::A.IT.D(104652)))
+          if (!this.W.WizardPages[index].Tag.Equals(global::A.IT.D(104652)))
             break;
         }
         if (index == this.W.SelectedIndex - 1)
@@ -300,22 +300,22 @@ namespace A
           int previousNumber = this.FV;
           this.QV = true;
           this.NW.SIN = idNumber;
-          this.NW.SetData(global::A.IT.D(72), global::A.IT.D(42570), 0, (object) idNumber);
+          this.NW.SetData(global::A.IT.D(72), global::A.IT.D(42570), 0, idNumber);
           this.NW.SIN = idNumber;
           this.FV = idNumber;
           // The new ID is copied into the linked return only when FQ is set and HQ is not -1.
           if (this.NW.IsLinkedReturns && this.NW.SpouseReturnId != -1)
           {
             TaxEngineManager linked = this.NW.SpouseEngineMgr;
-            linked.SetData(global::A.IT.D(72), global::A.IT.D(105281), 0, (object) idNumber);
+            linked.SetData(global::A.IT.D(72), global::A.IT.D(105281), 0, idNumber);
             // With VV set, the two numbers are reversed: the linked return takes the previous
             // number as its own ID, and this return records it in the linked field. HV keeps that
             // number.
             if (this.VV)
             {
-              this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105281), 0, (object) previousNumber);
+              this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105281), 0, previousNumber);
               linked.SIN = previousNumber;
-              linked.SetData(global::A.IT.D(72), global::A.IT.D(42570), 0, (object) previousNumber);
+              linked.SetData(global::A.IT.D(72), global::A.IT.D(42570), 0, previousNumber);
               linked.SIN = previousNumber;
               this.HV = previousNumber;
             }
@@ -326,23 +326,23 @@ namespace A
       // return at slot HQ.
       if (!this.PH.Equals(this.DH.Text))
       {
-        this.NW.SetData(global::A.IT.D(72), global::A.IT.D(16214), 0, (object) this.DH.Text);
+        this.NW.SetData(global::A.IT.D(72), global::A.IT.D(16214), 0, this.DH.Text);
         if (this.NW.IsLinkedReturns && this.NW.SpouseReturnId != -1)
-          this.NW.SetData(this.NW.SpouseReturnId, global::A.IT.D(72), global::A.IT.D(105300), 0, (object) this.DH.Text);
+          this.NW.SetData(this.NW.SpouseReturnId, global::A.IT.D(72), global::A.IT.D(105300), 0, this.DH.Text);
       }
       if (!this.IH.Equals(this.YH.Text))
       {
-        this.NW.SetData(global::A.IT.D(72), global::A.IT.D(16236), 0, (object) this.YH.Text);
+        this.NW.SetData(global::A.IT.D(72), global::A.IT.D(16236), 0, this.YH.Text);
         if (this.NW.IsLinkedReturns && this.NW.SpouseReturnId != -1)
-          this.NW.SetData(this.NW.SpouseReturnId, global::A.IT.D(72), global::A.IT.D(105331), 0, (object) this.YH.Text);
+          this.NW.SetData(this.NW.SpouseReturnId, global::A.IT.D(72), global::A.IT.D(105331), 0, this.YH.Text);
       }
-      this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105024), 0, (object) this.WG.Text);
+      this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105024), 0, this.WG.Text);
       if (this.OG.Checked)
-        this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105039), 0, (object) global::A.IT.D(28368));
+        this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105039), 0, global::A.IT.D(28368));
       else if (this.KG.Checked)
-        this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105039), 0, (object) global::A.IT.D(77525));
+        this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105039), 0, global::A.IT.D(77525));
       else
-        this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105039), 0, (object) global::A.IT.D(105062));
+        this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105039), 0, global::A.IT.D(105062));
       if (this.BG.SelectedIndex != -1)
         this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105067), 0, this.BG.SelectedItem);
       if (this.CH.Text.Length == 4 && this.VY.SelectedIndex != -1 && this.UH.SelectedIndex != -1)
@@ -358,14 +358,14 @@ namespace A
         // fields.
         if (!newDate.Equals(storedDate))
         {
-          this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105078), 0, (object) newDate);
+          this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105078), 0, newDate);
           this.QV = true;
           if (this.NW.IsLinkedReturns && this.NW.SpouseReturnId != -1)
-            this.NW.SetData(this.NW.SpouseReturnId, global::A.IT.D(72), global::A.IT.D(105360), 0, (object) newDate);
+            this.NW.SetData(this.NW.SpouseReturnId, global::A.IT.D(72), global::A.IT.D(105360), 0, newDate);
         }
       }
-      this.NW.SetData(global::A.IT.D(116), global::A.IT.D(105379), (object) (this.LU.Checked ? global::A.IT.D(28368) : global::A.IT.D(77525)));
-      this.NW.SetData(global::A.IT.D(116), global::A.IT.D(105104), (object) this.QO.Text);
+      this.NW.SetData(global::A.IT.D(116), global::A.IT.D(105379), this.LU.Checked ? global::A.IT.D(28368) : global::A.IT.D(77525));
+      this.NW.SetData(global::A.IT.D(116), global::A.IT.D(105104), this.QO.Text);
       this.Cursor = Cursors.Default;
     }
 
@@ -381,56 +381,56 @@ namespace A
         {
           // Any TQ value outside this list tags DD with the skip marker, so LW and FA pass over
           // that page until TQ changes.
-          if (this.TQ.SelectedItem.Equals((object) global::A.IT.D(2602)) || this.TQ.SelectedItem.Equals((object) global::A.IT.D(584)) || (this.TQ.SelectedItem.Equals((object) global::A.IT.D(442)) || this.TQ.SelectedItem.Equals((object) global::A.IT.D(409))) || (this.TQ.SelectedItem.Equals((object) global::A.IT.D(161)) || this.TQ.SelectedItem.Equals((object) global::A.IT.D(358)) || this.TQ.SelectedItem.Equals((object) global::A.IT.D(202))))
-            this.DD.Tag = (object) global::A.IT.D(16468);
+          if (this.TQ.SelectedItem.Equals(global::A.IT.D(2602)) || this.TQ.SelectedItem.Equals(global::A.IT.D(584)) || (this.TQ.SelectedItem.Equals(global::A.IT.D(442)) || this.TQ.SelectedItem.Equals(global::A.IT.D(409))) || (this.TQ.SelectedItem.Equals(global::A.IT.D(161)) || this.TQ.SelectedItem.Equals(global::A.IT.D(358)) || this.TQ.SelectedItem.Equals(global::A.IT.D(202))))
+            this.DD.Tag = global::A.IT.D(16468);
           else
-            this.DD.Tag = (object) global::A.IT.D(104652);
+            this.DD.Tag = global::A.IT.D(104652);
         }
-        this.NW.SetData(global::A.IT.D(72), global::A.IT.D(20891), 0, (object) this.EV.Text);
-        this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105390), 0, (object) this.IB.Text);
-        this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105405), 0, (object) this.FC.Text);
-        this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105426), 0, (object) this.BV.Text);
-        this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105447), 0, (object) this.p.Text);
-        this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105458), 0, (object) this.JS.Text);
-        this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105463), 0, (object) this.AS.Text);
+        this.NW.SetData(global::A.IT.D(72), global::A.IT.D(20891), 0, this.EV.Text);
+        this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105390), 0, this.IB.Text);
+        this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105405), 0, this.FC.Text);
+        this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105426), 0, this.BV.Text);
+        this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105447), 0, this.p.Text);
+        this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105458), 0, this.JS.Text);
+        this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105463), 0, this.AS.Text);
         this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105476), 0, this.ZV.SelectedItem);
         // A partly entered code or phone number is stored as empty, erasing any earlier value.
         if (this.MQ.Text.Length == 3 && this.IQ.Text.Length == 3)
         {
           string str = this.MQ.Text + this.IQ.Text;
-          this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105493), 0, (object) str);
+          this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105493), 0, str);
         }
         else
-          this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105493), 0, (object) "");
+          this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105493), 0, "");
         if (this.FX.Text.Length == 3 && this.WQ.Text.Length == 3 && this.HX.Text.Length == 4)
         {
           string str = this.FX.Text + this.WQ.Text + this.HX.Text;
-          this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105514), 0, (object) str);
+          this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105514), 0, str);
         }
         else
-          this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105514), 0, (object) "");
+          this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105514), 0, "");
         if (this.LQ.Text.Length == 3 && this.AQ.Text.Length == 3 && this.VX.Text.Length == 4)
         {
           string str = this.LQ.Text + this.AQ.Text + this.VX.Text;
-          this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105533), 0, (object) str);
+          this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105533), 0, str);
           // XC is saved only alongside a complete second number. Text that is not an int leaves
           // the stored XC untouched.
           if (this.XC.Text.Length != 0)
           {
             int result;
             if (int.TryParse(this.XC.Text, out result))
-              this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105552), 0, (object) this.XC.Text);
+              this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105552), 0, this.XC.Text);
           }
           else
-            this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105552), 0, (object) "");
+            this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105552), 0, "");
         }
         else
         {
-          this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105533), 0, (object) "");
-          this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105552), 0, (object) "");
+          this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105533), 0, "");
+          this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105552), 0, "");
         }
         // TQ is written only on change. The mirror to the linked return checks FQ alone, not HQ.
-        if (this.TQ.SelectedItem != null && this.TQ.SelectedIndex != -1 && !this.TQ.SelectedItem.Equals((object) this.NW.GetData(global::A.IT.D(72), global::A.IT.D(105563))))
+        if (this.TQ.SelectedItem != null && this.TQ.SelectedIndex != -1 && !this.TQ.SelectedItem.Equals(this.NW.GetData(global::A.IT.D(72), global::A.IT.D(105563))))
         {
           this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105563), 0, this.TQ.SelectedItem);
           if (this.NW.IsLinkedReturns)
@@ -439,7 +439,7 @@ namespace A
         }
         // RV runs on every save with this TQ value. Each VFX object is created at most once, until
         // UW releases it.
-        if (this.TQ.SelectedItem != null && this.TQ.SelectedItem.Equals((object) global::A.IT.D(2602)))
+        if (this.TQ.SelectedItem != null && this.TQ.SelectedItem.Equals(global::A.IT.D(2602)))
         {
           this.NW.RV();
           if (this.JV && this.XV == null)
@@ -455,21 +455,21 @@ namespace A
             }
           }
         }
-        if (this.AV.SelectedIndex != -1 && !this.AV.SelectedItem.Equals((object) this.NW.GetData(global::A.IT.D(72), global::A.IT.D(105580))))
+        if (this.AV.SelectedIndex != -1 && !this.AV.SelectedItem.Equals(this.NW.GetData(global::A.IT.D(72), global::A.IT.D(105580))))
           this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105580), 0, this.AV.SelectedItem);
-        if (this.PV.SelectedIndex != -1 && !this.PV.SelectedItem.Equals((object) this.NW.GetData(global::A.IT.D(72), global::A.IT.D(105593))))
+        if (this.PV.SelectedIndex != -1 && !this.PV.SelectedItem.Equals(this.NW.GetData(global::A.IT.D(72), global::A.IT.D(105593))))
           this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105593), 0, this.PV.SelectedItem);
         if (this.EC.Checked)
-          this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105608), (object) global::A.IT.D(28368));
+          this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105608), global::A.IT.D(28368));
         else if (this.CC.Checked)
-          this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105608), (object) global::A.IT.D(77525));
+          this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105608), global::A.IT.D(77525));
         if (this.OC.Checked)
         {
           string str = Convert.ToString(this.ZC.Value.Year) + (this.ZC.Value.Month < 10 ? global::A.IT.D(105101) : "") + Convert.ToString(this.ZC.Value.Month) + (this.ZC.Value.Day < 10 ? global::A.IT.D(105101) : "") + Convert.ToString(this.ZC.Value.Day);
-          this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105619), (object) str);
+          this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105619), str);
         }
         else
-          this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105619), (object) "");
+          this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105619), "");
         this.Cursor = Cursors.Default;
       }
       catch (Exception ex)
@@ -532,11 +532,11 @@ namespace A
         this.VX.Text = otherPhoneText.Substring(6, 4);
       }
       this.XC.Text = this.NW.GetData(global::A.IT.D(72), global::A.IT.D(105552)).ToString();
-      this.TQ.SelectedIndex = this.TQ.Items.IndexOf((object) this.FL((object) this.NW.GetData(global::A.IT.D(72), global::A.IT.D(105563))));
+      this.TQ.SelectedIndex = this.TQ.Items.IndexOf(this.FL(this.NW.GetData(global::A.IT.D(72), global::A.IT.D(105563))));
       if (this.TQ.SelectedIndex == -1 && TaxApplication.B != null)
-        this.TQ.SelectedIndex = this.TQ.Items.IndexOf((object) this.FL((object) TaxApplication.B.A));
-      this.AV.SelectedIndex = this.AV.Items.IndexOf((object) this.FL((object) this.NW.GetData(global::A.IT.D(72), global::A.IT.D(105580))));
-      this.PV.SelectedIndex = this.PV.Items.IndexOf((object) this.FL((object) this.NW.GetData(global::A.IT.D(72), global::A.IT.D(105593))));
+        this.TQ.SelectedIndex = this.TQ.Items.IndexOf(this.FL(TaxApplication.B.A));
+      this.AV.SelectedIndex = this.AV.Items.IndexOf(this.FL(this.NW.GetData(global::A.IT.D(72), global::A.IT.D(105580))));
+      this.PV.SelectedIndex = this.PV.Items.IndexOf(this.FL(this.NW.GetData(global::A.IT.D(72), global::A.IT.D(105593))));
       this.EC.Checked = this.NW.GetString(global::A.IT.D(72), global::A.IT.D(105608)).Equals(global::A.IT.D(28368));
       this.CC.Checked = this.NW.GetString(global::A.IT.D(72), global::A.IT.D(105608)).Equals(global::A.IT.D(77525));
       string dateText = this.NW.GetString(global::A.IT.D(72), global::A.IT.D(105619));
@@ -653,23 +653,23 @@ namespace A
       // this page owns is reset to zero or empty.
       if (this.VN.SelectedIndex != 0 && this.VN.SelectedIndex != 1 && (!this.NW.IsChecked(global::A.IT.D(116), global::A.IT.D(146)) && !this.NW.IsChecked(global::A.IT.D(116), global::A.IT.D(131))))
       {
-        this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105658), 0, (object) global::A.IT.D(105695));
-        this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105702), 0, (object) 0.0);
-        this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105300), 0, (object) "");
-        this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105281), 0, (object) 0);
-        this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105360), 0, (object) "");
-        this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105733), 0, (object) 0.0);
-        this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105754), 0, (object) 0.0);
-        this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105775), 0, (object) 0.0);
-        this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105798), 0, (object) 0.0);
-        this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105821), 0, (object) "");
-        this.NW.SetData(global::A.IT.D(11020), global::A.IT.D(105852), 0, (object) 0.0);
-        this.NW.SetData(global::A.IT.D(11020), global::A.IT.D(105863), 0, (object) 0.0);
+        this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105658), 0, global::A.IT.D(105695));
+        this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105702), 0, 0.0);
+        this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105300), 0, "");
+        this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105281), 0, 0);
+        this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105360), 0, "");
+        this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105733), 0, 0.0);
+        this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105754), 0, 0.0);
+        this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105775), 0, 0.0);
+        this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105798), 0, 0.0);
+        this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105821), 0, "");
+        this.NW.SetData(global::A.IT.D(11020), global::A.IT.D(105852), 0, 0.0);
+        this.NW.SetData(global::A.IT.D(11020), global::A.IT.D(105863), 0, 0.0);
       }
       else
       {
-        this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105658), 0, this.QQ.Checked ? (object) global::A.IT.D(105874) : (object) global::A.IT.D(105695));
-        this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105903), 0, this.ND.Checked ? (object) global::A.IT.D(28368) : (object) global::A.IT.D(77525));
+        this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105658), 0, this.QQ.Checked ? global::A.IT.D(105874) : global::A.IT.D(105695));
+        this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105903), 0, this.ND.Checked ? global::A.IT.D(28368) : global::A.IT.D(77525));
         // An unparsable VQ counts as 0.0 and overwrites the stored amount. The other amounts below
         // skip the write on a parse error and keep their stored value.
         double amount = 0.0;
@@ -686,60 +686,60 @@ namespace A
         if (this.NW.GetValue(global::A.IT.D(72), global::A.IT.D(105702)) != amount)
         {
           this.QV = true;
-          this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105702), 0, (object) amount);
+          this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105702), 0, amount);
         }
         if (this.IJ.Text.Length != 0)
         {
           try
           {
             double value = global::A.AE.C(this.IJ.Text);
-            this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105733), 0, (object) value);
+            this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105733), 0, value);
           }
           catch (Exception ex)
           {
           }
         }
         else
-          this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105733), 0, (object) 0.0);
+          this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105733), 0, 0.0);
         if (this.FR.Text.Length != 0)
         {
           try
           {
             double value = global::A.AE.C(this.FR.Text);
-            this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105754), 0, (object) value);
+            this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105754), 0, value);
           }
           catch (Exception ex)
           {
           }
         }
         else
-          this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105754), 0, (object) 0.0);
+          this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105754), 0, 0.0);
         if (this.WR.Text.Length != 0)
         {
           try
           {
             double value = global::A.AE.C(this.WR.Text);
-            this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105775), 0, (object) value);
+            this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105775), 0, value);
           }
           catch (Exception ex)
           {
           }
         }
         else
-          this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105775), 0, (object) 0.0);
+          this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105775), 0, 0.0);
         if (this.MR.Text.Length != 0)
         {
           try
           {
             double value = global::A.AE.C(this.MR.Text);
-            this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105798), 0, (object) value);
+            this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105798), 0, value);
           }
           catch (Exception ex)
           {
           }
         }
         else
-          this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105798), 0, (object) 0.0);
+          this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105798), 0, 0.0);
         // Only month and day are stored, each padded to two places. Example: 7 March gives pad, 3,
         // pad, 7.
         if (this.RE.Checked)
@@ -748,10 +748,10 @@ namespace A
           string monthText = Convert.ToString(this.SE.Value.Month);
           string dayPad = this.SE.Value.Day < 10 ? global::A.IT.D(105101) : "";
           string dateText = monthPad + monthText + dayPad + Convert.ToString(this.SE.Value.Day);
-          this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105821), 0, (object) dateText);
+          this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105821), 0, dateText);
         }
         else
-          this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105821), 0, (object) "");
+          this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105821), 0, "");
       }
     }
 
