@@ -811,7 +811,7 @@ namespace A
 				}
 				return true;
 			}
-			catch(System.Exception ex)
+			catch (System.Exception)
 			{
 				// The copy is restored only when the original is gone. If the failure happened
 				// before the delete, the original is still in place and is kept.
@@ -835,7 +835,7 @@ namespace A
 						if (System.IO.File.Exists(text))
 						{							
 							try		{ System.IO.File.Delete(text); }
-							catch(System.Exception ex){}
+							catch (System.Exception){}
 						}						
 					}
 				}
@@ -1006,7 +1006,7 @@ namespace A
 				{
 					dr=this.SV.ShowDialog(this);
 				}
-				catch (Exception ee)
+				catch (Exception)
 				{
 					// If the dialog throws, it is shown again in its older style.
 					this.SV.AutoUpgradeEnabled=false;
@@ -1208,7 +1208,7 @@ namespace A
 				{
 					dr=this.SV.ShowDialog(this);
 				}
-				catch (Exception ee)
+				catch (Exception)
 				{
 					this.SV.AutoUpgradeEnabled=false;
 					dr=this.SV.ShowDialog(this);

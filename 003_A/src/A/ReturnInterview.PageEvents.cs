@@ -136,7 +136,7 @@ namespace A
             e.Cancel = true;
         }
       }
-      catch (Exception ex)
+      catch (Exception)
       {
       }
     }
@@ -159,7 +159,7 @@ namespace A
         e.Cancel = true;
         this.W.SelectedIndex = index;
       }
-      catch (Exception ex)
+      catch (Exception)
       {
       }
     }
@@ -472,7 +472,7 @@ namespace A
           this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105619), "");
         this.Cursor = Cursors.Default;
       }
-      catch (Exception ex)
+      catch (Exception)
       {
         this.Cursor = Cursors.Default;
       }
@@ -679,7 +679,7 @@ namespace A
           {
             amount = global::A.AE.C(this.VQ.Text);
           }
-          catch (Exception ex)
+          catch (Exception)
           {
           }
         }
@@ -695,7 +695,7 @@ namespace A
             double value = global::A.AE.C(this.IJ.Text);
             this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105733), 0, value);
           }
-          catch (Exception ex)
+          catch (Exception)
           {
           }
         }
@@ -708,7 +708,7 @@ namespace A
             double value = global::A.AE.C(this.FR.Text);
             this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105754), 0, value);
           }
-          catch (Exception ex)
+          catch (Exception)
           {
           }
         }
@@ -721,7 +721,7 @@ namespace A
             double value = global::A.AE.C(this.WR.Text);
             this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105775), 0, value);
           }
-          catch (Exception ex)
+          catch (Exception)
           {
           }
         }
@@ -734,7 +734,7 @@ namespace A
             double value = global::A.AE.C(this.MR.Text);
             this.NW.SetData(global::A.IT.D(72), global::A.IT.D(105798), 0, value);
           }
-          catch (Exception ex)
+          catch (Exception)
           {
           }
         }

@@ -35,7 +35,7 @@ namespace ZenleRex.TaxEngine
                 xmlSer.Serialize(writer, pObject, nsp);
                 ms = (MemoryStream)writer.BaseStream;
                 return encode.GetString(ms.ToArray());
-            } catch( Exception ex)
+            } catch( Exception)
             {
                 throw;
             }
