@@ -12,7 +12,7 @@ using ZenleRex.TaxEngine;
 
 namespace Tests
 {
-    // The main window's return jobs: a new return through the interview ReturnInterview, a mistake
+    // The main window's return jobs: a new return through the interview (ReturnInterview), a mistake
     // that keeps the interview on its page, opening return files, switching between and closing
     // the open returns, and saving an opened return. The window's New command (MainWindow.NY) stops on its
     // first statement (XS parses the hidden string "#1"), so the new return is made as NY makes it
@@ -106,6 +106,18 @@ namespace Tests
                 typeof(MainWindowTests).GetMethod("Unhook", Any).Invoke(null, new object[] { window });
                 window.Dispose();
             }
+        }
+
+        /// <summary> Answers (OK) each message the window shows, counting it. </summary>
+        static Timer AnswerMessages(Action answered)
+        {
+            Timer answer = new Timer { Interval = 100 };
+            answer.Tick += delegate
+            {
+                foreach (LY message in Application.OpenForms.OfType<LY>().Where(f => f.Visible).ToArray()) { answered(); ((Button)Get(message, "BottomControlBar.Q")).PerformClick(); }
+            };
+            answer.Start();
+            return answer;
         }
 
         static string[] Listed(MainWindow window) => ((TreeView)Get(window, "NH.tree")).Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray();
@@ -221,12 +233,7 @@ namespace Tests
                     Type(ig, "MH", "671");
                     Type(ig, "CH", "1850");
                     int messages = 0;
-                    Timer answer = new Timer { Interval = 100 };
-                    answer.Tick += delegate
-                    {
-                        foreach (LY message in Application.OpenForms.OfType<LY>().Where(f => f.Visible).ToArray()) { messages++; ((Button)Get(message, "BottomControlBar.Q")).PerformClick(); }
-                    };
-                    answer.Start();
+                    Timer answer = AnswerMessages(() => messages++);
                     Press(Wizard(ig).NextButton);
                     answer.Stop();
                     Assert.Equal(1, messages);
@@ -286,12 +293,7 @@ namespace Tests
         {
             string missing = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".zrx");
             int messages = 0;
-            Timer answer = new Timer { Interval = 100 };
-            answer.Tick += delegate
-            {
-                foreach (LY message in Application.OpenForms.OfType<LY>().Where(f => f.Visible).ToArray()) { messages++; ((Button)Get(message, "BottomControlBar.Q")).PerformClick(); }
-            };
-            answer.Start();
+            Timer answer = AnswerMessages(() => messages++);
             try
             {
                 WithWindow(new[] { missing }, window => Assert.Empty(Listed(window)));

@@ -6,7 +6,7 @@ namespace A
 
     /// <summary>
     /// Shows one section of a return in a panel: MainWindow's return tab (XV, from the section buttons
-    /// through MainWindow.WB, with true) and the pages of the new-return interview ReturnInterview (with false). Each
+    /// through MainWindow.WB, with true) and the pages of the new-return interview (ReturnInterview, with false). Each
     /// method names one section, SH any other; N is the section shown and Z leaves it.
     /// </summary>
     public class JE
