@@ -307,7 +307,6 @@ namespace Tests
             MainWindow window = Open(true, "#2520");
             TaxEngineManager engine = TaxApplication.CurrentEngineManager;
             string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
-            object failurePage = null, shown = null;
             Run(() => Command(window, "UN"),
                 OnMessage("Yes"),
                 On<NetfileWizard>(Next),
@@ -322,14 +321,17 @@ namespace Tests
                 }),
                 On<NetfileWizard>(Next),                                          // built
                 On<NetfileWizard>(w => { Click((Control)Get(w, "FX")); Next(w); }), // transmit
-                On<NetfileWizard>(w => { failurePage = Get(w, "IH"); shown = Page(w); Click(w, "Finish"); }));
+                new Step                                                           // the failure page, once the sending has ended
+                {
+                    When = f => f is NetfileWizard && Page((NetfileWizard)f) == Get(f, "IH"),
+                    Act = f => Click(f, "Finish")
+                });
 
             XmlDocument saved = new XmlDocument();
             saved.Load(file);
             XmlDocument built = engine.Processor.NetfileXml(null, true, false);
             Assert.Equal(built.SelectSingleNode("//TaxpayerSocialInsuranceNumber").InnerText, saved.SelectSingleNode("//TaxpayerSocialInsuranceNumber").InnerText);
             Assert.Equal(built.DocumentElement.ChildNodes.Count, saved.DocumentElement.ChildNodes.Count);
-            Assert.Same(failurePage, shown);
             Assert.Equal("", engine.GetString("#33880", "#184538"));   // no confirmation kept
             Assert.False(MainWindow.KD);
             Close(window);
