@@ -203,6 +203,15 @@ namespace Tests
                 }),
                 OnMessage("OK"),                                            // the PDF is ready
                 On<GD>(d => Click(d, "#9346")));
+            // The preview with an approval on file: its notice, then the preview.
+            ApplicationStorage.VH("ApprovalNo", "A12345");
+            bool previewed = false;
+            Run(() => dialog.ShowDialog(window),
+                On<GD>(d => Command(d, "previewReportButton_Click")),
+                OnMessage("OK"),
+                On<GD>(d => { previewed = ((Control)Get(d, "btnPrintPreview")).Visible; Click(d, "#9346"); }));
+            ApplicationStorage.VH("ApprovalNo", "");
+            Assert.True(previewed);                                         // the viewer's print button comes with a preview
             byte[] bytes = File.ReadAllBytes(pdf);
             Assert.Equal("%PDF", System.Text.Encoding.ASCII.GetString(bytes, 0, 4));
             Assert.Equal(3, PdfSharp.Pdf.IO.PdfReader.Open(pdf, PdfSharp.Pdf.IO.PdfDocumentOpenMode.Import).PageCount);

@@ -230,6 +230,11 @@ namespace Tests
             StringCollection pages = new StringCollection();
             Assert.Equal(Enumerable.Repeat(2, 9), business.AddPrintForms(pages));
             Assert.Equal(ZenleRexForms.fedFrmPath + "Federal/FormTCENDMT1.JSON", pages[8]);
+
+            // The mutual-fund capital gains form prints five different pages.
+            pages = new StringCollection();
+            new ZenleRexCAISForm(1).AddPrintForms(pages);
+            Assert.Equal(5, pages.Cast<string>().Distinct().Count());
         }
     }
 }

@@ -76,6 +76,7 @@ namespace Tests
             TaxEngineManager e = new TaxEngineManager();
             e.SetData("T778List", "name", 0, "old0");           // a list read from a file
             e.SetData("T778List", "name", 1, "old1");
+            e.SetData("T778List", "careWeeks", 1, 12.0);
             e.SetData("Dependant", "name", 0, "Kid");
             e.SetData("Dependant", "lname", 0, "Small");
             e.SetData("Dependant", "dob", 0, "20150601");       // 5 in 2020
@@ -88,6 +89,7 @@ namespace Tests
             Assert.Equal("Kid", e.Data.T778List[0].name);
             Assert.Equal("20150601", e.Data.T778List[0].dob);
             Assert.Equal("", e.Data.T778List[1].name);
+            Assert.Equal(0.0, e.Data.T778List[1].careWeeks);
             e.Close();
         }
     }

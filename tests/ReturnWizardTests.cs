@@ -279,6 +279,54 @@ namespace Tests
                     TextBox amount = (TextBox)Get(((Control)Get(ig, "YQ")).Controls[0], "mTBData_2006");
                     amount.Text = "1a";                                 // pasted: the box is cleared once
                     Assert.Equal("", amount.Text);
+
+                    // Pasted letters in the filer's ID boxes: the ID is refused and not kept.
+                    int messages = 0;
+                    Timer answer = AnswerMessages(() => messages++);
+                    ((TextBox)Get(ig, "WH")).Text = "31a";
+                    ((TextBox)Get(ig, "AH")).Text = "456";
+                    ((TextBox)Get(ig, "MH")).Text = "789";
+                    Call(ig, "YA", null, EventArgs.Empty);
+                    Assert.Equal(0, added.GetInt(D(72), D(42570)));
+
+                    // and in the spouse's ID boxes: refused, the boxes are cleared.
+                    Check(ig, "FN");
+                    Choose(ig, "VN", 0);
+                    Type(ig, "ZY", "Jean");
+                    Type(ig, "TY", "Tremblay");
+                    Type(ig, "EY", "345");
+                    Type(ig, "CY", "677");
+                    Type(ig, "SY", "1978");
+                    Choose(ig, "JY", 4);
+                    Choose(ig, "YY", 4);
+                    Type(ig, "UY", "7a2");
+                    answer.Stop();
+                    Assert.Equal("", ((TextBox)Get(ig, "UY")).Text);
+                    Assert.Equal(2, messages);                          // each ID's refusal is shown
+                }
+                finally
+                {
+                    ig.Dispose();
+                    added.Close();
+                }
+            });
+        }
+
+        [Fact]
+        public void OptionUncheckedOnASecondVisitIsClearedFromTheStoredTopics()
+        {
+            WithWindow(new string[0], window =>
+            {
+                TaxEngineManager added = TaxApplication.RV(true);
+                ReturnInterview ig = Interview();
+                try
+                {
+                    Check(ig, "KN");
+                    Call(ig, "GM", null, EventArgs.Empty);          // the page is left
+                    Assert.NotEqual(0.0, added.GetValue(D(72), D(106190)));
+                    Check(ig, "KN");                                // back on the page: unchecked
+                    Call(ig, "GM", null, EventArgs.Empty);
+                    Assert.Equal(0.0, added.GetValue(D(72), D(106190)));
                 }
                 finally
                 {
@@ -369,12 +417,22 @@ namespace Tests
         public void SavingAnOpenedReturnWritesItsFile()
         {
             string path = File(610000002, "Paul", "M5V2T6");
+            int messages = 0;
             WithWindow(new[] { path }, window =>
             {
                 TaxApplication.CurrentEngineManager.SetData("UserIncome", "Line101", 52000.0);
                 Call(window, "RS", null, null);
                 Assert.True(TaxApplication.CurrentEngineManager.HV);
+
+                // A rewrite of the file (BS) that fails once the new file is made keeps the saved file:
+                // a password needs encryption, which SQLite has not here.
+                TaxApplication.CurrentEngineManager.Password = "secret";
+                TaxApplication.CurrentEngineManager.SetData("UserIncome", "Line101", 61000.0);
+                Timer answer = AnswerMessages(() => messages++);
+                Assert.False((bool)Call(window, "BS"));
+                answer.Stop();
             });
+            Assert.Equal(1, messages);
             SQLiteDbDriver driver = new SQLiteDbDriver(path);
             driver.Open();
             DataSet saved = new DataSet();

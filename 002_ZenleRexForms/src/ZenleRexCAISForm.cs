@@ -15,12 +15,8 @@ namespace ZenleRex.Forms {
     public ZenleRexCAISForm(int id):base(id, "CAIS", -1, formFiles, "Capital Gain on Distribution of Capital Gain from/by Mutual Fund Trusts", "Gains provenant de distributions de fiducies de fonds mutuels", true) {
     }
 
-    /// <summary>
-    /// The first two entries name the same file, so that file is added twice on every print.
-    /// </summary>
     private static string[] formFiles = new string[]
     { ZenleRexForms.fedFrmPath+"Federal/FormT936.JSON",
-      ZenleRexForms.fedFrmPath+"Federal/FormT936.JSON",
       ZenleRexForms.fedFrmPath+"Federal/Form4684-IntAlter.JSON",
       ZenleRexForms.fedFrmPath+"Federal/FormT2124.JSON",
       ZenleRexForms.fedFrmPath+"Federal/FormT1= Income Tax and Benefit Return.JSON",
@@ -37,7 +33,6 @@ namespace ZenleRex.Forms {
       double busAmt = TaxApplication.CurrentEngineManager.GetValue("Window16", "GOSRUMBUS");
       double artAmt = TaxApplication.CurrentEngineManager.GetValue("Window16", "GOSRUMART");
       int size = 5;
-      // Never reaches past index 6, so FormT2100 is never printed.
       if( busAmt > 0 || artAmt > 0) size += 2;
       int[] forms = new int[size];
       for (int i = 0; i < size; i++) {

@@ -406,7 +406,7 @@ public class CC : System.Windows.Forms.Form
         if (index != -1) {
             String[] row = new String[2] { "", "" };
             for (int i = 0; i < available.AllForms.Length; i++)
-                if (available.AllForms[i].optional)
+                if (available.AllForms[i] != null && available.AllForms[i].optional)
                     if (this.Matches(this.taxpayerAvailableList.Items[index], available.AllForms[i])) {
                         row[0] = available.AllForms[i].ShortDesc;
                         row[1] = available.AllForms[i].Desc;
@@ -449,7 +449,7 @@ public class CC : System.Windows.Forms.Form
         if (index != -1) {
             String[] row = new String[2] { "", "" };
             for (int i = 0; i < available.AllForms.Length; i++)
-                if (available.AllForms[i].optional)
+                if (available.AllForms[i] != null && available.AllForms[i].optional)
                     if (this.Matches(this.spouseAvailableList.Items[index], available.AllForms[i])) {
                         row[0] = available.AllForms[i].ShortDesc;
                         row[1] = available.AllForms[i].Desc;

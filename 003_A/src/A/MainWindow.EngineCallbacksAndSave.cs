@@ -52,9 +52,7 @@ namespace A
 					KV.Checked=false;
 					TB(TV.Controls[WQ],null);
 				}
-				// This is not an else-if as in LX. When the first comparison matches, EX can still
-				// run after the tab switch.
-				if (!msC.ZV.Equals(IT.D(12133)))
+				else if (!msC.ZV.Equals(IT.D(12133)))
 				{
 					EX(msC.ZV);
 				}
@@ -789,11 +787,13 @@ namespace A
 			// write can be rolled back. The finally block deletes the copy whether or not the save
 			// succeeded.
 			string text = this.DH+ IT.D(180027);
+			bool deleted = false;
 			try
 			{
 				this.TD.CloseDb();
 				System.IO.File.Copy(this.DH,text, true);
 				System.IO.File.Delete(this.DH);
+				deleted = true;
 				SQLiteDbDriver sk=new SQLiteDbDriver(this.DH, this.TD.Password);
 				sk.Open();
 				// The linked return below is written through the same file, so both
@@ -813,9 +813,9 @@ namespace A
 			}
 			catch (System.Exception)
 			{
-				// The copy is restored only when the original is gone. If the failure happened
-				// before the delete, the original is still in place and is kept.
-				if(!System.IO.File.Exists(this.DH))
+				// The copy is restored only once the original was deleted, over whatever the failed
+				// write left. If the failure happened before the delete, the original is kept.
+				if(deleted)
 				{
 					if (System.IO.File.Exists(text))
 					{
@@ -946,7 +946,7 @@ namespace A
 				if ( dir != null )
 				{
 					if (System.IO.Directory.Exists(dir))
-						result = dir + text ;
+						result = System.IO.Path.Combine(dir, text);
 				}
 
 

@@ -662,6 +662,7 @@ namespace A
 			string backupPath = DH + ".TSPW.xml";
 			string previousProfile = TD.NQ;
 			bool secured = false;
+			bool deleted = false;
 			try
 			{
 				IS profileDialog = new IS();
@@ -695,6 +696,7 @@ namespace A
 						TD.KQ();
 						File.Copy(DH, backupPath, true);
 						File.Delete(DH);
+						deleted = true;
 						SFX secureFile = new SFX(DH, TD.NQ);
 						secureFile.BH();
 						TD.AQ(secureFile);
@@ -715,9 +717,9 @@ namespace A
 			}
 			catch (Exception)
 			{
-				// The backup is restored only when the original is gone, which means the failure
-				// came after the delete.
-				if (!File.Exists(DH) && File.Exists(backupPath))
+				// The backup is restored once the original was deleted, over whatever the failed
+				// write left.
+				if (deleted && File.Exists(backupPath))
 				{
 					File.Copy(backupPath, DH, true);
 				}

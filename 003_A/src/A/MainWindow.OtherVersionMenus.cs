@@ -156,13 +156,14 @@ namespace A
                 EnableFileMenus(true);
             }
 
-            catch (ArgumentException)
+            catch (ArgumentException ex)
             {
+                MessageBox.Show(this, ex.Message, ResourceManager.GetString(EResourceString.IDS_EAGLE_CLIENT), MessageBoxButtons.OK, MessageBoxIcon.Stop);
             }
 
             finally
             {
-                // This also runs after the read-only return and after a swallowed
+                // This also runs after the read-only return and after a reported
                 // ArgumentException, so the cursor is always restored.
                 this.Cursor = Cursors.Default;
             }

@@ -356,9 +356,9 @@ namespace A
       this.QK = false;
       if (this.DV)
         return;
-      // This only ORs bits in. A box left unchecked does not clear a bit already in the stored
-      // word, so clearing those six bits depends on XM having rewritten the value first.
-      uint flags = (uint) NW.GetValue(IT.D(72), IT.D(106190)) | (this.KN.Checked ? ReturnInterview.AG.W : 0U) | (this.EN.Checked ? ReturnInterview.AG.M : 0U) | (!this.ZN.Checked ? 0U : ReturnInterview.AG.A) | (!this.CN.Checked ? 0U : ReturnInterview.AG.P) | (!this.UN.Checked ? 0U : ReturnInterview.AG.L) | (this.RN.Checked ? ReturnInterview.AG.FH : 0U);
+      // The six bits of this page are taken from its checkboxes, so a box left unchecked clears
+      // its bit; the other bits of the stored word stay.
+      uint flags = ((uint) NW.GetValue(IT.D(72), IT.D(106190)) & ~(ReturnInterview.AG.W | ReturnInterview.AG.M | ReturnInterview.AG.A | ReturnInterview.AG.P | ReturnInterview.AG.L | ReturnInterview.AG.FH)) | (this.KN.Checked ? ReturnInterview.AG.W : 0U) | (this.EN.Checked ? ReturnInterview.AG.M : 0U) | (!this.ZN.Checked ? 0U : ReturnInterview.AG.A) | (!this.CN.Checked ? 0U : ReturnInterview.AG.P) | (!this.UN.Checked ? 0U : ReturnInterview.AG.L) | (this.RN.Checked ? ReturnInterview.AG.FH : 0U);
       NW.SetData(IT.D(72), IT.D(106190), 0, (double) flags);
       this.YQ.Tag = this.KN.Checked ? IT.D(16468) : IT.D(104652);
       this.JQ.Tag = this.EN.Checked ? IT.D(16468) : IT.D(104652);

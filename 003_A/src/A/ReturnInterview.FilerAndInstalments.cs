@@ -74,7 +74,9 @@ namespace A
                 // Re-entering the saved ID therefore does not trip the "already used by another
                 // taxer" check.
                 int value = NW.GetInt(IT.D(72), IT.D(105281));
-                int num2 = System.Convert.ToInt32(this.UY.Text + this.EY.Text + this.CY.Text);
+                // Pasted text that is no number is read as zero and refused below.
+                int num2 = 0;
+                int.TryParse(this.UY.Text + this.EY.Text + this.CY.Text, out num2);
                 bool isError2 = false;
                 if (num2 == 0 || !MBY.GE(num2))
                 {

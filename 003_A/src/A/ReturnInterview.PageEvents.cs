@@ -290,9 +290,10 @@ namespace A
       if (this.WH.Text.Length != 0 || this.AH.Text.Length != 0 || this.MH.Text.Length != 0)
       {
         string idText = this.WH.Text + this.AH.Text + this.MH.Text;
-        int idNumber = Convert.ToInt32(idText);
-        // Nine digits always fit in an int. A partly filled ID, zero, or a number MBY.GE rejects
-        // is flagged through TD and not saved.
+        int idNumber = 0;
+        int.TryParse(idText, out idNumber);
+        // Nine digits always fit in an int. A partly filled ID, zero, pasted text that is no
+        // number (read as zero), or a number MBY.GE rejects is flagged through TD and not saved.
         if (idText.Length != 9 || idNumber == 0 || !MBY.GE(idNumber))
           this.NW.ReportError(TaxEngineSeverity.WARNING, MSGID.J);
         else if (this.FV != idNumber)

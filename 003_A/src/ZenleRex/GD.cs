@@ -383,7 +383,8 @@ La présente version du ( FP 2020 ) est approuvée pour l’envoi par Internet. 
             return true;
         }
         private void previewReportButton_Click(object sender,EventArgs e) {
-            if (ApprovalOkay()) return;
+            // The approval notice, when one is on file, comes before the preview.
+            ApprovalOkay();
             ReturnData rd1 = App.ds;
             if (!ApplyExporters()) return;
            try {

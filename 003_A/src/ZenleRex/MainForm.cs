@@ -711,8 +711,9 @@ namespace ZenleRex
                         zenleRexApp.PrepareClose();
                     }
                 }
-                // The partner id is read from the current return before CloseDocument, while that
+                // The return's own id and the partner id are read before CloseDocument, while that
                 // data is still available.
+                int documentId = Convert.ToInt32(zenleRexApp.GetValue(StringTable.Get(72), StringTable.Get(42570)));
                 if (zenleRexApp.IsCoupled)
                 {
                     int partnerId = zenleRexApp.GetInt(StringTable.Get(72), StringTable.Get(105281));
@@ -723,7 +724,7 @@ namespace ZenleRex
                     }
                 }
                 zenleRexApp.CloseDocument();
-                documentList.Clear();
+                documentList.Remove(documentId);
                 currentDocument.Release();
                 if (openFiles != null && openFiles.Contains(currentFile))
                 {

@@ -249,9 +249,9 @@ namespace ZenleRex.TaxEngine
 			get
 			{
 				DateTime now = DateTime.Now;
-				// Only the minute and second are compared, so calls an hour apart at the same
-				// minute and second keep counting up instead of resetting to zero.
-				if (now.Second == GRY.lastStamp.Second && now.Minute == GRY.lastStamp.Minute)
+				// The counter runs through the hour the stamp names, so a stamp never repeats one
+				// given earlier in that hour; it starts from zero in the next hour.
+				if (now.Date == GRY.lastStamp.Date && now.Hour == GRY.lastStamp.Hour)
 				{
 					GRY.stampCounter++;
 				}
@@ -271,8 +271,8 @@ namespace ZenleRex.TaxEngine
 					hour = GRY.dayHourCodes[now.Hour - 16];
 				}
 				// The last part is seconds since the start of the hour plus stampCounter, padded
-				// to at least three digits. For example, 12:34:56 gives 34*60+56 = 2096, and two
-				// calls in that same second give 2096 then 2097.
+				// to at least three digits. For example, 12:34:56 gives 34*60+56 = 2096, two
+				// calls in that same second give 2096 then 2097, and a call at 12:34:57 gives 2099.
 				return DateTime.Now.ToString(VNY.D(419)).Substring(2) + now.Month.ToString(VNY.D(402012)) + day + hour + (now.Second + now.Minute * 60 + GRY.stampCounter).ToString(VNY.D(402012)).PadLeft(3, '0');
 			}
 		}
@@ -730,7 +730,7 @@ namespace ZenleRex.TaxEngine
 			{
 				TaxDataRep.T778ListRow row = dataRow as TaxDataRep.T778ListRow;
 				// Every row that is kept is cleared first, so rows left over from dependants who
-				// no longer qualify stay empty. careWeeks is not reset in this loop.
+				// no longer qualify stay empty.
 				if (row != null && !row.IsnameNull())
 				{
 					row.name = "";
@@ -738,6 +738,7 @@ namespace ZenleRex.TaxEngine
 					row.fullName = "";
 					row.relat = "";
 					row.careExp = 0.0;
+					row.careWeeks = 0.0;
 				}
 			}
 			int num = 0;
