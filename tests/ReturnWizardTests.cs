@@ -73,6 +73,20 @@ namespace Tests
             Check(ig, "OG");
         }
 
+        static void Spouse(ReturnInterview ig, string id)
+        {
+            Check(ig, "FN");
+            Choose(ig, "VN", 0);
+            Type(ig, "ZY", "Jean");
+            Type(ig, "TY", "Tremblay");
+            Type(ig, "UY", id.Substring(0, 3));
+            Type(ig, "EY", id.Substring(3, 3));
+            Type(ig, "CY", id.Substring(6));
+            Type(ig, "SY", "1978");
+            Choose(ig, "JY", 4);
+            Choose(ig, "YY", 4);
+        }
+
         static void Address(ReturnInterview ig, string province)
         {
             Type(ig, "BV", "12 Main Street");
@@ -153,16 +167,7 @@ namespace Tests
                 Press(Wizard(ig).NextButton);
                 Address(ig, D(2555));
                 Press(Wizard(ig).NextButton);
-                Check(ig, "FN");                               // prepare the spouse's return too
-                Choose(ig, "VN", 0);
-                Type(ig, "ZY", "Jean");
-                Type(ig, "TY", "Tremblay");
-                Type(ig, "UY", "712");
-                Type(ig, "EY", "345");
-                Type(ig, "CY", "677");
-                Type(ig, "SY", "1978");
-                Choose(ig, "JY", 4);
-                Choose(ig, "YY", 4);
+                Spouse(ig, "712345677");                       // prepare the spouse's return too
                 for (int i = 0; i < 12 && !On(ig, "DQ"); i++)
                 {
                     if (On(ig, "GQ")) { Check(ig, "BQ"); Check(ig, "UQ"); Check(ig, "EZ"); }
@@ -290,43 +295,10 @@ namespace Tests
                     Assert.Equal(0, added.GetInt(D(72), D(42570)));
 
                     // and in the spouse's ID boxes: refused, the boxes are cleared.
-                    Check(ig, "FN");
-                    Choose(ig, "VN", 0);
-                    Type(ig, "ZY", "Jean");
-                    Type(ig, "TY", "Tremblay");
-                    Type(ig, "EY", "345");
-                    Type(ig, "CY", "677");
-                    Type(ig, "SY", "1978");
-                    Choose(ig, "JY", 4);
-                    Choose(ig, "YY", 4);
-                    Type(ig, "UY", "7a2");
+                    Spouse(ig, "7a2345677");
                     answer.Stop();
                     Assert.Equal("", ((TextBox)Get(ig, "UY")).Text);
                     Assert.Equal(2, messages);                          // each ID's refusal is shown
-                }
-                finally
-                {
-                    ig.Dispose();
-                    added.Close();
-                }
-            });
-        }
-
-        [Fact]
-        public void OptionUncheckedOnASecondVisitIsClearedFromTheStoredTopics()
-        {
-            WithWindow(new string[0], window =>
-            {
-                TaxEngineManager added = TaxApplication.RV(true);
-                ReturnInterview ig = Interview();
-                try
-                {
-                    Check(ig, "KN");
-                    Call(ig, "GM", null, EventArgs.Empty);          // the page is left
-                    Assert.NotEqual(0.0, added.GetValue(D(72), D(106190)));
-                    Check(ig, "KN");                                // back on the page: unchecked
-                    Call(ig, "GM", null, EventArgs.Empty);
-                    Assert.Equal(0.0, added.GetValue(D(72), D(106190)));
                 }
                 finally
                 {
@@ -379,6 +351,14 @@ namespace Tests
                     Press(Wizard(ig).BackButton);               // the page again: its mode is still chosen
                     Assert.True(On(ig, "DD"));
                     Assert.True(Wizard(ig).NextButton.Enabled);
+
+                    // The topics page (its Leave is GM) again: a box unchecked there leaves the stored topics.
+                    Check(ig, "KN");
+                    Call(ig, "GM", null, EventArgs.Empty);
+                    Assert.NotEqual(0.0, added.GetValue(D(72), D(106190)));
+                    Check(ig, "KN");
+                    Call(ig, "GM", null, EventArgs.Empty);
+                    Assert.Equal(0.0, added.GetValue(D(72), D(106190)));
                 }
                 finally
                 {
